@@ -1,0 +1,5 @@
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Tencent.Bugly.Beta.Upgrade {
+}

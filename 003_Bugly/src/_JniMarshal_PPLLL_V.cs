@@ -1,0 +1,8 @@
+using System;
+using Java.Interop;
+using Android.Runtime;
+
+/// <summary>
+/// JNI environment and class, then three object handles; returns nothing at all.
+/// </summary>
+internal delegate void _JniMarshal_PPLLL_V(IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2);

@@ -1,0 +1,13 @@
+namespace SolsaTor.Core.Controllers
+{
+    /// <summary>
+    /// Starting and Stoping are transient states that are set while a start or stop is in progress.
+    /// </summary>
+    public enum ControllerState
+    {
+        IsStarting,
+        IsStarted,
+        IsStoping,
+        IsStoped
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolsaTor.Core.Device
+{
+    public enum DeviceType
+    {
+        Unknown,    //未知设备
+        RealTimeBracelet,   //实时手环 蓝牙
+        Mattress,   //床垫 蓝牙
+        WifiPersonal, //wifi睡眠仪
+        OneMinuteBracelet, //一分钟手环
+    }
+}

@@ -1,0 +1,14 @@
+namespace SolsaTor.EvveVo.Controller.Bracelet
+{
+    public enum PowerLevel
+    {
+        /// <summary>
+        /// Default value; the model's setter accepts any level while still Unknown.
+        /// </summary>
+        Unknown,
+        Low,
+        Warning,
+        Normal,
+        Full
+    }
+}

@@ -1,0 +1,20 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace SolsaTor.UI.Controls
+{
+    [Preserve(AllMembers = true)]
+    public class BorderlessEditor : Editor
+    {
+        public BorderlessEditor()
+        {
+            TextChanged += ExtendableEditor_TextChanged;
+        }
+
+        private void ExtendableEditor_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            // Re-measure on every change so the height follows the text.
+            this.InvalidateMeasure();
+        }
+    }
+}
