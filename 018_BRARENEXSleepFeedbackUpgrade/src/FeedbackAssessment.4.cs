@@ -850,7 +850,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
 
                     // The indexer throws if a group has no display text. The catch then clears the
                     // display list, but play commands already added to _return stay.
-                    lst_AI_Screen_Display.Add(this.AI_Screen_Display[Level_2[i].audio_group]);
+                    lst_AI_Screen_Display.Add(AI_Screen_Display[Level_2[i].audio_group]);
                 }
             }
             catch (Exception ex)
