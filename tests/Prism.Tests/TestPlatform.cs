@@ -1,0 +1,46 @@
+// Test-only: does the part of Forms.Init that lets Xamarin.Forms run on this machine (platform services
+// and system resources). To be replaced by the Android stand-in's Forms.Init once it exists.
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace Prism.Tests
+{
+    internal static class TestPlatform
+    {
+        public static void Init()
+        {
+            Device.PlatformServices = new PlatformServices();
+            DependencyService.Register<ISystemResourcesProvider, SystemResources>();
+        }
+
+        private class SystemResources : ISystemResourcesProvider
+        {
+            public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+        }
+
+        private class PlatformServices : IPlatformServices
+        {
+            public bool IsInvokeRequired => false;
+            public string RuntimePlatform => Device.Android;
+            public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
+            public void BeginInvokeOnMainThread(Action action) => action();
+            public Ticker CreateTicker() => null;
+            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+            public string GetHash(string input) => input;
+            public string GetMD5Hash(string input) => input;
+            public Color GetNamedColor(string name) => Color.Default;
+            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
+            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
+            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
+            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+            public void OpenUriAction(Uri uri) => throw new NotSupportedException();
+            public void QuitApplication() { }
+            public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
+        }
+    }
+}
