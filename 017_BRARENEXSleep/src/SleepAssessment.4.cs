@@ -1,7 +1,5 @@
 using System;
 using EvveVo.DAL;
-using EvveVo.ImportClass;
-using EvveVo.TempClass;
 using MathNet.Numerics.LinearAlgebra.Double;
 
 namespace BRARENEX.Sleep

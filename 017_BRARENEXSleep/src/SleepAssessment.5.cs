@@ -1,4 +1,3 @@
-using EvveVo.DAL.Models;
 using MathNet.Numerics.Statistics;
 using Newtonsoft.Json;
 using System;
