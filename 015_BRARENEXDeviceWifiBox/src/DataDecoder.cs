@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using SelreLix.Core.Buffer;
 using SelreLix.Core.Codec;
-using SelreLix.MindBody.Core.Codec;
 
 namespace BRARENEX.Device.WifiBox
 {

@@ -1,11 +1,9 @@
 using BRARENEX.Plugin.Audio;
 using SolsaTor.Core.Web;
-using SelreLix.Core.Kit;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using RestSharp;
 using Newtonsoft.Json;
-using SelreLix.Core.Kit.Network;
 
 namespace SolsaTor.Core.Audio
 {

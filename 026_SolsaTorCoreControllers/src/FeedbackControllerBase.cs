@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
+using DataReceivedEventArgs = SelreLix.Core.IO.DataReceivedEventArgs;
 
 namespace SolsaTor.Core.Controllers
 {

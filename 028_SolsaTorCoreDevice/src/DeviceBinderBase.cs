@@ -10,6 +10,7 @@ using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
+using DataReceivedEventArgs = SelreLix.Core.IO.DataReceivedEventArgs;
 
 namespace SolsaTor.Core.Device
 {

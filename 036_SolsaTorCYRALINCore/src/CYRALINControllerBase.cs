@@ -4,7 +4,6 @@ using SolsaTor.Core.Controllers;
 using SolsaTor.Core.Common.Listeners;
 using SolsaTor.CYRALIN.Core.Listeners;
 using SelreLix.Core.Codec;
-using SelreLix.Core.Controllers;
 using SelreLix.Core.Events;
 using SelreLix.MindBody.Core;
 using SelreLix.MindBody.HRV.Model;

@@ -2,7 +2,6 @@ using BRARENEX.Standard.HrvModulePlugin;
 using BRARENEX.Standard.HrvModulePlugin.Models;
 using SolsaTor.Core.Controllers;
 using SelreLix.Core.Codec;
-using SelreLix.Core.Controllers;
 using SelreLix.MindBody.Core;
 using SelreLix.MindBody.Core.ViewModel;
 using SelreLix.MindBody.HRV.ViewModel;

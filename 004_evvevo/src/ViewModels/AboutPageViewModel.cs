@@ -1,7 +1,6 @@
 using SolsaTor.Core.Common.ViewModels;
 using SolsaTor.Core.Web;
 using SelreLix.Core.Navigation;
-using SelreLix.Xamarin.Commands;
 using System;
 using System.Windows.Input;
 using Xamarin.Essentials;

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using SelreLix.Core.Navigation;
 using SolsaTor.Core.Common.ViewModels;
 using SolsaTor.Core.Web;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using SolsaTor.Core.Common;
 
 namespace evvevo.ViewModels

@@ -5,7 +5,6 @@ using SolsaTor.Core.Activity;
 using SolsaTor.Core.Users.Events;
 using SolsaTor.Core.Web;
 using SolsaTor.Core.User;
-using SelreLix.Core.Common;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
 using SelreLix.Core.Mvvm;

@@ -12,7 +12,7 @@ using SolsaTor.UI.Themes;
 using SelreLix.Core.Events;
 using SelreLix.Core.Mvvm;
 using SelreLix.Core.Navigation;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using SelreLix.Xamarin.Extensions;
 using SelreLix.Xamarin.Generic;
 using Prism;

@@ -1,7 +1,7 @@
 using SolsaTor.Core.Common.ViewModels;
 using SolsaTor.Core.User;
 using SelreLix.Core.Navigation;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using System;
 using System.Windows.Input;
 

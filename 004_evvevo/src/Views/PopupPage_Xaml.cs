@@ -120,7 +120,7 @@ namespace evvevo.Views
             if (value != null)
             {
                 var phone = value.ToString();
-                if (SelreLix.Core.Validation.ValidationHelper.CheckMobilePhone(phone))
+                if (SolsaTor.Core.Common.Helpers.ValidationHelper.CheckMobilePhone(phone))
                 {
                     // Keeps the first three characters and everything from index 7. For example,
                     // "13812345678" becomes "138****5678".

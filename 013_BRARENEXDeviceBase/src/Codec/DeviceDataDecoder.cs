@@ -6,7 +6,6 @@ using BRARENEX.Device.Base.Enums;
 using SelreLix.Core.Buffer;
 using SelreLix.Core.Codec;
 using SelreLix.MindBody.Core;
-using SelreLix.MindBody.Core.Codec;
 
 namespace BRARENEX.Device.Base.Codec
 {

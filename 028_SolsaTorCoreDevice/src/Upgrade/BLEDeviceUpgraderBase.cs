@@ -4,6 +4,7 @@ using SelreLix.Core.IO;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
+using DataReceivedEventArgs = SelreLix.Core.IO.DataReceivedEventArgs;
 
 namespace SolsaTor.Core.Device.Upgrade
 {

@@ -12,7 +12,6 @@ using SolsaTor.Module.Guide;
 using SolsaTor.MelneZo.ViewModels;
 using SolsaTor.MelneZo.Views;
 using SolsaTor.UI.Common;
-using SelreLix.Core.Browser;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
 using Prism.Ioc;

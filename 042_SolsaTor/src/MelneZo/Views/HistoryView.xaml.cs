@@ -5,7 +5,6 @@ using SolsaTor.EvveVo.Controller.DAL;
 using SolsaTor.HC.CYRALIN.Common.Report;
 using SolsaTor.MelneZo.ViewModels;
 using SolsaTor.UI.Views;
-using SelreLix.Core.Entities;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
 using Xamarin.Essentials;

@@ -2,12 +2,10 @@ using System;
 using SolsaTor.Core.Business;
 using SolsaTor.Core.User;
 using SolsaTor.UI.Dialogs;
-using SelreLix.Core.Extensions;
-using SelreLix.Core.Log;
 using SelreLix.Core.Navigation;
 using SelreLix.Core.Prism.Navigation;
-using SelreLix.Core.Validation;
-using SelreLix.Xamarin.Commands;
+using SolsaTor.Core.Common.Helpers;
+using SelreLix.Core.Commands;
 using Prism.Commands;
 using Prism.Navigation;
 

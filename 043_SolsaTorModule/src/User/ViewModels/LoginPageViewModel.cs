@@ -3,7 +3,7 @@ using SolsaTor.Core.Controllers.Login;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Variants;
 using SolsaTor.Core.Web;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using Prism.Commands;
 using System;
 using System.Threading.Tasks;
@@ -271,7 +271,7 @@ namespace SolsaTor.Module.User.ViewModels
 
                 await Dialog.DismissLoadingAsync();
             },
-            () => SelreLix.Core.Validation.ValidationHelper.CheckMobilePhone(MobilePhone) &&
+            () => SolsaTor.Core.Common.Helpers.ValidationHelper.CheckMobilePhone(MobilePhone) &&
                   !string.IsNullOrEmpty(VCode)).ObservesProperty(() => MobilePhone).ObservesProperty(() => VCode);
 
         /// <summary>

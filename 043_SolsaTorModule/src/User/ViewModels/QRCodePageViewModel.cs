@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
 using SolsaTor.UI.Dialogs;
-using SelreLix.Xamarin.Commands;
 using Prism.Commands;
 using Command = Xamarin.Forms.Command;
 

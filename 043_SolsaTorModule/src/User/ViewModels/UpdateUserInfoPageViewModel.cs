@@ -7,7 +7,7 @@ using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
 using SolsaTor.UI.Dialogs;
 using SelreLix.Core.Navigation;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using Xamarin.Forms;
 
 namespace SolsaTor.Module.User.ViewModels

@@ -7,8 +7,8 @@ using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
 using SolsaTor.UI.Dialogs;
 using SelreLix.Core.Navigation;
-using SelreLix.Core.Validation;
-using SelreLix.Xamarin.Commands;
+using SolsaTor.Core.Common.Helpers;
+using SelreLix.Core.Commands;
 using Xamarin.Forms;
 
 namespace SolsaTor.Module.User.ViewModels

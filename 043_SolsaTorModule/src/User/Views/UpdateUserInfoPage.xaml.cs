@@ -4,7 +4,6 @@ using System.Linq;
 using SolsaTor.Core.User;
 using SolsaTor.Module.User.ViewModels;
 using SolsaTor.UI.Views;
-using SelreLix.Core.Controls;
 using Syncfusion.SfPicker.XForms;
 using Xamarin.Essentials;
 

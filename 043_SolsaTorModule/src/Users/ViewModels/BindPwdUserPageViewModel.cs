@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using SelreLix.Core.Navigation;
 using SolsaTor.Core.Common.ViewModels;
 using SelreLix.Core.Services;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using SolsaTor.Module.User.ViewModels;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
@@ -95,27 +95,27 @@ namespace SolsaTor.Module.Users.ViewModels
                 // 输入合法性检查
                 if (string.IsNullOrEmpty(UserName))
                 {
-                    await Dialog.SnackbarAsync("请输入用户名", SelreLix.Xamarin.SnackbarDuration.Short);
+                    await Dialog.SnackbarAsync("请输入用户名", SelreLix.Core.Services.SnackbarDuration.Short);
                     return;
                 }
                 // Only fails when both fields are empty; in link mode RePassword is not compared,
                 // so Password alone is what gets sent.
                 if (string.IsNullOrEmpty(Password) && string.IsNullOrEmpty(RePassword))
                 {
-                    await Dialog.SnackbarAsync("请输入密码", SelreLix.Xamarin.SnackbarDuration.Short);
+                    await Dialog.SnackbarAsync("请输入密码", SelreLix.Core.Services.SnackbarDuration.Short);
                     return;
                 }
                 // The match check only applies when registering.
                 if (IsRegister && Password != RePassword)
                 {
-                    await Dialog.SnackbarAsync("请输入相同密码", SelreLix.Xamarin.SnackbarDuration.Short);
+                    await Dialog.SnackbarAsync("请输入相同密码", SelreLix.Core.Services.SnackbarDuration.Short);
                     return;
                 }
                 // Binding needs a signed-in account with a UUID; without one nothing is sent.
                 if (UserController.Instance.CurrentUserInfo == null
                  || string.IsNullOrEmpty(UserController.Instance.UserUUID))
                 {
-                    await Dialog.SnackbarAsync("请先登录账号", SelreLix.Xamarin.SnackbarDuration.Short);
+                    await Dialog.SnackbarAsync("请先登录账号", SelreLix.Core.Services.SnackbarDuration.Short);
                     return;
                 }
 

@@ -6,7 +6,7 @@ using SelreLix.Core.Navigation;
 using SelreLix.Core.Services;
 using SolsaTor.Core.Common.ViewModels;
 using SolsaTor.Core.Business;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using SolsaTor.UI.Dialogs;
 using SolsaTor.Core.Web;
 using SolsaTor.Core.User;

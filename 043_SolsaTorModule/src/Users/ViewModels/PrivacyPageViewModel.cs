@@ -6,7 +6,7 @@ using SolsaTor.Core.Web;
 using SolsaTor.Core.Web.Response;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using System;
 using System.Windows.Input;
 

@@ -1,5 +1,4 @@
 using SelreLix.Xamarin;
-using SelreLix.Core.Models;
 using SelreLix.Core.Services;
 using SelreLix.Core.Navigation;
 using System;
@@ -7,7 +6,7 @@ using System.Windows.Input;
 using SolsaTor.Core.Web;
 using Prism.Commands;
 using SolsaTor.UI.Dialogs;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Business;
 using System.Diagnostics;

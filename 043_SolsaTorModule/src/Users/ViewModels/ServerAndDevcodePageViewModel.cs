@@ -7,7 +7,7 @@ using SolsaTor.Core.Web;
 using SolsaTor.Core.Web.Request.BusinessDevCodeCenter;
 using SolsaTor.UI.Dialogs;
 using SelreLix.Core.Navigation;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using SelreLix.Xamarin.Extensions;
 using System;
 using System.Windows.Input;

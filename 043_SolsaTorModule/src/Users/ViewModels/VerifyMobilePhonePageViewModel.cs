@@ -1,9 +1,9 @@
 using SolsaTor.Core.User;
 using SolsaTor.UI.Dialogs;
 using SelreLix.Core.Navigation;
-using SelreLix.Xamarin.Commands;
+using SelreLix.Core.Commands;
 using System.Windows.Input;
-using SelreLix.Core.Validation;
+using SolsaTor.Core.Common.Helpers;
 
 namespace SolsaTor.Module.Users.ViewModels
 {
