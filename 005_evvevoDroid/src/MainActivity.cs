@@ -152,6 +152,7 @@ namespace evvevo.Droid
             containerRegistry.Register<BRARENEX.Plugin.Audio.Interface.IAudioManager, BRARENEX.Plugin.Audio.Droid.AudioManager>();
             containerRegistry.RegisterInstance<IFileService>(new SelreLix.Droid.Services.FileService());
             containerRegistry.RegisterInstance<SelreLix.Core.Configuration.IConfigurationManager>(new SelreLix.Core.Configuration.FileConfigurationManager(System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "Settings.json")));
+            containerRegistry.Register<SelreLix.Core.Navigation.IAppNavigationService, SelreLix.Core.Prism.Navigation.AppNavigationService>();
         }
     }
 

@@ -26,6 +26,8 @@ namespace Prism.Tests
         {
             TestApp.Log.Add("platform.RegisterTypes");
             containerRegistry.RegisterSingleton<IClock>(() => { ClocksMade++; return new Clock(); });
+            // As the Android head's AndroidInitializer registers it.
+            containerRegistry.Register<SelreLix.Core.Navigation.IAppNavigationService, SelreLix.Core.Prism.Navigation.AppNavigationService>();
         }
     }
 
@@ -59,6 +61,11 @@ namespace Prism.Tests
             containerRegistry.RegisterForNavigation<NavigationPage>();
             containerRegistry.RegisterForNavigation<Views.FirstPage, ViewModels.PageViewModel>();
             containerRegistry.RegisterForNavigation<Views.SecondPage, ViewModels.PageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.DevicesPage, ViewModels.AppPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.DeviceTypePage, ViewModels.AppPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.DeviceDetailsPage, ViewModels.AppPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.WebViewPage, ViewModels.AppPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.PopupPage, ViewModels.AppPageViewModel>();
         }
 
         protected override void ConfigureModuleCatalog(IModuleCatalog moduleCatalog)
@@ -81,6 +88,16 @@ namespace Prism.Tests.Views
     public class SecondPage : ContentPage { }
 
     public class ConventionPage : ContentPage { }
+
+    public class DevicesPage : ContentPage { }
+
+    public class DeviceTypePage : ContentPage { }
+
+    public class DeviceDetailsPage : ContentPage { }
+
+    public class WebViewPage : ContentPage { }
+
+    public class PopupPage : ContentPage { }
 }
 
 namespace Prism.Tests.ViewModels
@@ -123,5 +140,22 @@ namespace Prism.Tests.ViewModels
         }
 
         public IGreeter Greeter { get; }
+    }
+
+    /// <summary>Shaped like the program's view models: it is given the app navigation service.</summary>
+    public class AppPageViewModel : INavigationAware
+    {
+        public readonly List<INavigationParameters> NavigatedTo = new List<INavigationParameters>();
+
+        public AppPageViewModel(SelreLix.Core.Navigation.IAppNavigationService navigationService)
+        {
+            NavigationService = navigationService;
+        }
+
+        public SelreLix.Core.Navigation.IAppNavigationService NavigationService { get; }
+
+        public void OnNavigatedFrom(INavigationParameters parameters) { }
+
+        public void OnNavigatedTo(INavigationParameters parameters) => NavigatedTo.Add(parameters);
     }
 }

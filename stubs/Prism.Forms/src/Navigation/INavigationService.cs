@@ -1,4 +1,5 @@
-// Stands in for Prism's Prism.Navigation.INavigationService and INavigationResult (Prism.Forms 7.x).
+// Stands in for Prism's Prism.Navigation.INavigationService, INavigationResult, NavigationResult and the
+// GetNavigationUriPath extension (Prism.Forms 7.x).
 using System;
 using System.Threading.Tasks;
 
@@ -9,7 +10,8 @@ namespace Prism.Navigation
         /// <summary>
         /// Shows the pages named by <paramref name="name"/>, one per '/'-separated segment (each may carry
         /// a "?key=value" query). A leading '/' replaces the application's main page; otherwise the pages
-        /// go above the page this service belongs to.
+        /// go above the page this service belongs to. A name of "../" segments alone goes back that
+        /// many pages.
         /// </summary>
         Task<INavigationResult> NavigateAsync(string name);
 
@@ -31,10 +33,20 @@ namespace Prism.Navigation
         Exception Exception { get; }
     }
 
-    internal class NavigationResult : INavigationResult
+    public class NavigationResult : INavigationResult
     {
         public bool Success { get; set; }
 
         public Exception Exception { get; set; }
+    }
+
+    public static class INavigationServiceExtensions
+    {
+        /// <summary>
+        /// The registered names of the pages from the main page to the page the service belongs to,
+        /// as an absolute URI: "/NavigationPage/ViewA/ViewB".
+        /// </summary>
+        public static string GetNavigationUriPath(this INavigationService navigationService)
+            => ((PageNavigationService)navigationService).GetNavigationUriPath();
     }
 }

@@ -1,6 +1,7 @@
 // Stands in for Prism's PageNavigationRegistry (Prism.Forms 7.x): the page types reachable by name.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Prism.Navigation
 {
@@ -14,6 +15,15 @@ namespace Prism.Navigation
             lock (_pages)
             {
                 _pages[name] = pageType;
+            }
+        }
+
+        /// <summary>The first name <paramref name="pageType"/> is registered under; its class name when it has none.</summary>
+        internal static string GetPageName(Type pageType)
+        {
+            lock (_pages)
+            {
+                return _pages.FirstOrDefault(page => page.Value == pageType).Key ?? pageType.Name;
             }
         }
 

@@ -3,6 +3,7 @@
 // IInitialize and INavigationAware on each page and its view model.
 using System;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using Prism.Ioc;
 using Prism.Mvvm;
@@ -28,6 +29,11 @@ namespace Prism.Navigation
         {
             try
             {
+                var names = name.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                if (names.Length > 0 && names.All(n => n == ".."))
+                {
+                    return await GoBackAsync(names.Length, parameters);
+                }
                 // A relative URI goes above the current page; with no main page yet, its first page
                 // becomes the main page, as for an absolute one.
                 var parent = name.StartsWith("/") ? null : CurrentPage();
@@ -56,27 +62,39 @@ namespace Prism.Navigation
 
         public Task<INavigationResult> GoBackAsync() => GoBackAsync(null);
 
-        public async Task<INavigationResult> GoBackAsync(INavigationParameters parameters)
+        public Task<INavigationResult> GoBackAsync(INavigationParameters parameters) => GoBackAsync(1, parameters);
+
+        /// <summary>
+        /// Removes the page this service belongs to and the <paramref name="count"/> - 1 pages below
+        /// it; only the page left and the page then shown are told.
+        /// </summary>
+        private async Task<INavigationResult> GoBackAsync(int count, INavigationParameters parameters)
         {
             try
             {
                 var page = CurrentPage();
-                var modal = page?.Parent as NavigationPage ?? page;
-                Page removed;
-                if (page?.Parent is NavigationPage navigationPage && navigationPage.Navigation.NavigationStack.Count > 1)
+                Page left = null;
+                for (var i = 0; i < count; i++)
                 {
-                    removed = await navigationPage.PopAsync();
-                }
-                else if (modal != null && modal.Navigation.ModalStack.Contains(modal))
-                {
-                    removed = await modal.Navigation.PopModalAsync();
-                }
-                else
-                {
-                    return new NavigationResult { Exception = new InvalidOperationException("There is no page to go back to.") };
+                    var modal = page?.Parent as NavigationPage ?? page;
+                    Page removed;
+                    if (page?.Parent is NavigationPage navigationPage && navigationPage.Navigation.NavigationStack.Count > 1)
+                    {
+                        removed = await navigationPage.PopAsync();
+                    }
+                    else if (modal != null && modal.Navigation.ModalStack.Contains(modal))
+                    {
+                        removed = await modal.Navigation.PopModalAsync();
+                    }
+                    else
+                    {
+                        return new NavigationResult { Exception = new InvalidOperationException("There is no page to go back to.") };
+                    }
+                    left = left ?? removed;
+                    page = TopPage();
                 }
                 var backParameters = CreateParameters(null, parameters, NavigationMode.Back);
-                Invoke<INavigationAware>((removed as NavigationPage)?.CurrentPage ?? removed, aware => aware.OnNavigatedFrom(backParameters));
+                Invoke<INavigationAware>((left as NavigationPage)?.CurrentPage ?? left, aware => aware.OnNavigatedFrom(backParameters));
                 Invoke<INavigationAware>(TopPage(), aware => aware.OnNavigatedTo(backParameters));
                 return new NavigationResult { Success = true };
             }
@@ -105,6 +123,34 @@ namespace Prism.Navigation
             {
                 return new NavigationResult { Exception = ex };
             }
+        }
+
+        /// <summary>
+        /// The registered names of the pages from the main page to the page this service belongs to,
+        /// modal pages after those they were shown over: "/NavigationPage/ViewA/ViewB".
+        /// </summary>
+        internal string GetNavigationUriPath()
+        {
+            var current = CurrentPage();
+            var main = Application.Current?.MainPage;
+            var path = new StringBuilder();
+            if (main == null)
+            {
+                return string.Empty;
+            }
+            foreach (var shown in new[] { main }.Concat(main.Navigation.ModalStack))
+            {
+                var pages = shown is NavigationPage navigationPage ? new[] { shown }.Concat(navigationPage.Navigation.NavigationStack) : new[] { shown };
+                foreach (var page in pages)
+                {
+                    path.Append('/').Append(PageNavigationRegistry.GetPageName(page.GetType()));
+                    if (page == current)
+                    {
+                        return path.ToString();
+                    }
+                }
+            }
+            return path.ToString();
         }
 
         /// <summary>
