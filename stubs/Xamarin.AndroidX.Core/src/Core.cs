@@ -1,5 +1,6 @@
 // Stand-in for Xamarin.AndroidX.Core: the compat helpers for notifications, permissions and
-// context checks, passing through to the platform classes of the Mono.Android stand-in.
+// context checks, passing through to the platform classes of the Mono.Android stand-in, and
+// FileProvider as a binding base.
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -51,6 +52,12 @@ namespace AndroidX.Core.App
 
 namespace AndroidX.Core.Content
 {
+    /// <summary>The provider that shares app files by content URI; only its binding base is used here.</summary>
+    public class FileProvider : Android.Content.ContentProvider
+    {
+        protected FileProvider(System.IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
     public class ContextCompat : Java.Lang.Object
     {
         public static Permission CheckSelfPermission(Context context, string permission) => context.CheckSelfPermission(permission);

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.App: application, activity and service bases, the manifest
+// Stand-in for Mono.Android's Android.App: application, activity, service and dialog bases, the manifest
 // attributes, notifications, alarms, pending intents and the download manager.
 using System;
 using System.Collections.Generic;
@@ -73,7 +73,7 @@ namespace Android.App
 
         /// <summary>A process has one application: the first one made is the application context.</summary>
         public Application() { AndroidHost.Adopt(this); }
-        public Application(IntPtr javaReference, JniHandleOwnership transfer) { AndroidHost.Adopt(this); }
+        public Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { AndroidHost.Adopt(this); }
 
         /// <summary>The running application's context.</summary>
         public static Context Context => AndroidHost.Application;
@@ -109,14 +109,30 @@ namespace Android.App
         }
     }
 
-    public class ContextThemeWrapper : ContextWrapper { }
+    public class ContextThemeWrapper : ContextWrapper
+    {
+        public ContextThemeWrapper() { }
+        protected ContextThemeWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    /// <summary>A window over an activity; no views are drawn here, so it is only shown or not.</summary>
+    public class Dialog : Java.Lang.Object
+    {
+        protected Dialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public bool IsShowing { get; private set; }
+
+        public virtual void Show() => IsShowing = true;
+
+        public virtual void Cancel() => IsShowing = false;
+    }
 
     public class Activity : ContextThemeWrapper
     {
         private Window _window;
 
         public Activity() { }
-        public Activity(IntPtr javaReference, JniHandleOwnership transfer) { }
+        public Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Intent Intent { get; set; }
         public bool IsFinishing { get; private set; }
@@ -193,7 +209,7 @@ namespace Android.App
         private int? _foregroundId;
 
         public Service() { }
-        public Service(IntPtr javaReference, JniHandleOwnership transfer) { }
+        public Service(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Application Application => AndroidHost.Application;
 

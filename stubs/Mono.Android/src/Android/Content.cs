@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Android.Content: contexts, intents, receivers, service connections.
+// Stand-in for Mono.Android's Android.Content: contexts, intents, receivers, service connections,
+// content providers (as a base type only).
 // A context's work (system services, activities, services, broadcasts, storage) is done by the
 // host in Android.Hosting.
 using System;
@@ -12,6 +13,9 @@ namespace Android.Content
 {
     public abstract class Context : Java.Lang.Object
     {
+        protected Context() { }
+        protected Context(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
         public const string AlarmService = "alarm";
         public const string AppOpsService = "appops";
         public const string AudioService = "audio";
@@ -68,7 +72,7 @@ namespace Android.Content
     {
         public ContextWrapper() { }
         public ContextWrapper(Context @base) { BaseContext = @base; }
-        public ContextWrapper(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base() { }
+        public ContextWrapper(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Context BaseContext { get; internal set; }
     }
@@ -184,6 +188,11 @@ namespace Android.Content
 
         public void AddAction(string action) => _actions.Add(action);
         public bool HasAction(string action) => _actions.Contains(action);
+    }
+
+    public abstract class ContentProvider : Java.Lang.Object
+    {
+        protected ContentProvider(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public abstract class BroadcastReceiver : Java.Lang.Object

@@ -91,6 +91,8 @@ namespace Android.Content.Res
 
 namespace Android.Util
 {
+    public interface IAttributeSet : Android.Runtime.IJavaObject { }
+
     public class DisplayMetrics : Java.Lang.Object
     {
         public const int DensityDeviceStable = 440;

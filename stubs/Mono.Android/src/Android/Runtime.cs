@@ -62,6 +62,11 @@ namespace Android.Runtime
     {
         private readonly T[] _items;
         public JavaArray(T[] items) { _items = items; }
+
+        public static IntPtr ToLocalJniHandle(IList<T> value) => JNIEnv.NewArray(value);
+
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (T[])JNIEnv.GetArray(handle, transfer, typeof(T));
+
         public T this[int index] => _items[index];
         public int Count => _items.Length;
         public IEnumerator<T> GetEnumerator() => ((IEnumerable<T>)_items).GetEnumerator();

@@ -96,9 +96,27 @@ namespace Android.Views
         {
             void OnSystemUiVisibilityChange([GeneratedEnum] StatusBarVisibility visibility);
         }
+
+        public interface IOnClickListener : IJavaObject
+        {
+            void OnClick(View v);
+        }
     }
 
     public class MotionEvent : Java.Lang.Object { }
+
+    public class KeyEvent : Java.Lang.Object
+    {
+        protected KeyEvent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public sealed class ViewTreeObserver : Java.Lang.Object
+    {
+        public interface IOnPreDrawListener : IJavaObject
+        {
+            bool OnPreDraw();
+        }
+    }
 
     public abstract class ViewGroup : View
     {
@@ -245,6 +263,26 @@ namespace Android.Text
 
 namespace Android.Widget
 {
+    public class FrameLayout : Android.Views.ViewGroup
+    {
+        public FrameLayout(Context context) : base(context) { }
+        protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        protected override void OnLayout(bool changed, int l, int t, int r, int b) { }
+    }
+
+    public class LinearLayout : Android.Views.ViewGroup
+    {
+        public LinearLayout(Context context) : base(context) { }
+        protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        protected override void OnLayout(bool changed, int l, int t, int r, int b) { }
+    }
+
+    public class ImageView : Android.Views.View
+    {
+        public ImageView(Context context) : base(context) { }
+        protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
     public enum ToastLength
     {
         Short = 0,

@@ -56,6 +56,9 @@ namespace Android.Webkit
 
     public class WebChromeClient : Java.Lang.Object
     {
+        public WebChromeClient() { }
+        protected WebChromeClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
         public virtual bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams) => false;
 
         public abstract class FileChooserParams : Java.Lang.Object
@@ -70,6 +73,7 @@ namespace Android.Webkit
         private WebViewClient _client = new WebViewClient();
 
         public WebView(Context context) : base(context) { }
+        protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public WebSettings Settings { get; } = new WebSettings();
         public string Url { get; private set; }

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Java.IO: files and file output streams over System.IO.
+// Stand-in for Mono.Android's Java.IO: files and file output streams over System.IO; RandomAccessFile
+// only as the type binding signatures name.
 using System;
 
 namespace Java.IO
@@ -98,5 +99,10 @@ namespace Java.IO
     public class FileNotFoundException : IOException
     {
         public FileNotFoundException(string message) : base(message) { }
+    }
+
+    public class RandomAccessFile : Java.Lang.Object
+    {
+        protected RandomAccessFile(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Java.Lang and Java.Lang.Reflect: the Java object base, boxed values,
-// throwables, classes and reflection, over .NET types instead of a Java VM.
+// throwables, classes and reflection, over .NET types instead of a Java VM; and the interfaces and
+// types that binding signatures name (IRunnable, ICloneable, ICharSequence, StringBuilder, Thread, Enum).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,7 @@ namespace Java.Lang
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
-            Handle = handle;
+            SetHandle(handle, transfer);
         }
 
         public IntPtr Handle { get; private set; }
@@ -61,7 +62,36 @@ namespace Java.Lang
 
     internal interface IBoxed { object Value { get; } }
 
-    public sealed class String : Object, IBoxed
+    public interface IRunnable : IJavaObject
+    {
+        void Run();
+    }
+
+    public interface ICloneable : IJavaObject { }
+
+    public sealed class StringBuilder : Object
+    {
+        private StringBuilder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public class Thread : Object
+    {
+        protected Thread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public interface IUncaughtExceptionHandler : IJavaObject
+        {
+            void UncaughtException(Thread t, Throwable e);
+        }
+    }
+
+    public abstract class Enum : Object
+    {
+        protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public interface ICharSequence : IJavaObject { }
+
+    public sealed class String : Object, IBoxed, ICharSequence
     {
         private readonly string _value;
         public String() : this(string.Empty) { }
@@ -189,7 +219,7 @@ namespace Java.Lang
         public Throwable() { }
         public Throwable(string message) : base(message) { }
         public Throwable(string message, System.Exception cause) : base(message, cause) { }
-        public Throwable(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+        public Throwable(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
 
         public IntPtr Handle { get; private set; }
 
@@ -218,6 +248,7 @@ namespace Java.Lang
     {
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
+        public RuntimeException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
     public class ReflectiveOperationException : Exception

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Java.Util: UUID, as the Bluetooth GATT classes name services with it.
+// Stand-in for Mono.Android's Java.Util: UUID, as the Bluetooth GATT classes name services with it;
+// Java.Util.Jar's JarFile and JarEntry only as the types binding signatures name.
 using System;
 
 namespace Java.Util
@@ -18,5 +19,18 @@ namespace Java.Util
         public override bool Equals(object obj) => obj is UUID other && other._value == _value;
 
         public override int GetHashCode() => _value.GetHashCode();
+    }
+}
+
+namespace Java.Util.Jar
+{
+    public class JarFile : Java.Lang.Object
+    {
+        protected JarFile(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public class JarEntry : Java.Lang.Object
+    {
+        protected JarEntry(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

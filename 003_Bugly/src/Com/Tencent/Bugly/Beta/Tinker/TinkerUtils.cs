@@ -89,7 +89,7 @@ public partial class TinkerUtils : global::Java.Lang.Object {
 	}
 
 	// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.bugly.beta.tinker']/class[@name='TinkerUtils']/field[@name='isGooglePlay']"
-	public static bool IsGooglePlay {
+	public static unsafe bool IsGooglePlay {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.bugly.beta.tinker']/class[@name='TinkerUtils']/method[@name='isGooglePlay' and count(parameter)=0]"
 		[global::Android.Runtime.Register ("isGooglePlay", "()Z", "")]
 		get {

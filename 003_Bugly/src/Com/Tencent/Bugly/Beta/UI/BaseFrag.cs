@@ -124,7 +124,7 @@ namespace Com.Tencent.Bugly.Beta.UI {
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.bugly.beta.ui']/class[@name='BaseFrag']/method[@name='isShowing' and count(parameter)=0]"
-		public virtual bool IsShowing {
+		public virtual unsafe bool IsShowing {
 			// The third argument names the handler. It is used only when a managed subclass
 			// overrides IsShowing, so that Java calls reach the override.
 			[Register ("isShowing", "()Z", "GetIsShowingHandler")]
@@ -145,7 +145,7 @@ namespace Com.Tencent.Bugly.Beta.UI {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.bugly.beta.ui']/class[@name='BaseFrag']/method[@name='close' and count(parameter)=0]"
 		[Register ("close", "()V", "GetCloseHandler")]
-		public virtual void Close ()
+		public virtual unsafe void Close ()
 		{
 			const string __id = "close.()V";
 			try {

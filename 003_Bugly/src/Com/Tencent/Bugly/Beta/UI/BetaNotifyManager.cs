@@ -226,7 +226,7 @@ namespace Com.Tencent.Bugly.Beta.UI {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.bugly.beta.ui']/class[@name='BetaNotifyManager']/method[@name='postDownloadNotify' and count(parameter)=0]"
 		[Register ("postDownloadNotify", "()V", "GetPostDownloadNotifyHandler")]
-		public virtual void PostDownloadNotify ()
+		public virtual unsafe void PostDownloadNotify ()
 		{
 			const string __id = "postDownloadNotify.()V";
 			try {
