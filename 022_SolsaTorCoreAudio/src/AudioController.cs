@@ -156,17 +156,17 @@ namespace SolsaTor.Core.Audio
             {
                 IsDownloading = true;
                 Tuple<string, Exception> result = null;
-                // Each round tries RestSharp first and then WebClient. The count rises only when
-                // both fail, so with the default of 3 there are up to 6 attempts.
+                // Each round tries the HTTP downloader first and then the platform's. The count
+                // rises only when both fail, so with the default of 3 there are up to 6 attempts.
                 while (CurrentRetryCount < MaxRetryCount)
                 {
-                    result = await audioManager.DownloadAudiosAsync(audioPlans, 100, overWrite, BRARENEX.Plugin.Audio.Enums.DownloaderType.RestSharpDownloader);
+                    result = await audioManager.DownloadAudiosAsync(audioPlans, 100, overWrite, BRARENEX.Plugin.Audio.Enums.DownloaderType.HttpDownloader);
                     // A null result means every file was downloaded.
                     if (result == null)
                     {
                         break;
                     }
-                    result = await audioManager.DownloadAudiosAsync(audioPlans, 100, overWrite, BRARENEX.Plugin.Audio.Enums.DownloaderType.WebClientDownloader);
+                    result = await audioManager.DownloadAudiosAsync(audioPlans, 100, overWrite, BRARENEX.Plugin.Audio.Enums.DownloaderType.PlatformDownloader);
                     if (result != null)
                     {
                         CurrentRetryCount++;
@@ -183,7 +183,7 @@ namespace SolsaTor.Core.Audio
                 if (result != null)
                 {
                     // Item1 is the failing file and Item2 is its exception, both from the last
-                    // WebClient attempt.
+                    // platform downloader attempt.
                     errorMessage = $"下载音频文件“{result.Item1}”失败：{result.Item2.Message}";
                 }
             }

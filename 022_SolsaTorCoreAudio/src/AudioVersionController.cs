@@ -101,13 +101,13 @@ namespace SolsaTor.Core.Audio
 
             var response = await RestAPIHelper.ExecuteRestAPIAsync<AudioVersionVerifyResp>(client, request, nameof(GetAudioContentAsync));
             // Transport and API errors go back to the caller unchanged.
-            if (response.Code == ErrorCode.RequestFailed || response.Code == ErrorCode.RequestSucceededWidthAPIError)
+            if (response.Code != ErrorCode.Success)
             {
                 return response;
             }
             // Files are replaced only when the server reports a newer version that is also higher
             // than the stored one.
-            if (response.Code == ErrorCode.Succeeded && response.Response != null && response.Response.isNewest != 1 && CheckVersion(CurrentAudioVersion, response.Response.version))
+            if (response.Code == ErrorCode.Success && response.Response != null && response.Response.isNewest != 1 && CheckVersion(CurrentAudioVersion, response.Response.version))
             {
                 // 写入json文件
                 CopyJsonFile(response.Response.aiJson, AIJsonFile);
@@ -119,7 +119,7 @@ namespace SolsaTor.Core.Audio
             {
                 // Otherwise the call becomes a success carrying the local files.
                 // GetJsonFileContent throws FileNotFoundException if a file is missing.
-                response.Code = ErrorCode.Succeeded;
+                response.Code = ErrorCode.Success;
                 response.Message = string.Empty;
                 response.Exception = null;
                 response.Response = new AudioVersionVerifyResp()

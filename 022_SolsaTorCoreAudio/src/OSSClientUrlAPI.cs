@@ -34,7 +34,7 @@ namespace SolsaTor.Core.Audio
         public Task<WebAPIResponse<GetOSSClientUrlListResp>> GetOSSClientUrlListAsync(List<string> list,OSType osType)
         {
             var client = new RestClient(RestAPIHelper.URI_HTTPS + "/" + RestAPIHelper.URI_PROJECT + "/oSSClient/getOSSClientUrlList");
-            var request = new RestRequest();
+            var request = new RestRequest(Method.POST);
             // typeCode is "android" or "ios"; any other OSType value is sent as an empty string.
             request.AddJsonBody(new GetOSSClientUriListData() {
                 list = list,

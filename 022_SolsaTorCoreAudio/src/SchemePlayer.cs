@@ -53,7 +53,7 @@ namespace SolsaTor.Core.Audio
             return new DefaultProcessController(1000, TimeSpan.FromSeconds(DurationSeconds), 10000, default);
         }
         /// <summary>
-        /// before start process, check controller ready for start. if checking pass, return ErrorCode.Succeeded
+        /// before start process, check controller ready for start. if checking pass, return ControllerErrorCode.Succeed
         /// </summary>
         /// <returns></returns>
         protected async override Task<ControllerErrorCode> CheckStartAsync()
@@ -61,14 +61,14 @@ namespace SolsaTor.Core.Audio
             // Download and play only when the base checks pass. A failure shows a snackbar and
             // returns its own code so the start does not go ahead.
             var code = await base.CheckStartAsync();
-            if (code == ControllerErrorCode.Succeeded)
+            if (code == ControllerErrorCode.Succeed)
             {
                 // start play
                 var message = await AudioController.DownloadAudioAsync(_audioPlans);
                 if (!string.IsNullOrEmpty(message))
                 {
                     await _dialogService.SnackbarAsync(message, SnackbarDuration.VeryShort);
-                    code = ControllerErrorCode.DownloadAudioFailed;
+                    code = ControllerErrorCode.DownloadFailed;
                 }
                 else
                 {
@@ -76,7 +76,7 @@ namespace SolsaTor.Core.Audio
                     if (!string.IsNullOrEmpty(message))
                     {
                         await _dialogService.SnackbarAsync(message, SnackbarDuration.VeryShort);
-                        code = ControllerErrorCode.PlayAudioFailed;
+                        code = ControllerErrorCode.PlayFailed;
                     }
                 }
             }

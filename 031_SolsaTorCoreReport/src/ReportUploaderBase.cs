@@ -93,7 +93,7 @@ namespace SolsaTor.Core.Report
                         result.ResponseCollection.Add(submitResponse);
                         // Expired login or network failure would fail every remaining item too, so
                         // the loop stops early.
-                        if (submitResponse.Code == ErrorCode.ExpirationChanged || submitResponse.Code == ErrorCode.NetworkError)
+                        if (submitResponse.Code == ErrorCode.LOGIN_MSG_NOLOGIN || submitResponse.Code == ErrorCode.NetworkError)
                         {
                             //Token过期, 则停止以下操作
                             break;
@@ -128,7 +128,7 @@ namespace SolsaTor.Core.Report
                                 result.ErrorMessage = submitResponse.Message;
                             }
                             result.ResponseCollection.Add(submitResponse);
-                            if (submitResponse.Code == ErrorCode.ExpirationChanged || submitResponse.Code == ErrorCode.NetworkError)
+                            if (submitResponse.Code == ErrorCode.LOGIN_MSG_NOLOGIN || submitResponse.Code == ErrorCode.NetworkError)
                             {
                                 //Token过期, 则停止以下操作
                                 break;
@@ -220,7 +220,7 @@ namespace SolsaTor.Core.Report
                         result.ErrorMessage = uploadResp.Message;
                     }
                     result.ResponseCollection.Add(uploadResp);
-                    if (uploadResp.Code == ErrorCode.ExpirationChanged || uploadResp.Code == ErrorCode.NetworkError)
+                    if (uploadResp.Code == ErrorCode.LOGIN_MSG_NOLOGIN || uploadResp.Code == ErrorCode.NetworkError)
                     {
                         //Token过期, 则停止以下操作
                         break;

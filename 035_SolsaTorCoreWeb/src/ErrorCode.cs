@@ -6,9 +6,14 @@ namespace SolsaTor.Core.Web
     public enum ErrorCode
     {
         /// <summary>
+        /// The default a WebAPIResponse keeps when no reply was unpacked (no connection, a non-200
+        /// status, an empty body).
+        /// </summary>
+        NetworkError = 0,
+        /// <summary>
         /// 请求成功
         /// </summary>
-        SUCCEED = 1,
+        Success = 1,
         /// <summary>
         /// Not logged in; triggers a LogoutEvent in RestAPIHelper.
         /// </summary>
@@ -30,7 +35,7 @@ namespace SolsaTor.Core.Web
         /// </summary>
         LOGIN_MSG_PHONE_EXIT = -5,/* 手机号已存在(调用绑定接口并且有其他账户绑定该手机号码时) */
         /// <summary>
-        /// These have no description here; only SUCCEED, -1 and -2 get special handling in
+        /// These have no description here; only Success, -1 and -2 get special handling in
         /// RestAPIHelper.
         /// </summary>
         LOGIN_MSG_SESSION = -6,

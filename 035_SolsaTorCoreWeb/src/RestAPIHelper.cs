@@ -90,7 +90,7 @@ namespace SolsaTor.Core.Web
                         ErrorCode code = serverResponse.code;
                         switch (code)
                         {
-                            case ErrorCode.SUCCEED://返回的数据是成功的
+                            case ErrorCode.Success://返回的数据是成功的
                                 {
                                     // Only a successful reply refreshes the stored session, so
                                     // error replies never overwrite it.
@@ -170,9 +170,9 @@ namespace SolsaTor.Core.Web
                 webApiResponse.Message = "连接网络失败";
             }
 
-            // Code stays at its default (0, not SUCCEED) on empty data, exceptions and non-200
+            // Code stays at its default (0, not Success) on empty data, exceptions and non-200
             // replies, so these all reach this check.
-            if (webApiResponse.Code != ErrorCode.SUCCEED)
+            if (webApiResponse.Code != ErrorCode.Success)
             {
                 // A non-200 reply is logged with its status and body; an exception without such a
                 // reply is logged with its message.

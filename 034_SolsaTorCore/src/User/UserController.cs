@@ -94,7 +94,7 @@ namespace SolsaTor.Core.User
 
         public void Logout()
         {
-            EventBus.Instance.Publish(new LogoutEvent { Code = ErrorCode.同名账号顶替登录 });
+            EventBus.Instance.Publish(new LogoutEvent { Code = ErrorCode.LOGIN_MSG_KICKOUT });
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace SolsaTor.Core.User
                 return false;
 
             return string.IsNullOrEmpty(user.NickName)
-                || user.Gender == Gender.Non_recyclable
+                || user.Gender == Gender.Unknown
                 || user.Birth == DateTime.MinValue;
         }
 
@@ -746,7 +746,7 @@ namespace SolsaTor.Core.User
             userInfo.UUID = userResp.uuid;
             userInfo.Birth = TimeConverter.ConvertSecondsToDateTime(userResp.user_birth);
             userInfo.Education = userResp.user_education;
-            userInfo.Gender = userResp.user_gender.HasValue ? userResp.user_gender.Value : Gender.Non_recyclable;
+            userInfo.Gender = userResp.user_gender.HasValue ? userResp.user_gender.Value : Gender.Unknown;
             userInfo.MobilePhone = userResp.user_phone;
             userInfo.NickName = userResp.nick_name;
             userInfo.UserLogo = userResp.user_logo;
