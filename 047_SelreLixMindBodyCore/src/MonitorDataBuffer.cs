@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace SelreLix.MindBody.Core
+namespace SelreLix.MindBody.Core.ViewModel
 {
     /// <summary>
     /// Collects the values that arrive during one interval (a second, a calculation step) and, on
