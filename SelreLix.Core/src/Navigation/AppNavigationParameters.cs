@@ -27,7 +27,7 @@ namespace SelreLix.Core.Navigation
         /// </summary>
         public bool TryGetValue<T>(string key, out T value)
         {
-            if (TryGetValue(key, out object entry))
+            if (base.TryGetValue(key, out object entry))
             {
                 value = entry is T typed ? typed : (T)System.Convert.ChangeType(entry, typeof(T));
                 return true;

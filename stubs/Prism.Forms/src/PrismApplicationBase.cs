@@ -1,5 +1,7 @@
 // Stands in for Prism's Prism.PrismApplicationBase and IPlatformInitializer (Prism.Forms 7.x): the
-// Xamarin.Forms application that builds the container, loads the modules and owns the first navigation.
+// Xamarin.Forms application that builds the container, loads the modules, owns the first navigation and
+// tells the page shown when the application sleeps and resumes.
+using Prism.AppModel;
 using Prism.Ioc;
 using Prism.Modularity;
 using Prism.Mvvm;
@@ -57,5 +59,12 @@ namespace Prism
         }
 
         protected abstract void OnInitialized();
+
+        /// <summary>The page shown, and its view model, get OnSleep when they are IApplicationLifecycleAware.</summary>
+        protected override void OnSleep()
+            => PageNavigationService.Invoke<IApplicationLifecycleAware>(PageNavigationService.TopPage(), aware => aware.OnSleep());
+
+        protected override void OnResume()
+            => PageNavigationService.Invoke<IApplicationLifecycleAware>(PageNavigationService.TopPage(), aware => aware.OnResume());
     }
 }

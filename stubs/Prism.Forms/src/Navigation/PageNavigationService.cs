@@ -215,7 +215,7 @@ namespace Prism.Navigation
         }
 
         /// <summary>The page shown to the user: the top modal page or the main page, inside its navigation page.</summary>
-        private static Page TopPage()
+        internal static Page TopPage()
         {
             var main = Application.Current?.MainPage;
             if (main == null)
@@ -242,7 +242,7 @@ namespace Prism.Navigation
         }
 
         /// <summary>Calls <paramref name="action"/> on the page and on its view model.</summary>
-        private static void Invoke<T>(Page page, Action<T> action) where T : class
+        internal static void Invoke<T>(Page page, Action<T> action) where T : class
         {
             if (page is T view)
             {
