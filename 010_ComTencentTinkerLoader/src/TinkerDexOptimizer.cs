@@ -31,7 +31,6 @@ namespace Com.Tencent.Tinker.Loader
 		}
 
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[EditorBrowsable (EditorBrowsableState.Advanced)]
 			get { return _members; }
 		}
@@ -41,13 +40,11 @@ namespace Com.Tencent.Tinker.Loader
 		/// declare these members. Calls can then tell this class apart from a managed subclass.
 		/// </summary>
 		protected override IntPtr ThresholdClass {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[EditorBrowsable (EditorBrowsableState.Advanced)]
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[EditorBrowsable (EditorBrowsableState.Advanced)]
 			get { return _members.ManagedPeerType; }
 		}
@@ -187,19 +184,16 @@ namespace Com.Tencent.Tinker.Loader
 			}
 
 			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 				[EditorBrowsable (EditorBrowsableState.Advanced)]
 				get { return _members; }
 			}
 
 			protected override IntPtr ThresholdClass {
-				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 				[EditorBrowsable (EditorBrowsableState.Advanced)]
 				get { return class_ref; }
 			}
 
 			protected override global::System.Type ThresholdType {
-				[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 				[EditorBrowsable (EditorBrowsableState.Advanced)]
 				get { return _members.ManagedPeerType; }
 			}

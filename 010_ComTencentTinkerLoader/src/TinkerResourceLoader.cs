@@ -33,19 +33,16 @@ namespace Com.Tencent.Tinker.Loader
 		}
 
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[EditorBrowsable (EditorBrowsableState.Advanced)]
 			get { return _members; }
 		}
 
 		protected override IntPtr ThresholdClass {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[EditorBrowsable (EditorBrowsableState.Advanced)]
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[EditorBrowsable (EditorBrowsableState.Advanced)]
 			get { return _members.ManagedPeerType; }
 		}

@@ -107,7 +107,7 @@ namespace Com.Tencent.Tinker.Lib
 		{
 			// A non-zero handle means a Java object is already bound to this peer. Creating
 			// another here would leave two Java objects for one peer.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != global::System.IntPtr.Zero)
+			if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != global::System.IntPtr.Zero)
 				return;
 
 			global::Java.Interop.JniObjectReference reference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);

@@ -67,7 +67,7 @@ namespace Com.Tencent.Tinker.Lib
 		{
 			// A non-zero handle means the Java object was created first and this peer is being
 			// bound to it, so no second instance is made.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != global::System.IntPtr.Zero)
+			if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != global::System.IntPtr.Zero)
 				return;
 
 			// Passing the runtime type makes the Java object an instance of the subclass's

@@ -13,14 +13,14 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch {
 		[global::Android.Runtime.Register ("writePatchedItem", "(Lcom/tencent/tinker/android/dex/AnnotationsDirectory;)I", "")]
 		protected override int WritePatchedItem (global::Java.Lang.Object p0)
 		{
-			return base.WritePatchedItem (p0 is global::Com.Tencent.Tinker.Android.Dex.AnnotationsDirectory ? (global::Com.Tencent.Tinker.Android.Dex.AnnotationsDirectory?) p0 : null);
+			return WritePatchedItem (p0 is global::Com.Tencent.Tinker.Android.Dex.FieldId ? (global::Com.Tencent.Tinker.Android.Dex.FieldId?) p0 : null);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.tinker.commons.dexpatcher.algorithms.patch']/class[@name='FieldIdSectionPatchAlgorithm']/method[@name='getItemSize' and count(parameter)=1 and parameter[1][@type='com.tencent.tinker.android.dex.AnnotationsDirectory']]"
 		[global::Android.Runtime.Register ("getItemSize", "(Lcom/tencent/tinker/android/dex/AnnotationsDirectory;)I", "")]
 		protected override int GetItemSize (global::Java.Lang.Object p0)
 		{
-			return base.GetItemSize (p0 is global::Com.Tencent.Tinker.Android.Dex.AnnotationsDirectory ? (global::Com.Tencent.Tinker.Android.Dex.AnnotationsDirectory?) p0 : null);
+			return GetItemSize (p0 is global::Com.Tencent.Tinker.Android.Dex.FieldId ? (global::Com.Tencent.Tinker.Android.Dex.FieldId?) p0 : null);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.tinker.commons.dexpatcher.algorithms.patch']/class[@name='FieldIdSectionPatchAlgorithm']/method[@name='nextItem' and count(parameter)=1 and parameter[1][@type='com.tencent.tinker.android.dex.io.DexDataBuffer']]"

@@ -15,7 +15,7 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch {
 		[Register ("writePatchedItem", "(Lcom/tencent/tinker/android/dex/ProtoId;)I", "GetWritePatchedItem_Lcom_tencent_tinker_android_dex_ProtoId_Handler")]
     	protected override int WritePatchedItem (global::Java.Lang.Object p0)
 		{
-			return base.WritePatchedItem (p0 as global::Com.Tencent.Tinker.Android.Dex.AnnotationsDirectory);
+			return WritePatchedItem (p0 as global::Com.Tencent.Tinker.Android.Dex.ProtoId);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.tinker.commons.dexpatcher.algorithms.patch']/class[@name='ProtoIdSectionPatchAlgorithm']/method[@name='getItemSize' and count(parameter)=1 and parameter[1][@type='com.tencent.tinker.android.dex.ProtoId']]"
@@ -23,7 +23,7 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch {
 		[Register ("getItemSize", "(Lcom/tencent/tinker/android/dex/ProtoId;)I", "GetGetItemSize_Lcom_tencent_tinker_android_dex_ProtoId_Handler")]
     	protected override int GetItemSize (global::Java.Lang.Object p0)
 		{
-			return base.GetItemSize (p0 as global::Com.Tencent.Tinker.Android.Dex.AnnotationsDirectory);
+			return GetItemSize (p0 as global::Com.Tencent.Tinker.Android.Dex.ProtoId);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.tinker.commons.dexpatcher.algorithms.patch']/class[@name='ProtoIdSectionPatchAlgorithm']/method[@name='nextItem' and count(parameter)=1 and parameter[1][@type='com.tencent.tinker.android.dex.io.DexDataBuffer']]"

@@ -15,7 +15,7 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch
         /// The third Register argument names the connector method below; renaming that method
         /// breaks dispatch from Java to managed overrides.
         /// </summary>
-        [Android.Runtime.Register("adjustItem", "(Lcom/tencent/tinker/commons/dexpatcher/util/AbstractIndexMap;Lcom/tencent/tinker/android/dex/TypeList;)Lcom/tencent/tinker/android/dex/TypeList;", "GetAdjustItem_Lcom_tencent_tinker_commons_dexpatcher_util_AbstractIndexMap_Lcom_tencent_tinker_android_dex_TypeList_Handler")]
+        [global::Android.Runtime.Register("adjustItem", "(Lcom/tencent/tinker/commons/dexpatcher/util/AbstractIndexMap;Lcom/tencent/tinker/android/dex/TypeList;)Lcom/tencent/tinker/android/dex/TypeList;", "GetAdjustItem_Lcom_tencent_tinker_commons_dexpatcher_util_AbstractIndexMap_Lcom_tencent_tinker_android_dex_TypeList_Handler")]
         protected virtual unsafe Com.Tencent.Tinker.Android.Dex.TypeList AdjustItem(Com.Tencent.Tinker.Commons.Dexpatcher.Util.AbstractIndexMap indexMap, Com.Tencent.Tinker.Android.Dex.TypeList item)
         {
             // Method name plus JNI signature must match the Java method exactly, or the method
@@ -68,7 +68,7 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch
         }
 #pragma warning restore 0169
 
-        [Android.Runtime.Register("getItemSize", "(Lcom/tencent/tinker/android/dex/TypeList;)I", "GetGetItemSize_Lcom_tencent_tinker_android_dex_TypeList_Handler")]
+        [global::Android.Runtime.Register("getItemSize", "(Lcom/tencent/tinker/android/dex/TypeList;)I", "GetGetItemSize_Lcom_tencent_tinker_android_dex_TypeList_Handler")]
         protected virtual unsafe int GetItemSize(Com.Tencent.Tinker.Android.Dex.TypeList item)
         {
             const string __id = "getItemSize.(Lcom/tencent/tinker/android/dex/TypeList;)I";
@@ -103,7 +103,7 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch
         }
 #pragma warning restore 0169
 
-        [Android.Runtime.Register("getTocSection", "(Lcom/tencent/tinker/android/dex/Dex;)Lcom/tencent/tinker/android/dex/TableOfContents$Section;", "GetGetTocSection_Lcom_tencent_tinker_android_dex_Dex_Handler")]
+        [global::Android.Runtime.Register("getTocSection", "(Lcom/tencent/tinker/android/dex/Dex;)Lcom/tencent/tinker/android/dex/TableOfContents$Section;", "GetGetTocSection_Lcom_tencent_tinker_android_dex_Dex_Handler")]
         protected override unsafe Com.Tencent.Tinker.Android.Dex.TableOfContents.Section GetTocSection(Com.Tencent.Tinker.Android.Dex.Dex dex)
         {
             const string __id = "getTocSection.(Lcom/tencent/tinker/android/dex/Dex;)Lcom/tencent/tinker/android/dex/TableOfContents$Section;";
@@ -153,7 +153,7 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch
         /// </summary>
         protected override global::Java.Lang.Object NextItem(Com.Tencent.Tinker.Android.Dex.IO.DexDataBuffer p0) => RawNextItem(p0);
 
-        [Android.Runtime.Register("nextItem", "(Lcom/tencent/tinker/android/dex/io/DexDataBuffer;)Lcom/tencent/tinker/android/dex/TypeList;", "GetRawNextItem_Lcom_tencent_tinker_android_dex_io_DexDataBuffer_Handler")]
+        [global::Android.Runtime.Register("nextItem", "(Lcom/tencent/tinker/android/dex/io/DexDataBuffer;)Lcom/tencent/tinker/android/dex/TypeList;", "GetRawNextItem_Lcom_tencent_tinker_android_dex_io_DexDataBuffer_Handler")]
         protected virtual unsafe Com.Tencent.Tinker.Android.Dex.TypeList RawNextItem(Com.Tencent.Tinker.Android.Dex.IO.DexDataBuffer section)
         {
             const string __id = "nextItem.(Lcom/tencent/tinker/android/dex/io/DexDataBuffer;)Lcom/tencent/tinker/android/dex/TypeList;";
@@ -188,7 +188,7 @@ namespace Com.Tencent.Tinker.Commons.Dexpatcher.Algorithms.Patch
         }
 #pragma warning restore 0169
 
-        [Android.Runtime.Register("writePatchedItem", "(Lcom/tencent/tinker/android/dex/TypeList;)I", "GetWritePatchedItem_Lcom_tencent_tinker_android_dex_TypeList_Handler")]
+        [global::Android.Runtime.Register("writePatchedItem", "(Lcom/tencent/tinker/android/dex/TypeList;)I", "GetWritePatchedItem_Lcom_tencent_tinker_android_dex_TypeList_Handler")]
         protected virtual unsafe int WritePatchedItem(Com.Tencent.Tinker.Android.Dex.TypeList patchedItem)
         {
             const string __id = "writePatchedItem.(Lcom/tencent/tinker/android/dex/TypeList;)I";

@@ -50,7 +50,7 @@ namespace Com.Tencent.Tinker.Lib.Util
         }
 
         [Register(".ctor", "()V", "")]
-        public TinkerServiceInternals()
+        public unsafe TinkerServiceInternals()
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A handle is already present when the object was created from the Java side, and a

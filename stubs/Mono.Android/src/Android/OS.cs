@@ -118,7 +118,7 @@ namespace Android.OS
         }
     }
 
-    public class Handler : Java.Lang.Object
+    public partial class Handler : Java.Lang.Object
     {
         private readonly Looper _looper;
 
@@ -176,7 +176,11 @@ namespace Android.OS
 
     public interface IBinder : Android.Runtime.IJavaObject { }
 
-    public class Binder : Java.Lang.Object, IBinder { }
+    public class Binder : Java.Lang.Object, IBinder
+    {
+        public Binder() { }
+        protected Binder(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
 
     public enum WakeLockFlags
     {

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Java.IO: files and file output streams over System.IO; RandomAccessFile
-// only as the type binding signatures name.
+// Stand-in for Mono.Android's Java.IO: files and file output streams over System.IO (OutputStream
+// also as the base of a bound Java stream); RandomAccessFile only as the type binding signatures name.
 using System;
 
 namespace Java.IO
@@ -54,6 +54,9 @@ namespace Java.IO
 
     public abstract class OutputStream : Java.Lang.Object
     {
+        protected OutputStream() { }
+        protected OutputStream(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
         public abstract void Write(byte[] buffer, int offset, int count);
         public void Write(byte[] buffer) => Write(buffer, 0, buffer.Length);
         public virtual void Flush() { }

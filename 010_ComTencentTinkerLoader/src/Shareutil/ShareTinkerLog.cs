@@ -1,0 +1,43 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Tencent.Tinker.Loader.Shareutil {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.tinker.loader.shareutil']/class[@name='ShareTinkerLog']"
+	[global::Android.Runtime.Register ("com/tencent/tinker/loader/shareutil/ShareTinkerLog", DoNotGenerateAcw=true)]
+	public class ShareTinkerLog : global::Java.Lang.Object {
+
+		// Metadata.xml XPath interface reference: path="/api/package[@name='com.tencent.tinker.loader.shareutil']/interface[@name='ShareTinkerLog.TinkerLogImp']"
+		[Register ("com/tencent/tinker/loader/shareutil/ShareTinkerLog$TinkerLogImp", "", "Com.Tencent.Tinker.Loader.Shareutil.ShareTinkerLog/ITinkerLogImpInvoker")]
+		public interface ITinkerLogImp : IJavaObject, IJavaPeerable {
+		}
+
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/tencent/tinker/loader/shareutil/ShareTinkerLog", typeof (ShareTinkerLog));
+
+		protected ShareTinkerLog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
