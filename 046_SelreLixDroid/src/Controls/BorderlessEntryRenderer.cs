@@ -2,6 +2,7 @@ using Android.App;
 using Android.Views;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(SelreLix.Xamarin.Controls.BorderlessEntry), typeof(SelreLix.Droid.Controls.BorderlessEntryRenderer))]
 namespace SelreLix.Droid.Controls
 {
     public class BorderlessEntryRenderer : global::Xamarin.Forms.Platform.Android.EntryRenderer

@@ -17,6 +17,7 @@ using WebView = Android.Webkit.WebView;
 using Android.Content.PM;
 using Xamarin.Essentials;
 
+[assembly: ExportRenderer(typeof(HybridWebView), typeof(SelreLix.Droid.Controls.HybridWebViewRenderer))]
 namespace SelreLix.Droid.Controls
 {
     public class HybridWebViewRenderer : WebViewRenderer

@@ -12,6 +12,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AndroidX.Core.Content;
+using WebView = Android.Webkit.WebView;
 
 namespace SelreLix.Droid.Controls
 {

@@ -6,7 +6,6 @@ using Android.Content.PM;
 using Android.Locations;
 using Android.OS;
 using Android.Runtime;
-using Android.Telephony;
 using Android.Util;
 using Android.Widget;
 using AndroidX.Core.App;

@@ -7,6 +7,7 @@ using SelreLix.Core.Services;
 using Xamarin.Essentials;
 using Size = System.Drawing.Size;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SelreLix.Droid.Services.ImageSizerService))]
 namespace SelreLix.Droid.Services
 {
     public class ImageSizerService : IImageSizerService

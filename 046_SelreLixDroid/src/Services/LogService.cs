@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using SelreLix.Core.Services;
-using SelreLix.Droid.UI.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
