@@ -8,6 +8,8 @@ namespace App.Svg
     {
         private readonly Path path = new Path();
 
+        internal Path NativePath => path;
+
         protected override void SetFillType(string fillRule)
         {
             // Only this one string selects even-odd. Any other value, including null, gives

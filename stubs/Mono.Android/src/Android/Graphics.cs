@@ -14,7 +14,7 @@ namespace Android.Graphics
         Translucent = -3,
     }
 
-    public struct Color
+    public partial struct Color
     {
         private readonly int _argb;
 
@@ -43,7 +43,7 @@ namespace Android.Graphics
         public static explicit operator int(Color color) => color._argb;
     }
 
-    public class Bitmap : Java.Lang.Object
+    public partial class Bitmap : Java.Lang.Object
     {
         internal Bitmap(int width, int height)
         {
@@ -145,5 +145,5 @@ namespace Android.Graphics
 
 namespace Android.Graphics.Drawables
 {
-    public abstract class Drawable : Java.Lang.Object { }
+    public abstract partial class Drawable : Java.Lang.Object { }
 }
