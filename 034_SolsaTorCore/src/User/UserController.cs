@@ -432,7 +432,7 @@ namespace SolsaTor.Core.User
             string nickName,
             Gender gender,
             DateTime birth,
-            UserLocation address,
+            UserLocation addressCode,
             string height,
             string weight)
         {
@@ -447,7 +447,7 @@ namespace SolsaTor.Core.User
                 request.AddParameter("nickName", nickName);
                 request.AddParameter("userGender", (int)gender);
                 request.AddParameter("userBirth", TimeConverter.ConvertDateTimeToMilliseconds(birth) / 1000);
-                request.AddParameter("userAddress", ((int)address).ToString());
+                request.AddParameter("userAddress", ((int)addressCode).ToString());
                 request.AddParameter("height", height);
                 request.AddParameter("weight", weight);
 

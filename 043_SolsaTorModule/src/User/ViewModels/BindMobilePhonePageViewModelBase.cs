@@ -39,7 +39,7 @@ namespace SolsaTor.Module.User.ViewModels
                 {
                     // The number already belongs to another account; after the user confirms, the
                     // two accounts are merged.
-                    case Core.Web.ErrorCode.WechatWithTel_MobilePhoneConflict:
+                    case Core.Web.ErrorCode.LOGIN_MSG_PHONE_EXIT:
                         var resp = response.Response;
                         if (resp != null)
                         {

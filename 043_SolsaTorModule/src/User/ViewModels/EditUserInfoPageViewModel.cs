@@ -154,7 +154,7 @@ namespace SolsaTor.Module.User.ViewModels
 
                 // The dialog is pre-filled with the current nickname; an empty result or a cancel
                 // changes nothing.
-                var nickname = await Dialog.InputAsync("昵称", null, this.User?.NickName, placeholder: "请输入昵称");
+                var nickname = await Dialog.InputAsync("昵称", null, this.User?.NickName, inputPlaceholder: "请输入昵称");
                 if (!string.IsNullOrEmpty(nickname))
                 {
                     var response = await Core.User.UserController.Instance.UpdateUserInfoAsync(this.User.UUID, nickname, 

@@ -1,7 +1,6 @@
 using SolsaTor.Core.Business;
 using SolsaTor.Core.Controllers.Login;
 using SolsaTor.Core.User;
-using SolsaTor.Core.Variants;
 using SolsaTor.Core.Web;
 using SelreLix.Core.Commands;
 using Prism.Commands;

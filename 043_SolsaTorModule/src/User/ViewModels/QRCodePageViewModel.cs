@@ -33,7 +33,7 @@ namespace SolsaTor.Module.User.ViewModels
             if (string.IsNullOrEmpty(QRCode))
             {
                 var response = await UserController.Instance.GetUserQRCodeAsync();
-                if (response.Code == ErrorCode.NONE)
+                if (response.Code == ErrorCode.Success)
                     QRCode = UserController.Instance.CurrentUserInfo.QRCode;
                 else await Dialog.SnackbarAsync("获取二维码失败: " + response.Message);
             }

@@ -72,10 +72,10 @@ namespace SolsaTor.Module.User.ViewModels
                 if (!await CanRequestVCode()) return;
                 // Debug mode sends no SMS and reports success, so the countdown still starts.
                 var response = UserModule.Configuration.DebugMode
-                    ? new WebAPIResponse<object>() { Code = Core.Web.ErrorCode.NONE }
+                    ? new WebAPIResponse<object>() { Code = Core.Web.ErrorCode.Success }
                     : await UserController.Instance.SendVCodeAsync(MobilePhone);
                 await Dialog.SnackbarAsync(string.IsNullOrEmpty(response.Message) ? "短信验证码已发送" : "短信验证码获取失败: " + response.Message);
-                if (response.Code == Core.Web.ErrorCode.NONE)
+                if (response.Code == Core.Web.ErrorCode.Success)
                     OnSendVCodeSucceed();
             });
         }

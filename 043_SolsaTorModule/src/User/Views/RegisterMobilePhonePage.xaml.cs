@@ -13,7 +13,7 @@ namespace SolsaTor.Module.User.Views
         {
             InitializeComponent();
             // Skipping phone binding is allowed only after a device-type login.
-            btnSkip.IsVisible = (UserController.Instance.LatestLoginType == LoginType.Device);
+            btnSkip.IsVisible = (UserController.Instance.LatestLoginType == LoginType.QRCode);
         }
     }
 }

@@ -3,7 +3,6 @@ using SolsaTor.Core.Common;
 using SolsaTor.Core.Common.ViewModels;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
-using SolsaTor.Core.Web.Response;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
 using SelreLix.Core.Commands;

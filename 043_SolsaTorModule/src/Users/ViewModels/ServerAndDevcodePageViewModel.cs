@@ -1,14 +1,10 @@
 using Prism.Commands;
 using SolsaTor.Core.Business;
-using SolsaTor.Core.Controllers.Base;
-using SolsaTor.Core.Controllers.BusinessDevCodes;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
-using SolsaTor.Core.Web.Request.BusinessDevCodeCenter;
 using SolsaTor.UI.Dialogs;
 using SelreLix.Core.Navigation;
 using SelreLix.Core.Commands;
-using SelreLix.Xamarin.Extensions;
 using System;
 using System.Windows.Input;
 using Xamarin.Essentials;

@@ -3,12 +3,9 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using SolsaTor.Core.Images;
-using SolsaTor.Core.Helper;
 using SolsaTor.Core.Business;
 using SelreLix.Core.Services;
 using SelreLix.Core.Navigation;
-using SolsaTor.Core.Users.Login;
 using SolsaTor.UI.Dialogs;
 using SolsaTor.Module.Users.Enums;
 using SolsaTor.UI.Views;
@@ -22,10 +19,8 @@ namespace SolsaTor.Module.Users.Views
 	public partial class PwdLoginPage : ContentPageBase
 	{
         
-        public PwdLoginPage()
+        private void SetCarouselItemTemplate()
 		{
-			InitializeComponent ();
-
             // Each carousel item is the bound element itself, so the items source must hold values
             // an Image source binding accepts directly.
             autoCarouselView.ItemTemplate = new DataTemplate(() =>

@@ -1,18 +1,12 @@
-using SolsaTor.UI.ViewModels;
 using SolsaTor.UI.Views;
-using Rg.Plugins.Popup.Extensions;
 using System.Collections.Generic;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using SolsaTor.Core.Common.Controllers;
 using SolsaTor.Module.User.Controls;
-using SolsaTor.Module.User.Modules;
-using SolsaTor.UI.Controllers;
 
 namespace SolsaTor.Module.Users.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PwdLoginPage : ContentPageBase
     {
         public PwdLoginPage()
@@ -24,6 +18,7 @@ namespace SolsaTor.Module.Users.Views
             // indicator gets one position for each, so adding or removing a key changes the cycle
             // length.
             autoCarouselView.ItemsSource = new List<string>() { "pwdLoginPage_background_one", "pwdLoginPage_background_two", "pwdLoginPage_background_three", "pwdLoginPage_background_four", "pwdLoginPage_background_five", "pwdLoginPage_background_six", "pwdLoginPage_background_seven" };
+            SetCarouselItemTemplate();
         }
     }
 }
