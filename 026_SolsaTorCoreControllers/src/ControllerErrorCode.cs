@@ -12,6 +12,13 @@ namespace SolsaTor.Core.Controllers
         DownloadFailed = 4,
         PlayFailed = 5,
         CreateDPFailed = 6,
+        /// <summary>
+        /// The feedback (sleep-aid) plan could not be set up; the mattress controller names it
+        /// ERRCODE_INPUT_WRONG, and a start refused for a missing user ERRCODE_UNKNOWN.
+        /// </summary>
+        SdkInitFailed = 7,
+        ERRCODE_INPUT_WRONG = SdkInitFailed,
+        ERRCODE_UNKNOWN = Unknown,
         Unknown = 255
     }
 }

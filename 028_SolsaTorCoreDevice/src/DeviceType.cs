@@ -7,5 +7,9 @@ namespace SolsaTor.Core.Device
         Mattress,   //床垫 蓝牙
         WifiPersonal, //wifi睡眠仪
         OneMinuteBracelet, //一分钟手环
+
+        // The names the EvveVo controllers look the bound devices up by.
+        Bracelet = RealTimeBracelet,
+        HCMattress = Mattress,
     }
 }

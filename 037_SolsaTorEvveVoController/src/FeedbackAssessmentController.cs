@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using EvveVo.DAL;
 using BRARENEX.Plugin.Audio.Interface;
 using BRARENEX.Sleep.Feedback.Upgrade;
-using BRARENEX.Sleep.Feedback.Upgrade.FeedbackParameter;
+using static BRARENEX.Sleep.Feedback.Upgrade.FeedbackParameter;
 using SolsaTor.Core.Audio;
 using SolsaTor.Core.Web;
 using SolsaTor.EvveVo.Controller.DAL;

@@ -14,6 +14,8 @@ namespace SolsaTor.EvveVo.Controller
         Leave = 0x05,
         Disconnected = -1,
         Invalid = 0xff,
+        // No stage yet: what a live model shows before the first one.
+        DeviceErr = Invalid,
     }
     /// <summary>
     /// Bracelet is 1 and Mattress is 2, which is the opposite of the order WifiPersonalType uses.
@@ -22,5 +24,7 @@ namespace SolsaTor.EvveVo.Controller
     {
         Bracelet = 0x01,
         Mattress = 0x02,
+        // The EvveVo mattress: fed Bed_Info like any mattress.
+        HCMattress = Mattress,
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using SolsaTor.Core.Device;
-using SolsaTor.Core.Enums;
 using SolsaTor.Core.Report.Enums;
 using SolsaTor.Core.User;
 using SolsaTor.CYRALIN.Core;
@@ -13,7 +12,6 @@ using SelreLix.Core.IO;
 using SelreLix.Core.Services;
 using SelreLix.IO.Xamarin.BLE;
 using SolsaTor.Core.Common.Events;
-using SolsaTor.EvveVo.Controller.Notifier;
 using SelreLix.MindBody.Core;
 using Xamarin.Essentials;
 using SolsaTor.Core.Bracelet;
@@ -45,7 +43,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             _musicService = musicService;
             _bluetoothService = bluetoothService;
             _audioManager = audioManager;
-            _dialogService = dialogService;
+            _dialogService = _dialogSerice = dialogService;
         }
 
         protected override async Task<ControllerErrorCode> CheckStartAsync()
@@ -159,7 +157,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
         {
             base.DataProducer_Closed(sender, e);
             // -1 marks heart rate and oxygen as having no reading once the connection closes.
-            MindBodyViewModel.InnerModel.HeartRateDisplay = MindBodyViewModel.InnerModel.HeartRate = MindBodyViewModel.InnerModel.Oxygen = -1;
+            MindBodyViewModel.InnerModel.HeartRate = MindBodyViewModel.InnerModel.HeartRateDisplay = MindBodyViewModel.InnerModel.Oxygen = -1;
             // unchecked lets -1 be cast to the enum as a no-stage marker.
             MindBodyViewModel.InnerModel.Sleep_Stage = unchecked((SleepStage)(-1));
         }

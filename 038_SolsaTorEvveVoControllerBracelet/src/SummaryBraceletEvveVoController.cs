@@ -11,7 +11,6 @@ using SelreLix.Core;
 using SelreLix.Core.Codec;
 using SelreLix.Core.IO;
 using SelreLix.MindBody.Core;
-using Xamarin.Essentials;
 
 namespace SolsaTor.EvveVo.Controller.Bracelet
 {

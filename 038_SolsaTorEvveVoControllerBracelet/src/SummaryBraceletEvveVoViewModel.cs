@@ -1,4 +1,3 @@
-using SolsaTor.EvveVo.Controller.Radar;
 using SelreLix.MindBody.Core;
 
 namespace SolsaTor.EvveVo.Controller.Bracelet

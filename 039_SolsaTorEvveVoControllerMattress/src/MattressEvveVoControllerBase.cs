@@ -24,7 +24,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using SolsaTor.Core.Mattress;
 using SolsaTor.Core.User;
-using BRARENEX.Sleep.Feedback.Upgrade.FeedbackParameter;
+using DeviceInfo = SolsaTor.Core.Device.DeviceInfo;
 
 namespace SolsaTor.EvveVo.Controller.Mattress
 {
@@ -88,7 +88,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
         {
             base.InnerSubscribeEventBusListener();
             _eventBusListeners.Add(new MattressInputEventListener(_listenerDirectory, typeof(MattressInputData).Name));
-            _eventBusListeners.Add(new SleepAssessmentEventListener(_listenerDirectory, nameof(SleepAssessmentData)));
+            _eventBusListeners.Add(new SleepAssessmentEventListener(_listenerDirectory, "SleepAssessmentData"));
         }
 
         protected override async Task StartInnerAsync()

@@ -1,6 +1,7 @@
 using EvveVo.DAL;
 using BRARENEX.Plugin.Audio.Interface;
-using BRARENEX.Sleep.Feedback.Upgrade.FeedbackParameter;
+using static BRARENEX.Sleep.Feedback.Upgrade.FeedbackParameter;
+using UserInfo = BRARENEX.Sleep.Feedback.Upgrade.FeedbackParameter.UserInfo;
 using SolsaTor.Core.Common.Events;
 using SolsaTor.Core.Common.Listeners;
 using SolsaTor.Core.Controllers;
@@ -116,7 +117,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
         protected override void InnerSubscribeEventBusListener()
         {
             base.InnerSubscribeEventBusListener();
-            _eventBusListeners.Add(new FeedbackAssessmentEventListener(_listenerDirectory, nameof(FeedbackAssessmentData)));
+            _eventBusListeners.Add(new FeedbackAssessmentEventListener(_listenerDirectory, "FeedbackAssessmentData"));
         }
 
         protected override async Task StartInnerAsync()
@@ -201,7 +202,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
                     cough_avg = sleepReport.coughAvg,
                     heart_avg = sleepReport.heartAvg,
                     move_avg = sleepReport.moveAvg,
-                    out_of_bed_avg = string.IsNullOrEmpty(sleepReport.periodJson) ? 0 : JsonConvert.DeserializeObject<List<StatusData1>>(sleepReport.periodJson).Count(s => s.status == (int)DataPointAssetType.OutBed),
+                    out_of_bed_avg = string.IsNullOrEmpty(sleepReport.periodJson) ? 0 : JsonConvert.DeserializeObject<List<StatusData1>>(sleepReport.periodJson).Count(s => s.status == (int)SleepStage.Leave),
                     period_data = sleepReport.periodData,
                     trans_avg = sleepReport.transAvg,
                     sleep_hour = sleepReport.sleepHour,

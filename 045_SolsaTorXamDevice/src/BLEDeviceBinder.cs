@@ -1,3 +1,4 @@
+using BRARENEX.Device.Base.Codec;
 using SolsaTor.Core.Device;
 using SelreLix.Core.IO;
 using SelreLix.Core.Services;
@@ -40,6 +41,15 @@ namespace SolsaTor.Xam.Device
         protected override IDataProducerManager CreateDataProducerManager()
         {
             return new BLEDataProducerManager();
+        }
+
+        /// <summary>
+        /// The link the binder asks the device's version and ID over, in the device frames the
+        /// upgrader also uses.
+        /// </summary>
+        protected override IDataProducer CreateDataProducer(IEndPoint endPoint)
+        {
+            return new BLEDataProducer(endPoint, new DeviceDataDecoder(), new DeviceDataEncoder());
         }
 
         protected override void DataProducerManager_SessionUpdated(object sender, SessionUpdateEventArgs e)

@@ -1,5 +1,6 @@
 using evvevo.ViewModels;
 using SolsaTor.UI.Views;
+using SolsaTor.Core.Audio;
 using SolsaTor.EvveVo.Controller;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -3,6 +3,7 @@ using EvveVo.MediaPlayer.Controllers;
 using SolsaTor.Core.Browser;
 using SolsaTor.Core.DAL;
 using SolsaTor.Core.Report;
+using SolsaTor.Core.Audio;
 using SolsaTor.EvveVo.Controller;
 using SolsaTor.EvveVo.Controller.DAL;
 using SolsaTor.EvveVo.Controller.Web;

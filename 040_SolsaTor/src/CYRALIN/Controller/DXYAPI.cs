@@ -125,9 +125,7 @@ namespace SolsaTor.CYRALIN.Controller
     public async Task<WebAPIResponse<object>> StartUseBracelet(string uuid, string braceletId, DateTime startTime, int minutes)
     {
 
-      // This URL has no slash between API_URL and the path, while the /bracelet/ endpoints add
-      // one. Which form resolves correctly depends on whether API_URL ends in a slash.
-      var client = new RestClient($"{RestAPIHelper.URI_HTTPS}/{API_URL}braceletData/startUseBracelet");
+      var client = new RestClient($"{RestAPIHelper.URI_HTTPS}/{API_URL}/braceletData/startUseBracelet");
       var request = new RestRequest(Method.POST);
       request.AddParameter("userUuid", uuid);
       request.AddParameter("braceletId", braceletId);
@@ -214,7 +212,7 @@ namespace SolsaTor.CYRALIN.Controller
     /// <returns></returns>
     public async Task<WebAPIResponse<object>> StopUseBracelet(string uuid, string braceletId)
     {
-      var client = new RestClient($"{RestAPIHelper.URI_HTTPS}/{API_URL}braceletData/stopUseBracelet");
+      var client = new RestClient($"{RestAPIHelper.URI_HTTPS}/{API_URL}/braceletData/stopUseBracelet");
       var request = new RestRequest(Method.POST);
       request.AddParameter("userUuid", uuid);
       request.AddParameter("braceletId", braceletId);
@@ -235,7 +233,7 @@ namespace SolsaTor.CYRALIN.Controller
       // The whole report is serialized into the trace only when the call did not return Ok, so the
       // log shows what was rejected. This reads response.RestResponse, so it must be non-null even
       // on failure.
-      Trace.WriteLine($"[SubmitBraceletData] code={response.Code}, data={response.RestResponse.Content}{(response.Code != ErrorCode.Ok ? ", " + JsonConvert.SerializeObject(braceletReport) : "")}");
+      Trace.WriteLine($"[SubmitBraceletData] code={response.Code}, data={response.RestResponse.Content}{(response.Code != ErrorCode.Success ? ", " + JsonConvert.SerializeObject(braceletReport) : "")}");
       return response;
     }
 

@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using DeviceStandIn;
+using SelreLix.Droid.Services;
+using SolsaTor.Core.Audio;
+using SolsaTor.Core.Controllers;
+using SolsaTor.Core.Device;
+using SolsaTor.Core.Scheme;
+using SolsaTor.Core.User;
+using SolsaTor.Core.Web;
+using SolsaTor.EvveVo.Controller.Mattress;
+using Xunit;
+
+namespace Monitoring.Tests
+{
+    [Collection("Phone")]
+    public class AudioTests
+    {
+        private readonly Phone _phone;
+
+        public AudioTests(Phone phone) => _phone = phone;
+
+        [Fact]
+        public async Task FeedbackAssessment_DuringAMattressSession_PlaysItsPlanAndFollowsTheNight()
+        {
+            var mattress = new MattressDevice(Phone.Sample("mattress.csv")) { Loop = true, Interval = TimeSpan.FromMilliseconds(200) };
+            mattress.Register();
+            mattress.StartStreaming();
+            Phone.Bind(DeviceType.HCMattress, "MATTRESS0003", mattress);
+            var audio = new PhoneAudioManager();
+            var controller = new RealTimeMattressEvveVoController(BluetoothService.Instance, KeepLiveService.Instance, MusicService.Instance, audio, new Dialogs())
+            {
+                Duration = TimeSpan.FromHours(8),
+                IsAudioEnabled = true,
+            };
+            try
+            {
+                Assert.Equal(ControllerErrorCode.Succeed, await controller.StartAsync());
+
+                // The plan made from the backend's audio catalogue is downloaded and plays.
+                Assert.NotEmpty(_phone.Audio.Served);
+                await Phone.Until(() => audio.Playing().Count > 0);
+                Assert.All(audio.Playing(), p => Assert.Contains(p.Player.DataSource.Split('/').Last(), _phone.Audio.Served));
+                // Each stage of the night goes to the assessment, which answers with what to show.
+                await Phone.Until(() => controller.ProcessController.CalcPosition >= TimeSpan.FromSeconds(10));
+                await Phone.Until(() => controller.MindBodyViewModel.InnerModel.ScreenDisplays != null);
+
+                Assert.Equal(ControllerErrorCode.Succeed, await controller.StopAsync());
+            }
+            finally
+            {
+                mattress.StopStreaming();
+                mattress.Unregister();
+            }
+            // A night too short to assess releases the players (fading the looping tracks out).
+            await Phone.Until(() => audio.Playing().Count == 0, 5);
+        }
+
+        [Fact]
+        public async Task SleepScheme_ItsAudioPlanIsDownloadedAndPlayed()
+        {
+            var scheme = await SchemeAPI.Instance.GetSleepScheme(AudioSchemeMode.YJSM, UserController.Instance.UserUUID);
+            Assert.Equal(ErrorCode.Success, scheme.Code);
+            var audio = new PhoneAudioManager();
+            var player = new SchemePlayer(new Dialogs(), audio, _phone.Audio.BaseUri, scheme.Response.time * 60, scheme.Response.scheme);
+
+            Assert.Equal(ControllerErrorCode.Succeed, await player.StartAsync());
+
+            Assert.Contains("rain.mp3", _phone.Audio.Served);
+            Assert.Contains("guide.mp3", _phone.Audio.Served);
+            var playing = audio.Playing();
+            Assert.Equal(2, playing.Count);
+            Assert.Contains(playing, p => p.FilePath.EndsWith("rain.mp3") && p.Loop && Math.Abs(p.Volume - 0.6) < 1e-9);
+            Assert.Contains(playing, p => p.FilePath.EndsWith("guide.mp3") && !p.Loop);
+
+            Assert.Equal(ControllerErrorCode.Succeed, await player.StopAsync());
+            await Phone.Until(() => audio.Playing().Count == 0);
+        }
+    }
+}
