@@ -1,4 +1,3 @@
-using SolsaTor.Core.Common.Interfaces;
 using SolsaTor.Core.Device;
 using Prism.Ioc;
 using Prism.Modularity;

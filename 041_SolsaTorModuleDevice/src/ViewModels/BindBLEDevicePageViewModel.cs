@@ -143,7 +143,7 @@ namespace SolsaTor.Module.Device.ViewModels
 
                     if (bindDeviceResp != null)
                     {
-                        if (bindDeviceResp.Code != ErrorCode.Succeed)
+                        if (bindDeviceResp.Code != ErrorCode.Success)
                             message = bindDeviceResp.Message;
                         else
                         {
@@ -203,15 +203,16 @@ namespace SolsaTor.Module.Device.ViewModels
                                     var result = await _dialogService.ConfirmAsync("是否要使用此监测垫赠送的智能助眠体验券?", "提示", "是", "否");
                                     if (result == true)
                                     {
-                                        // Failure and Wait codes show the error once and stop. Any
-                                        // other error asks the user, and the request is retried
-                                        // only while they choose to retry.
+                                        // A refusal (code 0, which a request that got no reply
+                                        // also keeps) shows the error once and stops. Any other
+                                        // error asks the user, and the request is retried only
+                                        // while they choose to retry.
                                         while(true)
                                         {
                                             var couponResp = await MattressAPI.Instance.UseMattressCoupon(UserController.Instance.CurrentUserInfo.UUID, e.Uuid);
-                                            if (couponResp.Code == ErrorCode.Succeed)
+                                            if (couponResp.Code == ErrorCode.Success)
                                                 break;
-                                            else if(couponResp.Code == ErrorCode.Failure || couponResp.Code == ErrorCode.Wait)
+                                            else if(couponResp.Code == ErrorCode.NetworkError)
                                                 await _dialogService.SnackbarAsync("使用优惠券失败: " + couponResp.Message);
                                             else
                                             {

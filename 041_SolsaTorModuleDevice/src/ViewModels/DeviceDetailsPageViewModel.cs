@@ -83,7 +83,7 @@ namespace SolsaTor.Module.Device.ViewModels
                         case DeviceType.Mattress:
                             await _dialogService.LoadingAsync("正在检查固件更新");
                             var mattressResp = await MattressAPI.Instance.CheckAndBindMattress(UserController.Instance.CurrentUserInfo.UUID, DeviceInfo.UUID, ((BLEEndPoint)DeviceInfo.EndPoint).MacAddress, DeviceInfo.UUID, DeviceInfo.CurrentVersion);
-                            if (mattressResp.Code != ErrorCode.Succeed)
+                            if (mattressResp.Code != ErrorCode.Success)
                                 await _dialogService.SnackbarAsync("检查固件更新失败: " + mattressResp.Message);
                             else
                             {

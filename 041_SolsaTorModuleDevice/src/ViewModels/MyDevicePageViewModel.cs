@@ -116,7 +116,7 @@ namespace SolsaTor.Module.Device.ViewModels
                         if (string.IsNullOrEmpty(mattress.LatestVersion) || (mattress.CurrentVersion == mattress.LatestVersion))
                         {
                             var response = await MattressAPI.Instance.CheckMattressDevice(mattress.UUID, mattress.CurrentVersion);
-                            if (response.Code == Core.Web.ErrorCode.Succeed)
+                            if (response.Code == Core.Web.ErrorCode.Success)
                             {
                                 var updateInfo = response.Response.update;
                                 // No update info means the current version is the latest, which

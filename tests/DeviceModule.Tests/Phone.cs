@@ -1,0 +1,175 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Hosting;
+using Android.Runtime;
+using SelreLix.Core.Configuration;
+using SelreLix.Core.Services;
+using SelreLix.Droid.Services;
+using SolsaTor.Core.User;
+using SolsaTor.Core.Web;
+using Xunit;
+
+// One phone (the host stand-in), one backend and one Forms application at a time, so the tests
+// take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DeviceModule.Tests
+{
+    /// <summary>
+    /// The phone the device screens run on, as the head sets it up: the Android host with the app's
+    /// activity, Forms on it, SelreLix.Droid's Bluetooth and Wi-Fi services, the settings file, the
+    /// server setting pointed at the backend replacement (on a free port of 127.0.0.1, its firmware
+    /// entry pointing at a file served here) and a signed-in user.
+    /// </summary>
+    public class Phone : IDisposable
+    {
+        public static readonly byte[] Firmware = new byte[300];
+        private readonly Process _backend;
+        private readonly HttpListener _files = new HttpListener();
+        private readonly string _state;
+
+        public string DataDirectory { get; }
+        public IConfigurationManager Settings { get; }
+
+        public Phone()
+        {
+            new Random(7).NextBytes(Firmware);
+            DataDirectory = Path.Combine(Path.GetTempPath(), "DeviceModule.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(DataDirectory);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataDirectory);
+            AndroidHost.DataDirectory = Path.Combine(DataDirectory, "android");
+            var app = AndroidHost.CreateApplication(typeof(Application));
+            Xamarin.Essentials.Platform.Init(app);
+            BluetoothService.CreateInstance(0x7f0d0001);
+            var activity = AndroidHost.LaunchActivity(new Intent(app, typeof(PhoneActivity)));
+            Xamarin.Forms.Forms.Init(activity, null);
+            Xamarin.Forms.DependencyService.RegisterSingleton<IBluetoothService>(BluetoothService.Instance);
+
+            // The firmware file, on this machine.
+            string files = $"http://127.0.0.1:{FreePort()}/files/";
+            _files.Prefixes.Add(files);
+            _files.Start();
+            Task.Run(ServeFiles);
+
+            int port = FreePort();
+            string address = $"http://127.0.0.1:{port}";
+            string seed = Path.Combine(DataDirectory, "seed.json");
+            File.WriteAllText(seed, JsonSerializer.Serialize(new
+            {
+                channels = new[] { new { channelId = "7", channelCode = "clinic", channelName = "Clinic", channelUrl = "", enableWechat = false, enablePhone = true, enablePwd = true, enableReg = true, devCodes = new[] { "DEV7" } } },
+                updates = new[] { new { id = 2, updateType = 5, version = "2.0", url = files + "mattress_v2.0.bin", memo = "sleeps deeper", is_force = 0 } },
+            }));
+            _state = Path.Combine(DataDirectory, "backend-state.json");
+            var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+            foreach (var arg in new[] { BackendDll(), "--port", port.ToString(), "--seed", seed, "--state", _state })
+                info.ArgumentList.Add(arg);
+            _backend = Process.Start(info);
+            _backend.OutputDataReceived += (s, e) => { };
+            _backend.ErrorDataReceived += (s, e) => { };
+            _backend.BeginOutputReadLine();
+            _backend.BeginErrorReadLine();
+            WaitUntilListening(port);
+
+            // The settings file MainActivity registers; DeviceManager keeps the devices in it.
+            Settings = new FileConfigurationManager(Path.Combine(DataDirectory, "Settings.json"));
+            RestAPIHelper.Initialize(Settings, address, address, true, "cloud-app-springboot");
+            var users = UserController.Instance;
+            users.PwdRegisterAsync("sleeper", "secret1", "clinic").Wait();
+            if (users.PwdLoginAsync("sleeper", "secret1").Result.Code != ErrorCode.Success)
+                throw new InvalidOperationException("could not sign in at the backend replacement");
+        }
+
+        public static string Sample(string name) => Path.Combine(AppContext.BaseDirectory, "DeviceSamples", name);
+
+        /// <summary>What the backend replacement has stored, as it keeps it in its state file.</summary>
+        public JsonElement BackendState() => JsonDocument.Parse(File.ReadAllText(_state)).RootElement;
+
+        private async Task ServeFiles()
+        {
+            while (_files.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = await _files.GetContextAsync(); }
+                catch (Exception) { return; }
+                context.Response.ContentLength64 = Firmware.Length;
+                await context.Response.OutputStream.WriteAsync(Firmware);
+                context.Response.Close();
+            }
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static string BackendDll()
+        {
+            var dir = new DirectoryInfo(Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory));
+            string configuration = dir.Parent.Name;
+            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "stubs", "Backend")))
+                dir = dir.Parent;
+            return Path.Combine(dir.FullName, "stubs", "Backend", "bin", configuration, "net10.0", "Backend.dll");
+        }
+
+        private void WaitUntilListening(int port)
+        {
+            var watch = Stopwatch.StartNew();
+            while (true)
+            {
+                try
+                {
+                    using (var client = new TcpClient()) client.Connect(IPAddress.Loopback, port);
+                    return;
+                }
+                catch (SocketException)
+                {
+                    if (_backend.HasExited || watch.Elapsed > TimeSpan.FromSeconds(30))
+                        throw new InvalidOperationException("backend did not start");
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            _files.Close();
+            if (!_backend.HasExited) _backend.Kill();
+            _backend.WaitForExit();
+            _backend.Dispose();
+            try { Directory.Delete(DataDirectory, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Phone")]
+    public class PhoneCollection : ICollectionFixture<Phone>
+    {
+    }
+
+    /// <summary>The head's activity: hands permission answers on to the services, as MainActivity does.</summary>
+    public class PhoneActivity : Android.App.Activity
+    {
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
+        {
+            BluetoothService.Instance.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+            SelreLix.Droid.Services.WifiService.Instance.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+        }
+
+        protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
+        {
+            BluetoothService.Instance.OnActivityResult(requestCode, resultCode, data);
+        }
+    }
+}
