@@ -545,21 +545,13 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
         /// </summary>
         public void Dispose()
         {
-            // The flag is cleared before the threads are stopped, so loops that check IsDo see the
-            // stop.
+            // Clearing the flag stops the display thread: its loop ends at its next tick.
             IsDo = false;
             if (threadSleep != null)
             {
                 if (threadSleep.IsAlive)
                 {
                     threadSleep.Abort();
-                }
-            }
-            if (threadMode_Displays != null)
-            {
-                if (threadMode_Displays.IsAlive)
-                {
-                    threadMode_Displays.Abort();
                 }
             }
             // The user reference is dropped last, after the threads that might read it have been

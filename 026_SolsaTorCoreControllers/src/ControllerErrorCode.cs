@@ -19,6 +19,13 @@ namespace SolsaTor.Core.Controllers
         SdkInitFailed = 7,
         ERRCODE_INPUT_WRONG = SdkInitFailed,
         ERRCODE_UNKNOWN = Unknown,
+        // The sleep page's names: no producer is made when no device is chosen (CreateDPFailed).
+        OK = Succeed,
+        DevicesNotChosen = CreateDPFailed,
+        DeviceConnectionFailed = ConnectFailed,
+        AudioDownloadFailed = DownloadFailed,
+        AudioPlayFailed = PlayFailed,
+        Unknow = Unknown,
         Unknown = 255
     }
 }

@@ -8,6 +8,9 @@ namespace SolsaTor.Core.Controllers
         IsStarting,
         IsStarted,
         IsStoping,
-        IsStoped
+        IsStoped,
+        // The sleep page's names for a running session.
+        Start = IsStarted,
+        Working = IsStarted,
     }
 }

@@ -16,6 +16,13 @@ namespace SolsaTor.EvveVo.Controller
         Invalid = 0xff,
         // No stage yet: what a live model shows before the first one.
         DeviceErr = Invalid,
+        // The sleep page's names for the stages.
+        Deep = N3,
+        Light = N2,
+        Drowsy = N1,
+        Rem = REM,
+        Awake = Wake,
+        OutOfBed = Leave,
     }
     /// <summary>
     /// Bracelet is 1 and Mattress is 2, which is the opposite of the order WifiPersonalType uses.

@@ -9,6 +9,9 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
         Low,
         Warning,
         Normal,
-        Full
+        Full,
+        // The sleep page's names for the two middle levels.
+        Medium = Warning,
+        High = Normal,
     }
 }

@@ -55,7 +55,7 @@ namespace Algorithms.Tests
             }
             finally
             {
-                try { assessment.Dispose(); } catch (PlatformNotSupportedException) { } // Thread.Abort on .NET
+                assessment.Dispose();
             }
         }
 

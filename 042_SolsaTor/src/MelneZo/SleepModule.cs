@@ -1,6 +1,4 @@
 using System.Diagnostics;
-using EvveVo.MediaPlayer.Controllers;
-using SolsaTor.Core.Browser;
 using SolsaTor.Core.DAL;
 using SolsaTor.Core.Report;
 using SolsaTor.Core.Audio;
@@ -10,16 +8,15 @@ using SolsaTor.EvveVo.Controller.Web;
 using SolsaTor.HC.CYRALIN.Common.DAL;
 using SolsaTor.HC.CYRALIN.Common.Report;
 using SolsaTor.Module.Guide;
-using SolsaTor.MelneZo.ViewModels;
-using SolsaTor.MelneZo.Views;
-using SolsaTor.UI.Common;
+using SolsaTor.Module.Sleep.ViewModels;
+using SolsaTor.Module.Sleep.Views;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
 using Prism.Ioc;
 using Prism.Modularity;
 using System.Threading.Tasks;
 
-namespace SolsaTor.MelneZo
+namespace SolsaTor.Module.Sleep
 {
     public class SleepModule : IModule
     {

@@ -3,7 +3,7 @@ using SolsaTor.Core.User;
 using SolsaTor.Core.Users.Events;
 using SolsaTor.EvveVo.Controller.DAL;
 using SolsaTor.HC.CYRALIN.Common.Report;
-using SolsaTor.MelneZo.ViewModels;
+using SolsaTor.Module.Sleep.ViewModels;
 using SolsaTor.UI.Views;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
@@ -12,11 +12,10 @@ using Xamarin.Forms;
 using SolsaTor.UI.Dialogs;
 using System.Threading.Tasks;
 using SolsaTor.Core.Web;
-using SolsaTor.Core.Browser;
 using System;
 using Xamarin.Forms.Xaml;
 
-namespace SolsaTor.MelneZo.Views
+namespace SolsaTor.Module.Sleep.Views
 {
     public class TimeSpanToStringConverter : IValueConverter
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using SolsaTor.Core.Common.Device;
 using SolsaTor.EvveVo.Controller;
 using SolsaTor.Module.Sleep.Configuration;
 using SolsaTor.UI.Dialogs;
