@@ -19,6 +19,8 @@ using SelreLix.Core;
 using SelreLix.Core.Events;
 using SelreLix.Core.Services;
 using SelreLix.Core.Utils;
+using SelreLix.Core.Configuration;
+using SolsaTor.Core.Common.ViewModels;
 using SolsaTor.UI.Dialogs;
 using SolsaTor.Core.Common.Events;
 using SolsaTor.Core.Common.Themes;
@@ -126,7 +128,7 @@ namespace evvevo
 
         private async Task CheckUpdateAsync()
         {
-            var resp = await UpdateAPI.Instance.CheckUpdateAsync(UpdateType.APPLICATION, BusinessController.Instance.ChannelCode);
+            var resp = await UpdateAPI.Instance.CheckUpdateAsync(UpdateType.EvveVo, BusinessController.Instance.ChannelCode);
             if (resp.Response != null)
             {
                 var info = resp.Response.update;
@@ -194,6 +196,30 @@ namespace evvevo
 
             // No segment starts with "v", so the last '_' segment of the trimmed URL is used.
             return fileNames.LastOrDefault();
+        }
+
+        /// <summary>
+        /// The app's pages and services. The server is the app's own setting: the original address
+        /// that the business settings keep (the channel and server pages change it); it is set here,
+        /// before the modules load.
+        /// </summary>
+        protected override void RegisterTypes(IContainerRegistry containerRegistry)
+        {
+            var configurationManager = Container.Resolve<IConfigurationManager>();
+            var serverAddress = configurationManager.Get("OriginalURIHttps", RestAPIHelper.URI_HTTPS);
+            RestAPIHelper.Initialize(configurationManager, serverAddress, serverAddress.Replace("https", "http"), true, DEFAULT_API_URL);
+
+            containerRegistry.Register<IDialogService, DialogService>();
+            containerRegistry.RegisterForNavigation<NavigationPage>();
+            containerRegistry.RegisterForNavigation<MainPage>();
+            containerRegistry.RegisterForNavigation<WebViewPage, WebViewModelBase>();
+            containerRegistry.RegisterForNavigation<QuestionInfoPage, WebViewModelBase>();
+            containerRegistry.RegisterForNavigation<SimpleQAPage, WebViewModelBase>();
+            containerRegistry.RegisterForNavigation<Views.PopupPage>();
+            containerRegistry.RegisterForNavigation<AboutPage>();
+            containerRegistry.RegisterForNavigation<CouponPage>();
+            containerRegistry.RegisterForNavigation<FAQPage>();
+            containerRegistry.RegisterForNavigation<ServiceListPage>();
         }
 
         protected override void ConfigureModuleCatalog(IModuleCatalog moduleCatalog)

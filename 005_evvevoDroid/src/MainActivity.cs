@@ -19,7 +19,6 @@ using SelreLix.Droid.Services;
 using SelreLix.Droid.Utils;
 using Prism;
 using Prism.Ioc;
-using Prism.Plugin.Popups;
 using Rg.Plugins.Popup;
 using XF.Material.Droid;
 namespace evvevo.Droid
@@ -109,7 +108,7 @@ namespace evvevo.Droid
         {
             Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             BluetoothService.Instance.OnRequestPermissionsResult(requestCode, permissions, grantResults);
-            WifiService.Instance.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+            SelreLix.Droid.Services.WifiService.Instance.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
         }
 

@@ -62,7 +62,7 @@ namespace evvevo.ViewModels
                     {
                         // Keeps only code coupons that are unused and whose ValidDate is now or
                         // later, then orders by validDate.
-                        Coupons = result.Response.coupons.Where(c => c.couponType == CouponType.Code && c.isUsed == false && c.ValidDate >= DateTime.Now).OrderBy(c => c.validDate);
+                        Coupons = result.Response.coupons.Where(c => c.couponType == CouponType.Exchange && c.isUsed == false && c.ValidDate >= DateTime.Now).OrderBy(c => c.validDate);
                     }
 
                     // The null-conditional makes a failed or never-set list skip the empty-state

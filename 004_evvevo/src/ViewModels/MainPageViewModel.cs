@@ -8,7 +8,6 @@ using SolsaTor.Core.User;
 using SelreLix.Core.Events;
 using SelreLix.Core.Navigation;
 using SelreLix.Core.Mvvm;
-using SolsaTor.UI.Popups;
 using Newtonsoft.Json;
 
 namespace evvevo.ViewModels

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace evvevo.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MyView : TabItemViewBase
     {
     }

@@ -2,7 +2,6 @@ using evvevo.ViewModels;
 using SolsaTor.Core.Business;
 using SolsaTor.UI.Views;
 using SelreLix.Core.Mvvm;
-using SelreLix.Xamarin.CollectionView;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

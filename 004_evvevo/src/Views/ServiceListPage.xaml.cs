@@ -1,12 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SolsaTor.UI.Views;
-using SolsaTor.EvveVo.Controller.Controller;
 using Prism.Navigation;
-using SolsaTor.Module.Users.Service.Entities;
 using SolsaTor.UI.Controls;
-using Prism.Events;
-using evvevo.Controller.Events;
 using Syncfusion.ListView.XForms;
 
 namespace evvevo.Views

@@ -1,13 +1,16 @@
 // Stands in for the Android OS starting an app: it installs the package (identity from the
 // AndroidManifest.xml beside the app, else from the assembly), creates the [Application] class and
 // calls OnCreate, starts the MainLauncher activity, follows each StartActivity to the next
-// activity, and runs the main loop until Ctrl+C.
+// activity, and runs the main loop until Ctrl+C. Each --device puts a device stand-in in reach of
+// the phone's Bluetooth, streaming its data file over and over (mattress or band; wifibox takes no
+// file).
 //
-//   AndroidLauncher <app.dll> [--data <folder>]
+//   AndroidLauncher <app.dll> [--data <folder>] [--device mattress:<file.csv>|band:<file.csv>|wifibox]...
 using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Runtime.Loader;
 using System.Xml.Linq;
 using Android.App;
@@ -23,18 +26,28 @@ namespace AndroidLauncher
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: AndroidLauncher <app.dll> [--data <folder>]");
+                Console.Error.WriteLine("usage: AndroidLauncher <app.dll> [--data <folder>] [--device mattress:<file.csv>|band:<file.csv>|wifibox]...");
                 return 2;
             }
             var appPath = Path.GetFullPath(args[0]);
             var dataIndex = Array.IndexOf(args, "--data");
             if (dataIndex > 0 && dataIndex + 1 < args.Length) AndroidHost.DataDirectory = Path.GetFullPath(args[dataIndex + 1]);
+            for (int i = 1; i + 1 < args.Length; i++)
+            {
+                if (args[i] == "--device") AddDevice(args[++i]);
+            }
 
             var resolver = new AssemblyDependencyResolver(appPath);
             AssemblyLoadContext.Default.Resolving += (context, name) =>
             {
                 var path = resolver.ResolveAssemblyToPath(name) ?? Path.Combine(Path.GetDirectoryName(appPath), name.Name + ".dll");
                 return File.Exists(path) ? context.LoadFromAssemblyPath(path) : null;
+            };
+            // Native libraries (such as SQLite's) as the app's dependency file places them.
+            AssemblyLoadContext.Default.ResolvingUnmanagedDll += (assembly, name) =>
+            {
+                var path = resolver.ResolveUnmanagedDllToPath(name);
+                return path == null ? IntPtr.Zero : NativeLibrary.Load(path);
             };
             var app = AssemblyLoadContext.Default.LoadFromAssemblyPath(appPath);
             var types = app.GetTypes();
@@ -63,6 +76,24 @@ namespace AndroidLauncher
             };
             Looper.Loop();
             return 0;
+        }
+
+        /// <summary>A device stand-in of the kind named, streaming its file in a loop once the app listens.</summary>
+        private static void AddDevice(string option)
+        {
+            var split = option.IndexOf(':');
+            var kind = split < 0 ? option : option.Substring(0, split);
+            var file = split < 0 ? null : Path.GetFullPath(option.Substring(split + 1));
+            DeviceStandIn.BleDevice device = kind switch
+            {
+                "mattress" => new DeviceStandIn.MattressDevice(file) { Loop = true },
+                "band" => new DeviceStandIn.BandDevice(file) { Loop = true },
+                "wifibox" => new DeviceStandIn.WifiBoxDevice(),
+                _ => throw new ArgumentException("unknown device kind: " + kind),
+            };
+            device.Register();
+            (device as DeviceStandIn.StreamingDevice)?.StartStreaming();
+            Console.WriteLine($"[device] {kind} {device.Name} {device.Address}" + (file == null ? "" : " " + file));
         }
 
         /// <summary>The package's name, label and version, as its manifest gives them.</summary>

@@ -1,7 +1,9 @@
 // Stand-in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity: it holds the Forms
 // application, gives it its start, sleep and resume as the activity starts, stops and comes back,
 // passes back presses to its pages, and renders every element that has a renderer when it joins
-// the application (the tab and toolbar layouts are kept; nothing is drawn here).
+// the application (the tab and toolbar layouts are kept; nothing is drawn here). Each time another
+// page comes on screen it prints "[page] <class name>" on the standard output, as a look at the
+// screen would tell.
 using System;
 using System.Linq;
 using Xamarin.Forms.Platform.Android;
@@ -13,6 +15,7 @@ namespace Xamarin.Forms.Platform.Android
         private Xamarin.Forms.Application _application;
         private bool _started;
         private bool _stopped;
+        private Page _shown;
 
         public static int TabLayoutResource { get; set; }
 
@@ -25,7 +28,10 @@ namespace Xamarin.Forms.Platform.Android
             Xamarin.Forms.Application.SetCurrentApplication(application);
             application.DescendantAdded += OnDescendantAdded;
             application.DescendantRemoved += OnDescendantRemoved;
+            application.ModalPushed += OnModalChanged;
+            application.ModalPopped += OnModalChanged;
             if (application.MainPage != null) Render(application.MainPage);
+            ReportShownLater();
         }
 
         protected override void OnStart()
@@ -62,6 +68,8 @@ namespace Xamarin.Forms.Platform.Android
             {
                 _application.DescendantAdded -= OnDescendantAdded;
                 _application.DescendantRemoved -= OnDescendantRemoved;
+                _application.ModalPushed -= OnModalChanged;
+                _application.ModalPopped -= OnModalChanged;
             }
             base.OnDestroy();
         }
@@ -76,11 +84,30 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (e.Element is VisualElement element && Platform.GetRenderer(element) == null && Platform.HasRenderer(element))
                 Platform.CreateRendererWithContext(element, this);
+            if (e.Element is Page) ReportShownLater();
         }
 
         private void OnDescendantRemoved(object sender, ElementEventArgs e)
         {
             if (e.Element is VisualElement element) Platform.GetRenderer(element)?.Dispose();
+            if (e.Element is Page) ReportShownLater();
+        }
+
+        private void OnModalChanged(object sender, EventArgs e) => ReportShownLater();
+
+        /// <summary>Looks once the navigation under way has placed its pages.</summary>
+        private void ReportShownLater() => new global::Android.OS.Handler(global::Android.OS.Looper.MainLooper).Post(ReportShown);
+
+        private void ReportShown()
+        {
+            var main = _application?.MainPage;
+            if (main == null) return;
+            var modals = main.Navigation.ModalStack;
+            var top = modals.Count > 0 ? modals[modals.Count - 1] : main;
+            var page = (top as NavigationPage)?.CurrentPage ?? top;
+            if (page == null || ReferenceEquals(page, _shown)) return;
+            _shown = page;
+            Console.WriteLine("[page] " + page.GetType().Name);
         }
 
         private void Render(Element element)
