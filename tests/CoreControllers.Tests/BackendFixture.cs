@@ -1,14 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using SelreLix.Core.Configuration;
 using SolsaTor.Core.Web;
+using Tests.Shared;
 using Xunit;
 
 namespace CoreControllers.Tests
@@ -19,8 +17,7 @@ namespace CoreControllers.Tests
     /// </summary>
     public class BackendFixture : IDisposable
     {
-        private readonly Process _process;
-        private readonly List<string> _lines = new List<string>();
+        private readonly BackendProcess _process;
 
         public string Address { get; }
         public string DataDirectory { get; }
@@ -36,64 +33,11 @@ namespace CoreControllers.Tests
             Android.Hosting.AndroidHost.DataDirectory = DataDirectory;
             Android.Hosting.AndroidHost.CreateApplication(typeof(Android.App.Application));
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            Address = $"http://127.0.0.1:{port}";
-
-            var info = new ProcessStartInfo("dotnet")
-            {
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false,
-            };
-            info.ArgumentList.Add(BackendDll());
-            info.ArgumentList.Add("--port");
-            info.ArgumentList.Add(port.ToString());
-            info.ArgumentList.Add("--seed");
-            info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "seed.json"));
-            _process = Process.Start(info);
-            _process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (_lines) _lines.Add(e.Data); };
-            _process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (_lines) _lines.Add(e.Data); };
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
-            WaitUntilListening(port);
+            _process = new BackendProcess(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            Address = _process.Address;
 
             Configuration = new FileConfigurationManager(Path.Combine(DataDirectory, "Settings.json"));
             RestAPIHelper.Initialize(Configuration, Address, Address, true, "cloud-app-springboot");
-        }
-
-        /// <summary>The backend built beside this test project, in the same configuration.</summary>
-        private static string BackendDll()
-        {
-            var dir = new DirectoryInfo(Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory));
-            string configuration = dir.Parent.Name;
-            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "stubs", "Backend")))
-                dir = dir.Parent;
-            return Path.Combine(dir.FullName, "stubs", "Backend", "bin", configuration, "net10.0", "Backend.dll");
-        }
-
-        private void WaitUntilListening(int port)
-        {
-            var watch = Stopwatch.StartNew();
-            while (true)
-            {
-                try
-                {
-                    using (var client = new TcpClient())
-                    {
-                        client.Connect(IPAddress.Loopback, port);
-                        return;
-                    }
-                }
-                catch (SocketException)
-                {
-                    if (_process.HasExited || watch.Elapsed > TimeSpan.FromSeconds(30))
-                        throw new InvalidOperationException("backend did not start: " + string.Join("\n", _lines));
-                    Thread.Sleep(100);
-                }
-            }
         }
 
         /// <summary>The last SMS code the backend printed for the phone.</summary>
@@ -102,11 +46,8 @@ namespace CoreControllers.Tests
             var watch = Stopwatch.StartNew();
             while (watch.Elapsed < TimeSpan.FromSeconds(10))
             {
-                lock (_lines)
-                {
-                    var match = _lines.Select(l => Regex.Match(l, $@"^\[SMS\] {phone} (\d+)$")).LastOrDefault(m => m.Success);
-                    if (match != null) return match.Groups[1].Value;
-                }
+                var match = _process.Output().Select(l => Regex.Match(l, $@"^\[SMS\] {phone} (\d+)$")).LastOrDefault(m => m.Success);
+                if (match != null) return match.Groups[1].Value;
                 Thread.Sleep(50);
             }
             throw new TimeoutException("no SMS code for " + phone);
@@ -114,8 +55,6 @@ namespace CoreControllers.Tests
 
         public void Dispose()
         {
-            if (!_process.HasExited) _process.Kill();
-            _process.WaitForExit();
             _process.Dispose();
             try { Directory.Delete(DataDirectory, true); } catch (IOException) { }
         }

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
@@ -16,6 +14,7 @@ using SelreLix.Core.Services;
 using SelreLix.Droid.Services;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
+using Tests.Shared;
 using Xunit;
 
 // One phone (the host stand-in), one backend and one Forms application at a time, so the tests
@@ -33,7 +32,7 @@ namespace DeviceModule.Tests
     public class Phone : IDisposable
     {
         public static readonly byte[] Firmware = new byte[300];
-        private readonly Process _backend;
+        private readonly BackendProcess _backend;
         private readonly HttpListener _files = new HttpListener();
         private readonly string _state;
 
@@ -55,13 +54,11 @@ namespace DeviceModule.Tests
             Xamarin.Forms.DependencyService.RegisterSingleton<IBluetoothService>(BluetoothService.Instance);
 
             // The firmware file, on this machine.
-            string files = $"http://127.0.0.1:{FreePort()}/files/";
+            string files = $"http://127.0.0.1:{BackendProcess.FreePort()}/files/";
             _files.Prefixes.Add(files);
             _files.Start();
             Task.Run(ServeFiles);
 
-            int port = FreePort();
-            string address = $"http://127.0.0.1:{port}";
             string seed = Path.Combine(DataDirectory, "seed.json");
             File.WriteAllText(seed, JsonSerializer.Serialize(new
             {
@@ -69,15 +66,8 @@ namespace DeviceModule.Tests
                 updates = new[] { new { id = 2, updateType = 5, version = "2.0", url = files + "mattress_v2.0.bin", memo = "sleeps deeper", is_force = 0 } },
             }));
             _state = Path.Combine(DataDirectory, "backend-state.json");
-            var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            foreach (var arg in new[] { BackendDll(), "--port", port.ToString(), "--seed", seed, "--state", _state })
-                info.ArgumentList.Add(arg);
-            _backend = Process.Start(info);
-            _backend.OutputDataReceived += (s, e) => { };
-            _backend.ErrorDataReceived += (s, e) => { };
-            _backend.BeginOutputReadLine();
-            _backend.BeginErrorReadLine();
-            WaitUntilListening(port);
+            _backend = new BackendProcess(seed, _state);
+            string address = _backend.Address;
 
             // The settings file MainActivity registers; DeviceManager keeps the devices in it.
             Settings = new FileConfigurationManager(Path.Combine(DataDirectory, "Settings.json"));
@@ -106,48 +96,9 @@ namespace DeviceModule.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static string BackendDll()
-        {
-            var dir = new DirectoryInfo(Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory));
-            string configuration = dir.Parent.Name;
-            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "stubs", "Backend")))
-                dir = dir.Parent;
-            return Path.Combine(dir.FullName, "stubs", "Backend", "bin", configuration, "net10.0", "Backend.dll");
-        }
-
-        private void WaitUntilListening(int port)
-        {
-            var watch = Stopwatch.StartNew();
-            while (true)
-            {
-                try
-                {
-                    using (var client = new TcpClient()) client.Connect(IPAddress.Loopback, port);
-                    return;
-                }
-                catch (SocketException)
-                {
-                    if (_backend.HasExited || watch.Elapsed > TimeSpan.FromSeconds(30))
-                        throw new InvalidOperationException("backend did not start");
-                    Thread.Sleep(100);
-                }
-            }
-        }
-
         public void Dispose()
         {
             _files.Close();
-            if (!_backend.HasExited) _backend.Kill();
-            _backend.WaitForExit();
             _backend.Dispose();
             try { Directory.Delete(DataDirectory, true); } catch (IOException) { }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Android.Media;
 using BRARENEX.Plugin.Audio.Downloader;
@@ -10,6 +9,7 @@ using BRARENEX.Plugin.Audio.Interface;
 using BRARENEX.Plugin.Audio.Solution;
 using BRARENEX.Plugin.Audio.Web;
 using SelreLix.Core.Services;
+using Tests.Shared;
 
 namespace Monitoring.Tests
 {
@@ -21,11 +21,7 @@ namespace Monitoring.Tests
 
         public AudioFiles()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            BaseUri = $"http://127.0.0.1:{port}/audio/";
+            BaseUri = $"http://127.0.0.1:{BackendProcess.FreePort()}/audio/";
             _listener.Prefixes.Add(BaseUri);
             _listener.Start();
             Task.Run(Serve);

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
@@ -23,6 +20,7 @@ using SolsaTor.Core.User;
 using SolsaTor.Core.Web;
 using SolsaTor.EvveVo.Controller;
 using SolsaTor.HC.CYRALIN.Common.DAL;
+using Tests.Shared;
 using Xunit;
 
 // One phone (the host stand-in) and one backend for the whole process, so the tests take turns.
@@ -39,7 +37,7 @@ namespace Monitoring.Tests
     public class Phone : IDisposable
     {
         public const int SmallIcon = 0x7f0d0001;
-        private readonly Process _backend;
+        private readonly BackendProcess _backend;
         private readonly string _state;
 
         public string Address { get; }
@@ -61,18 +59,9 @@ namespace Monitoring.Tests
             AndroidHost.LaunchActivity(new Intent(app, typeof(PhoneActivity)));
             FileSystemConstants.Set(Xamarin.Essentials.FileSystem.AppDataDirectory, Xamarin.Essentials.FileSystem.CacheDirectory);
 
-            int port = FreePort();
-            Address = $"http://127.0.0.1:{port}";
             _state = Path.Combine(DataDirectory, "backend-state.json");
-            var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            foreach (var arg in new[] { BackendDll(), "--port", port.ToString(), "--seed", Path.Combine(AppContext.BaseDirectory, "seed.json"), "--state", _state })
-                info.ArgumentList.Add(arg);
-            _backend = Process.Start(info);
-            _backend.OutputDataReceived += (s, e) => { };
-            _backend.ErrorDataReceived += (s, e) => { };
-            _backend.BeginOutputReadLine();
-            _backend.BeginErrorReadLine();
-            WaitUntilListening(port);
+            _backend = new BackendProcess(Path.Combine(AppContext.BaseDirectory, "seed.json"), _state);
+            Address = _backend.Address;
 
             Audio = new AudioFiles();
             var configuration = new FileConfigurationManager(Path.Combine(DataDirectory, "Settings.json"));
@@ -128,48 +117,9 @@ namespace Monitoring.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static string BackendDll()
-        {
-            var dir = new DirectoryInfo(Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory));
-            string configuration = dir.Parent.Name;
-            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "stubs", "Backend")))
-                dir = dir.Parent;
-            return Path.Combine(dir.FullName, "stubs", "Backend", "bin", configuration, "net10.0", "Backend.dll");
-        }
-
-        private void WaitUntilListening(int port)
-        {
-            var watch = Stopwatch.StartNew();
-            while (true)
-            {
-                try
-                {
-                    using (var client = new TcpClient()) client.Connect(IPAddress.Loopback, port);
-                    return;
-                }
-                catch (SocketException)
-                {
-                    if (_backend.HasExited || watch.Elapsed > TimeSpan.FromSeconds(30))
-                        throw new InvalidOperationException("backend did not start");
-                    Thread.Sleep(100);
-                }
-            }
-        }
-
         public void Dispose()
         {
             Audio.Dispose();
-            if (!_backend.HasExited) _backend.Kill();
-            _backend.WaitForExit();
             _backend.Dispose();
         }
     }
