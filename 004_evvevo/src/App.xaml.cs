@@ -15,6 +15,7 @@ using Prism;
 using Prism.DryIoc;
 using Prism.Ioc;
 using Prism.Modularity;
+using Prism.Plugin.Popups;
 using SelreLix.Core;
 using SelreLix.Core.Events;
 using SelreLix.Core.Services;
@@ -209,6 +210,7 @@ namespace evvevo
             var serverAddress = configurationManager.Get("OriginalURIHttps", RestAPIHelper.URI_HTTPS);
             RestAPIHelper.Initialize(configurationManager, serverAddress, serverAddress.Replace("https", "http"), true, DEFAULT_API_URL);
 
+            containerRegistry.RegisterPopupNavigationService();
             containerRegistry.Register<IDialogService, DialogService>();
             containerRegistry.RegisterForNavigation<NavigationPage>();
             containerRegistry.RegisterForNavigation<MainPage>();

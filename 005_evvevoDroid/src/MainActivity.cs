@@ -19,6 +19,7 @@ using SelreLix.Droid.Services;
 using SelreLix.Droid.Utils;
 using Prism;
 using Prism.Ioc;
+using Prism.Plugin.Popups;
 using Rg.Plugins.Popup;
 using XF.Material.Droid;
 namespace evvevo.Droid

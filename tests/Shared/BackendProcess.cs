@@ -10,8 +10,9 @@ namespace Tests.Shared
 {
     /// <summary>
     /// The backend replacement (stubs/Backend, built beside the test project in the same
-    /// configuration) run as a process on a free port of 127.0.0.1, with the given seed and,
-    /// optionally, state file; what it prints is kept in <see cref="Output"/>.
+    /// configuration) run as a process on a free port of 127.0.0.1, with the given seed (none: its
+    /// own seed.json, as the start command runs it) and, optionally, state file; what it prints is
+    /// kept in <see cref="Output"/>.
     /// </summary>
     public sealed class BackendProcess : IDisposable
     {
@@ -23,8 +24,13 @@ namespace Tests.Shared
             int port = FreePort();
             Address = $"http://127.0.0.1:{port}";
             var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            foreach (var arg in new[] { BackendDll(), "--port", port.ToString(), "--seed", seed })
+            foreach (var arg in new[] { BackendDll(), "--port", port.ToString() })
                 info.ArgumentList.Add(arg);
+            if (seed != null)
+            {
+                info.ArgumentList.Add("--seed");
+                info.ArgumentList.Add(seed);
+            }
             if (state != null)
             {
                 info.ArgumentList.Add("--state");

@@ -36,7 +36,7 @@ namespace Prism
         {
             _containerExtension = CreateContainerExtension();
             ViewModelLocationProvider.ViewModelFactory = (view, type) =>
-                _containerExtension.Resolve(type, (typeof(INavigationService), new PageNavigationService(_containerExtension) { Owner = view as Element }));
+                _containerExtension.Resolve(type, (typeof(INavigationService), PageNavigationService.Create(_containerExtension, view as Element)));
 
             var moduleCatalog = new ModuleCatalog();
             _containerExtension.RegisterInstance(typeof(IContainerProvider), _containerExtension);
@@ -45,7 +45,7 @@ namespace Prism
             platformInitializer?.RegisterTypes(_containerExtension);
             RegisterTypes(_containerExtension);
             ConfigureModuleCatalog(moduleCatalog);
-            NavigationService = new PageNavigationService(_containerExtension);
+            NavigationService = PageNavigationService.Create(_containerExtension, null);
             moduleCatalog.InitializeModules(_containerExtension);
             OnInitialized();
         }

@@ -62,7 +62,7 @@ namespace Prism.Navigation
 
         public Task<INavigationResult> GoBackAsync() => GoBackAsync(null);
 
-        public Task<INavigationResult> GoBackAsync(INavigationParameters parameters) => GoBackAsync(1, parameters);
+        public virtual Task<INavigationResult> GoBackAsync(INavigationParameters parameters) => GoBackAsync(1, parameters);
 
         /// <summary>
         /// Removes the page this service belongs to and the <paramref name="count"/> - 1 pages below
@@ -160,7 +160,7 @@ namespace Prism.Navigation
         /// </summary>
         private Page CreatePage(string name)
         {
-            var service = new PageNavigationService(_container);
+            var service = Create(_container, null);
             var page = (Page)_container.Resolve(PageNavigationRegistry.GetPageType(name), (typeof(INavigationService), service));
             service.Owner = page;
             if (ViewModelLocator.GetAutowireViewModel(page) == null)
@@ -174,7 +174,7 @@ namespace Prism.Navigation
         /// With no parent the page becomes the main page; a page goes onto the navigation page it is
         /// placed in or beside; anything else, a navigation page included, is shown modally.
         /// </summary>
-        private static Task PlaceAsync(Page parent, Page page)
+        protected virtual Task PlaceAsync(Page parent, Page page)
         {
             if (parent == null)
             {
@@ -214,8 +214,16 @@ namespace Prism.Navigation
             return page ?? TopPage();
         }
 
+        /// <summary>The navigation service registered in the container (a plug-in may replace it), navigating from <paramref name="owner"/>.</summary>
+        internal static PageNavigationService Create(IContainerProvider container, Element owner)
+        {
+            var service = (PageNavigationService)container.Resolve(typeof(INavigationService));
+            service.Owner = owner;
+            return service;
+        }
+
         /// <summary>The page shown to the user: the top modal page or the main page, inside its navigation page.</summary>
-        internal static Page TopPage()
+        protected internal static Page TopPage()
         {
             var main = Application.Current?.MainPage;
             if (main == null)
@@ -227,7 +235,7 @@ namespace Prism.Navigation
             return (top as NavigationPage)?.CurrentPage ?? top;
         }
 
-        private static NavigationParameters CreateParameters(string query, INavigationParameters parameters, NavigationMode mode)
+        protected static NavigationParameters CreateParameters(string query, INavigationParameters parameters, NavigationMode mode)
         {
             var result = query == null ? new NavigationParameters() : new NavigationParameters(query);
             if (parameters != null)
@@ -242,7 +250,7 @@ namespace Prism.Navigation
         }
 
         /// <summary>Calls <paramref name="action"/> on the page and on its view model.</summary>
-        internal static void Invoke<T>(Page page, Action<T> action) where T : class
+        protected internal static void Invoke<T>(Page page, Action<T> action) where T : class
         {
             if (page is T view)
             {
