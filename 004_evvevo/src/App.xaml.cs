@@ -216,7 +216,7 @@ namespace evvevo
             containerRegistry.RegisterForNavigation<MainPage>();
             containerRegistry.RegisterForNavigation<WebViewPage, WebViewModelBase>();
             containerRegistry.RegisterForNavigation<QuestionInfoPage, WebViewModelBase>();
-            containerRegistry.RegisterForNavigation<SimpleQAPage, WebViewModelBase>();
+            containerRegistry.RegisterForNavigation<SimpleQAPage, ViewModels.SimpleQAPageViewModel>();
             containerRegistry.RegisterForNavigation<Views.PopupPage>();
             containerRegistry.RegisterForNavigation<AboutPage>();
             containerRegistry.RegisterForNavigation<CouponPage>();

@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
@@ -51,13 +53,25 @@ namespace App.Tests
             MaterialDialog.Opened += OnDialogOpened;
         }
 
-        /// <summary>Installs and starts the app, up to the first page behind the key check.</summary>
-        public async Task<Page> StartAsync()
+        public const string NotificationPrompt = "打开通知权限可以优化使用体验哦";
+        private bool _declinePrompt;
+
+        /// <summary>
+        /// Starts the app (installed on the first start), up to the first page behind the key check;
+        /// unless asked to keep it, the notification prompt is turned down and the rest of the start
+        /// is waited for.
+        /// </summary>
+        public async Task<Page> StartAsync(bool keepNotificationPrompt = false)
         {
+            _declinePrompt = !keepNotificationPrompt;
+            foreach (var activity in AndroidHost.Activities) activity.Finish();
             var application = AndroidHost.CreateApplication(typeof(MainApplication));
             application.OnCreate();
-            // The server setting, as the start command writes it.
-            File.WriteAllText(Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "Settings.json"), "{\"OriginalURIHttps\":\"" + Backend.Address + "\"}");
+            // The server setting, merged into the settings file as the start command does.
+            var settingsFile = Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "Settings.json");
+            var settings = File.Exists(settingsFile) ? JsonNode.Parse(File.ReadAllText(settingsFile)) : new JsonObject();
+            settings["OriginalURIHttps"] = Backend.Address;
+            File.WriteAllText(settingsFile, settings.ToJsonString());
 
             var context = new RefusalContext();
             var previous = SynchronizationContext.Current;
@@ -78,6 +92,7 @@ namespace App.Tests
             var result = await App.Container.Resolve<INavigationService>().NavigateAsync($"NavigationPage/{SolsaTor.Module.User.UserModule.GetFirstPage()}");
             Assert.True(result.Success, result.Exception?.ToString());
             Rest = RunRestAsync();
+            if (_declinePrompt) await Rest;
             return CurrentPage;
         }
 
@@ -87,6 +102,31 @@ namespace App.Tests
             await Invoke("CheckNotifyPermissionAsync");
             await Invoke("CheckUpdateAsync");
         }
+
+        /// <summary>
+        /// A fresh install's first run up to the SMS login: the privacy page agreed, the seed's
+        /// channel code "demo" set, the phone's code asked for and entered.
+        /// </summary>
+        public async Task<Page> SignInBySmsAsync(string phone)
+        {
+            ViewModel<SolsaTor.Module.Users.ViewModels.PrivacyPageViewModel>(await StartAsync()).AgreeCommand.Execute(null);
+            var channel = ViewModel<SolsaTor.Module.Users.ViewModels.ChannelInfoPageViewModel>(await WaitForPageAsync<SolsaTor.Module.Users.Views.ChannelInfoPage>());
+            channel.ChannelCode = "demo";
+            channel.ConfirmCommand.Execute(null);
+            var login = ViewModel<SolsaTor.Module.User.ViewModels.LoginPageViewModel>(await WaitForPageAsync<SolsaTor.Module.User.Views.LoginPage>());
+            login.MobilePhone = phone;
+            login.RequestVCodeCommand.Execute(null);
+            (await WaitForDialogAsync<MaterialAlertDialog>()).Confirm();
+            await WaitForSnackbarAsync("短信验证码已发送");
+            login.VCode = SmsCode(phone);
+            login.LoginCommand.Execute(null);
+            await WaitForSnackbarAsync("登录成功");
+            return CurrentPage;
+        }
+
+        /// <summary>The last code the backend sent to the phone.</summary>
+        public string SmsCode(string phone)
+            => Backend.Output().Select(line => Regex.Match(line, $@"^\[SMS\] {phone} (\d+)$")).Last(m => m.Success).Groups[1].Value;
 
         private Task Invoke(string method) => (Task)typeof(evvevo.App).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(App, null);
 
@@ -149,12 +189,14 @@ namespace App.Tests
             {
                 lock (_snackbars) _snackbars.Add(snackbar);
                 if (!Descendants(snackbar).OfType<Button>().Any()) snackbar.TapAction();
+                else if (_declinePrompt && Text(snackbar) == NotificationPrompt) snackbar.SendBackButtonPressed();
             }
         }
 
         public void Dispose()
         {
             MaterialDialog.Opened -= OnDialogOpened;
+            foreach (var activity in AndroidHost.Activities) activity.Finish();
             foreach (var dialog in MaterialDialog.Pending) (dialog as MaterialSnackbar)?.TapAction();
             Backend.Dispose();
             try { Directory.Delete(DataDirectory, true); } catch (IOException) { }

@@ -27,7 +27,9 @@ namespace evvevo.Views
                     cardVIP.IsVisible = Xamarin.Essentials.DeviceInfo.Platform == Xamarin.Essentials.DevicePlatform.Android && string.IsNullOrEmpty(BusinessController.Instance.ManualServerAddress);
                 }
             };
-            BindingContextChanged += (sender, e) =>
+            // AutowireViewModel sets the view model inside InitializeComponent, before this handler
+            // is subscribed, so it is also applied to the view model already set.
+            System.EventHandler onBindingContextChanged = (sender, e) =>
             {
                 var view = BindingContext;
                 if (view is MyViewModel model)
@@ -46,6 +48,8 @@ namespace evvevo.Views
                     };
                 }
             };
+            BindingContextChanged += onBindingContextChanged;
+            onBindingContextChanged(this, System.EventArgs.Empty);
         }
         /// <summary>
         /// Both branches set the same controls, so switching either way fully replaces the previous

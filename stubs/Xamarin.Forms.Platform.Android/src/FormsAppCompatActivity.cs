@@ -1,9 +1,9 @@
 // Stand-in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity: it holds the Forms
 // application, gives it its start, sleep and resume as the activity starts, stops and comes back,
 // passes back presses to its pages, and renders every element that has a renderer when it joins
-// the application (the tab and toolbar layouts are kept; nothing is drawn here). Each time another
-// page comes on screen it prints "[page] <class name>" on the standard output, as a look at the
-// screen would tell.
+// the application (the tab and toolbar layouts are kept; nothing is drawn here), and shows its
+// pages' alerts and action sheets (PageDialog). Each time another page comes on screen it prints
+// "[page] <class name>" on the standard output, as a look at the screen would tell.
 using System;
 using System.Linq;
 using Xamarin.Forms.Platform.Android;
@@ -30,6 +30,8 @@ namespace Xamarin.Forms.Platform.Android
             application.DescendantRemoved += OnDescendantRemoved;
             application.ModalPushed += OnModalChanged;
             application.ModalPopped += OnModalChanged;
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName, (page, alert) => PageDialog.Show(alert));
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, sheet) => PageDialog.Show(sheet));
             if (application.MainPage != null) Render(application.MainPage);
             ReportShownLater();
         }
@@ -70,6 +72,8 @@ namespace Xamarin.Forms.Platform.Android
                 _application.DescendantRemoved -= OnDescendantRemoved;
                 _application.ModalPushed -= OnModalChanged;
                 _application.ModalPopped -= OnModalChanged;
+                MessagingCenter.Unsubscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName);
+                MessagingCenter.Unsubscribe<Page, Xamarin.Forms.Internals.ActionSheetArguments>(this, Page.ActionSheetSignalName);
             }
             base.OnDestroy();
         }
@@ -84,7 +88,12 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (e.Element is VisualElement element && Platform.GetRenderer(element) == null && Platform.HasRenderer(element))
                 Platform.CreateRendererWithContext(element, this);
-            if (e.Element is Page) ReportShownLater();
+            // A page on screen has its platform: its alerts reach the activity from now on.
+            if (e.Element is Page page)
+            {
+                page.IsPlatformEnabled = true;
+                ReportShownLater();
+            }
         }
 
         private void OnDescendantRemoved(object sender, ElementEventArgs e)
@@ -102,6 +111,8 @@ namespace Xamarin.Forms.Platform.Android
         {
             var main = _application?.MainPage;
             if (main == null) return;
+            // The main page is not a descendant the application announces.
+            main.IsPlatformEnabled = true;
             var modals = main.Navigation.ModalStack;
             var top = modals.Count > 0 ? modals[modals.Count - 1] : main;
             var page = (top as NavigationPage)?.CurrentPage ?? top;

@@ -359,7 +359,13 @@ namespace Android.App
             if (removed) Android.Util.Log.Info("NotificationManager", $"cancel #{id}");
         }
 
-        public bool AreNotificationsEnabled() => true;
+        /// <summary>
+        /// On API 33 and later, whether POST_NOTIFICATIONS was granted; before that, the app's own
+        /// notification setting, which is on until the user turns it off.
+        /// </summary>
+        public bool AreNotificationsEnabled() => Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu
+            ? AndroidHost.CheckPermission(Android.Manifest.Permission.PostNotifications) == Permission.Granted
+            : AndroidHost.NotificationsEnabled;
 
         /// <summary>The notifications showing now, by id.</summary>
         public IReadOnlyDictionary<int, Notification> ActiveNotifications

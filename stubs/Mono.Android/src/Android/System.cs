@@ -27,6 +27,7 @@ namespace Android.Provider
 {
     public static class Settings
     {
+        public const string ActionAppNotificationSettings = "android.settings.APP_NOTIFICATION_SETTINGS";
         public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
         public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
         public const string ActionRequestIgnoreBatteryOptimizations = "android.settings.REQUEST_IGNORE_BATTERY_OPTIMIZATIONS";

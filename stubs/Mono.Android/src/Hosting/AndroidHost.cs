@@ -50,6 +50,9 @@ namespace Android.Hosting
         /// <summary>How the user answers permission dialogs and system screens: allow (true) or refuse.</summary>
         public static bool UserAccepts { get; set; } = true;
 
+        /// <summary>The app's notification setting, which Android before API 33 keeps in place of POST_NOTIFICATIONS.</summary>
+        public static bool NotificationsEnabled { get; set; } = true;
+
         /// <summary>The phone's location switch.</summary>
         public static bool LocationEnabled { get; set; } = true;
 
@@ -144,6 +147,12 @@ namespace Android.Hosting
                     if (!UserAccepts) return (Result.Canceled, null);
                     lock (Lock) IgnoringBatteryOptimizations.Add(intent.Data?.SchemeSpecificPart);
                     return (Result.Ok, null);
+                case Android.Provider.Settings.ActionAppNotificationSettings:
+                    // The user switches the app's notifications on, which grants the permission on API 33 and later.
+                    if (!UserAccepts) return (Result.Canceled, null);
+                    lock (Lock) _granted.Add(Manifest.Permission.PostNotifications);
+                    NotificationsEnabled = true;
+                    return (Result.Canceled, null);
                 case Android.Provider.Settings.ActionLocationSourceSettings:
                     if (UserAccepts) LocationEnabled = true;
                     return (Result.Canceled, null);
