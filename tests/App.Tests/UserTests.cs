@@ -49,6 +49,19 @@ namespace App.Tests
         });
 
         [Fact]
+        public Task TheThemeSwitch_RunsOnTheMainPage_AndAgain() => OwnProcess.RunAsync<UserTests>(async phone =>
+        {
+            var main = await SignUpAsync(phone, "13900000303");
+            var my = Assert.IsType<MyViewModel>(Descendants(main).OfType<MyView>().Single().BindingContext);
+
+            my.ChangeThemeCommand.Execute(null);
+            Assert.Equal(Color.FromHex("#001E46"), (Color)Xamarin.Forms.Application.Current.Resources["PrimaryBackgroundColor"]);
+            Assert.Equal(Color.FromHex("#FF4A4A"), (Color)Xamarin.Forms.Application.Current.Resources["Red"]);
+            my.ChangeThemeCommand.Execute(null);
+            Assert.IsType<Style>(Xamarin.Forms.Application.Current.Resources["SfButtonStyle"]);
+        });
+
+        [Fact]
         public Task TheVipCard_ShowsTheUsersStatus() => OwnProcess.RunAsync<UserTests>(async phone =>
         {
             var main = await SignUpAsync(phone, "13800000000");

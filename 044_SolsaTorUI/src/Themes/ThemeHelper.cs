@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using SelreLix.Core.Events;
 using SolsaTor.Core.Common.Themes;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace SolsaTor.UI.Themes
 {
@@ -67,8 +70,35 @@ namespace SolsaTor.UI.Themes
             EventBus.Instance.Publish(new ThemeChangedEvent(CurrentTheme));
         }
 
-        /// <summary>The dictionaries merged into <paramref name="dictionary"/>, deepest first, then the dictionary itself.</summary>
+        /// <summary>
+        /// The dictionaries merged into <paramref name="dictionary"/>, deepest first, then the dictionary
+        /// itself. One that merges another by Source is taken as that dictionary and a plain copy of its
+        /// own entries: Forms announces a dictionary with a Source, when it is added, with empty
+        /// (null-keyed) entries in place of the merged ones, which pages with resources of their own
+        /// cannot take.
+        /// </summary>
         private static IEnumerable<ResourceDictionary> WithMerged(ResourceDictionary dictionary)
-            => dictionary.MergedDictionaries.SelectMany(WithMerged).Append(dictionary);
+        {
+            var merged = dictionary.MergedDictionaries.SelectMany(WithMerged);
+            if (dictionary.Source == null)
+            {
+                return merged.Append(dictionary);
+            }
+            var own = new ResourceDictionary();
+            foreach (var entry in dictionary)
+            {
+                own.Add(entry.Key, entry.Value);
+            }
+            return WithMerged(FromSource(dictionary)).Concat(merged).Append(own);
+        }
+
+        /// <summary>A new instance of the dictionary that the Source of <paramref name="dictionary"/> names, beside its own XAML.</summary>
+        private static ResourceDictionary FromSource(ResourceDictionary dictionary)
+        {
+            var ids = dictionary.GetType().Assembly.GetCustomAttributes<XamlResourceIdAttribute>().ToList();
+            var folder = Path.GetDirectoryName(ids.First(id => id.Type == dictionary.GetType()).Path);
+            var path = Path.Combine(folder, dictionary.Source.OriginalString.Split(';')[0]).Replace('\\', '/');
+            return (ResourceDictionary)Activator.CreateInstance(ids.First(id => id.Path == path).Type);
+        }
     }
 }
