@@ -161,6 +161,12 @@ namespace App.Tests
             return shown;
         }
 
+        /// <summary>Whether a snackbar with that text has been shown.</summary>
+        public bool Shown(string message)
+        {
+            lock (_snackbars) return _snackbars.Any(s => Text(s) == message);
+        }
+
         private static string Text(MaterialSnackbar snackbar) => Descendants(snackbar).OfType<Label>().First().Text;
 
         public static async Task<TDialog> WaitForDialogAsync<TDialog>() where TDialog : MaterialDialogPage

@@ -8,9 +8,9 @@ using Xunit;
 
 namespace Bindings.Tests
 {
-    // The app's calls into the Bugly and app-update bindings, made as the app makes them (the
-    // calling parts do not build yet): each must reach the JNI layer under the Java class and
-    // "name.signature" that the binding names.
+    // The app's calls into the Bugly and app-update bindings, made here as the calling parts
+    // (MainApplication, MainActivity, SelreLix.Droid's UpgradeService) make them: each must reach
+    // the JNI layer under the Java class and "name.signature" that the binding names.
     public class AppCallsTests
     {
         static JniCall[] CallsSince(int count) => JavaVM.Calls.Skip(count).ToArray();
