@@ -3,7 +3,9 @@
 // EvveVo/CYRALIN controllers). Every reply is the RespBase envelope {code, msg, data}; code 1 is
 // success, -1 not logged in, -2 signed in elsewhere, -4 wrong account or password, -5 phone held by
 // another account, -8 WeChat token refused, -9 no permission, 0 any other refusal. The SMS gateway
-// is replaced by writing each issued code to the console; payments always stay unpaid.
+// is replaced by writing each issued code to the console; payments always stay unpaid. As the
+// vendor's file host, it serves the files that the audio catalogue, the schemes and the update
+// entries name under /oss/<name>, each a blank placeholder of PlaceholderBytes bytes.
 //
 // Usage: Backend [--port 5080] [--seed seed.json] [--state state.json]
 using System;
@@ -83,6 +85,14 @@ namespace Backend
 
         static bool Empty(string s) => string.IsNullOrEmpty(s);
 
+        const int PlaceholderBytes = 1024;
+
+        /// <summary>This server's own address, as the request reached it.</summary>
+        static string Own(Call c) => $"http://{c.Http.Request.Host}";
+
+        /// <summary>A seed link relative to this server ("/oss/x.bin") made whole.</summary>
+        static string Link(Call c, string url) => url != null && url.StartsWith("/") ? Own(c) + url : url;
+
         public static void Main(string[] args)
         {
             int port = 5080;
@@ -123,6 +133,7 @@ namespace Backend
             MapWifi();
             MapService();
             MapContent();
+            MapFiles();
 
             Console.WriteLine($"Backend listening on http://127.0.0.1:{port} (seed {seedPath}{(statePath != null ? ", state " + statePath : "")})");
             app.Run();
@@ -447,13 +458,13 @@ namespace Backend
         #region Devices and reports
 
         /// <summary>The newest firmware entry of the type above the device's version, or null.</summary>
-        static object Firmware(int type, string version, string deviceId)
+        static object Firmware(Call c, int type, string version, string deviceId)
         {
             var e = st.LatestUpdate(type, null);
             if (e == null || State.CompareVersion(e.version, version) <= 0) return null;
             return new
             {
-                e.id, device_code = deviceId, tenant_type = e.tenantType, update_type = 1, e.memo, e.date, e.enabled, e.version, e.url,
+                e.id, device_code = deviceId, tenant_type = e.tenantType, update_type = 1, e.memo, e.date, e.enabled, e.version, url = Link(c, e.url),
                 is_force = e.is_force != 0,
             };
         }
@@ -470,7 +481,7 @@ namespace Backend
             d.mac = mac ?? d.mac;
             d.cpu = cpu ?? d.cpu;
             d.version = c.S("version") ?? d.version;
-            return Ok(new { d.coupon_used, update = Firmware(firmwareType, d.version, id) });
+            return Ok(new { d.coupon_used, update = Firmware(c, firmwareType, d.version, id) });
         }
 
         static IResult StartUse(Call c, string kind, string id, string start, int minutes)
@@ -517,8 +528,8 @@ namespace Backend
                 Bind(c, "mattress", 5, c.S("mattressId"), c.S("macAddress"), c.S("mattressCpu")));
             On("POST", "/bracelet/checkAndBindBracelet", Auth.User, c =>
                 Bind(c, "bracelet", 7, c.S("braceletId", "bracelet_id"), c.S("macAddress", "mac_address"), c.S("braceletCpu", "bracelet_cpu")));
-            On("GET", "/mattress/checkMattressDevice", Auth.None, c => Ok(new { update = Firmware(5, c.S("version"), c.S("mattressId")) }));
-            On("GET", "/bracelet/checkBraceletDevice", Auth.None, c => Ok(new { update = Firmware(7, c.S("version"), c.S("braceletId")) }));
+            On("GET", "/mattress/checkMattressDevice", Auth.None, c => Ok(new { update = Firmware(c, 5, c.S("version"), c.S("mattressId")) }));
+            On("GET", "/bracelet/checkBraceletDevice", Auth.None, c => Ok(new { update = Firmware(c, 7, c.S("version"), c.S("braceletId")) }));
 
             On("POST", "/mattress/updateMattressDevice", Auth.None, c =>
             {
@@ -709,8 +720,8 @@ namespace Backend
 
         static void MapContent()
         {
-            On("GET", "/sysUpdate/getSysUpdateData", Auth.None, c => UpdateReply(st.LatestUpdate(c.I("updateType") ?? 0, c.S("channelCode"))));
-            On("GET", "/update/findEvveVoAppUpdate", Auth.None, c => UpdateReply(st.LatestUpdate(4, null)));
+            On("GET", "/sysUpdate/getSysUpdateData", Auth.None, c => UpdateReply(c, st.LatestUpdate(c.I("updateType") ?? 0, c.S("channelCode"))));
+            On("GET", "/update/findEvveVoAppUpdate", Auth.None, c => UpdateReply(c, st.LatestUpdate(4, null)));
 
             On("GET", "/scheme/getSleepScheme", Auth.None, c =>
                 st.seed.schemes.TryGetValue(c.S("flag") ?? "", out var s) ? Ok(new { s.scheme, s.scheme_msg, s.time }) : Fail(0, "没有该模式的方案"));
@@ -733,7 +744,7 @@ namespace Backend
                 var names = c.Body.ValueKind == JsonValueKind.Object && c.Body.TryGetProperty("list", out var l) && l.ValueKind == JsonValueKind.Array
                     ? l.EnumerateArray().Select(x => x.GetString()).ToList() : new List<string>();
                 var expires = DateTimeOffset.Now.AddHours(1).ToUnixTimeSeconds();
-                var baseUrl = (st.seed.ossBaseUrl ?? $"http://{c.Http.Request.Host}/oss").TrimEnd('/');
+                var baseUrl = (st.seed.ossBaseUrl ?? Own(c) + "/oss").TrimEnd('/');
                 return Ok(new { list = names.Select(n => $"{baseUrl}/{Uri.EscapeDataString(n ?? "")}?Expires={expires}") });
             });
 
@@ -749,11 +760,40 @@ namespace Backend
             });
         }
 
-        static IResult UpdateReply(UpdateEntry e) => Ok(new
+        static IResult UpdateReply(Call c, UpdateEntry e) => Ok(new
         {
             success = e != null,
-            update = e == null ? null : new { e.memo, e.enabled, e.version, e.url, e.is_force },
+            update = e == null ? null : new { e.memo, e.enabled, e.version, url = Link(c, e.url), e.is_force },
         });
+
+        /// <summary>The names in a JSON list's field (split at '|', as audio_name holds several); none when it is no list.</summary>
+        static IEnumerable<string> Named(string json, string field)
+        {
+            try
+            {
+                return JsonDocument.Parse(json ?? "").RootElement.EnumerateArray()
+                    .SelectMany(e => e.TryGetProperty(field, out var v) ? v.GetString().Split('|') : Array.Empty<string>()).ToList();
+            }
+            catch (Exception e) when (e is JsonException || e is InvalidOperationException)
+            {
+                return Array.Empty<string>();
+            }
+        }
+
+        /// <summary>The file host: a name the seed holds answers a blank placeholder; any other is not found.</summary>
+        static void MapFiles()
+        {
+            app.MapGet("/oss/{name}", (string name) =>
+            {
+                lock (st)
+                {
+                    var names = Named(st.seed.audio?.audioJson, "audio_name")
+                        .Concat(st.seed.schemes.Values.SelectMany(s => Named(s.scheme, "FileNameWithExtension")))
+                        .Concat(st.seed.updates.Select(u => Path.GetFileName(u.url)));
+                    return names.Contains(name) ? Results.Bytes(new byte[PlaceholderBytes], "application/octet-stream") : Results.NotFound();
+                }
+            });
+        }
 
         #endregion
     }
