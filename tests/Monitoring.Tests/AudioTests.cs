@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using BRARENEX.Plugin.Audio.Solution;
 using DeviceStandIn;
 using SelreLix.Droid.Services;
 using SolsaTor.Core.Audio;
@@ -38,10 +40,11 @@ namespace Monitoring.Tests
             {
                 Assert.Equal(ControllerErrorCode.Succeed, await controller.StartAsync());
 
-                // The plan made from the backend's audio catalogue is downloaded and plays.
-                Assert.NotEmpty(_phone.Audio.Served);
+                // The plan made from the backend's audio catalogue is downloaded, under the secret
+                // mode's names, and plays.
                 await Phone.Until(() => audio.Playing().Count > 0);
-                Assert.All(audio.Playing(), p => Assert.Contains(p.Player.DataSource.Split('/').Last(), _phone.Audio.Served));
+                Assert.All(audio.Playing(), p => Assert.Equal(Phone.AudioDirectory, Path.GetDirectoryName(p.FilePath)));
+                Assert.All(audio.Playing(), p => Assert.EndsWith(AudioManagerBase.SEC_SUFFIX, p.FilePath));
                 // Each stage of the night goes to the assessment, which answers with what to show.
                 await Phone.Until(() => controller.ProcessController.CalcPosition >= TimeSpan.FromSeconds(10));
                 await Phone.Until(() => controller.MindBodyViewModel.InnerModel.ScreenDisplays != null);
@@ -63,16 +66,14 @@ namespace Monitoring.Tests
             var scheme = await SchemeAPI.Instance.GetSleepScheme(AudioSchemeMode.YJSM, UserController.Instance.UserUUID);
             Assert.Equal(ErrorCode.Success, scheme.Code);
             var audio = new PhoneAudioManager();
-            var player = new SchemePlayer(new Dialogs(), audio, _phone.Audio.BaseUri, scheme.Response.time * 60, scheme.Response.scheme);
+            var player = new SchemePlayer(new Dialogs(), audio, RestAPIHelper.URI_HTTP, scheme.Response.time * 60, scheme.Response.scheme);
 
             Assert.Equal(ControllerErrorCode.Succeed, await player.StartAsync());
 
-            Assert.Contains("rain.mp3", _phone.Audio.Served);
-            Assert.Contains("guide.mp3", _phone.Audio.Served);
             var playing = audio.Playing();
             Assert.Equal(2, playing.Count);
-            Assert.Contains(playing, p => p.FilePath.EndsWith("rain.mp3") && p.Loop && Math.Abs(p.Volume - 0.6) < 1e-9);
-            Assert.Contains(playing, p => p.FilePath.EndsWith("guide.mp3") && !p.Loop);
+            Assert.Contains(playing, p => p.FilePath.EndsWith("/rain.mp3_sec") && p.Loop && Math.Abs(p.Volume - 0.6) < 1e-9);
+            Assert.Contains(playing, p => p.FilePath.EndsWith("/guide.mp3_sec") && !p.Loop);
 
             Assert.Equal(ControllerErrorCode.Succeed, await player.StopAsync());
             await Phone.Until(() => audio.Playing().Count == 0);

@@ -1,124 +1,35 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
+using System.Reflection;
 using System.Threading.Tasks;
 using Android.Media;
-using BRARENEX.Plugin.Audio.Downloader;
+using BRARENEX.Plugin.Audio.Droid;
 using BRARENEX.Plugin.Audio.Interface;
-using BRARENEX.Plugin.Audio.Solution;
-using BRARENEX.Plugin.Audio.Web;
 using SelreLix.Core.Services;
-using Tests.Shared;
 
 namespace Monitoring.Tests
 {
-    /// <summary>Serves audio files over HTTP on 127.0.0.1, a few bytes for any name, and notes each one asked for.</summary>
-    public sealed class AudioFiles : IDisposable
-    {
-        private readonly HttpListener _listener = new HttpListener();
-        private readonly List<string> _served = new List<string>();
-
-        public AudioFiles()
-        {
-            BaseUri = $"http://127.0.0.1:{BackendProcess.FreePort()}/audio/";
-            _listener.Prefixes.Add(BaseUri);
-            _listener.Start();
-            Task.Run(Serve);
-        }
-
-        public string BaseUri { get; }
-
-        public IReadOnlyList<string> Served
-        {
-            get { lock (_served) return _served.ToList(); }
-        }
-
-        private async Task Serve()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = await _listener.GetContextAsync(); }
-                catch (Exception) { return; }
-                var name = Uri.UnescapeDataString(context.Request.Url.AbsolutePath.Substring("/audio/".Length));
-                lock (_served) _served.Add(name);
-                var body = new byte[512];
-                context.Response.ContentLength64 = body.Length;
-                await context.Response.OutputStream.WriteAsync(body);
-                context.Response.Close();
-            }
-        }
-
-        public void Dispose() => _listener.Close();
-    }
-
     /// <summary>
-    /// The plug-in's audio manager as a phone head makes it: downloads over HTTP and plays each
-    /// track with the phone's media player.
+    /// The app's audio manager (BRARENEX.Plugin.Audio.Droid, as MainActivity registers it), with
+    /// the media players it makes noted so that what plays can be seen.
     /// </summary>
-    public class PhoneAudioManager : AudioManagerBase
+    public class PhoneAudioManager : BRARENEX.Plugin.Audio.Droid.AudioManager
     {
-        public List<PhonePlayer> Players { get; } = new List<PhonePlayer>();
+        private static readonly FieldInfo PlayerField = typeof(AndroidMediaPlayer).GetField("_player", BindingFlags.NonPublic | BindingFlags.Instance);
+        private readonly List<AndroidMediaPlayer> _players = new List<AndroidMediaPlayer>();
 
         protected override Func<IMediaPlayer> CreateMediaPlayer => () =>
         {
-            var player = new PhonePlayer();
-            lock (Players) Players.Add(player);
+            var player = (AndroidMediaPlayer)base.CreateMediaPlayer();
+            lock (_players) _players.Add(player);
             return player;
         };
 
-        protected override IDownloader CreatePlatformDownloader() => new HttpDownloader();
-
-        protected override GetOSSClientUrlListReq ConvertToOSSClientUrlListReq(List<string> fileNamesWithExtension) =>
-            new GetOSSClientUrlListReq { list = fileNamesWithExtension };
-
-        public List<PhonePlayer> Playing()
+        /// <summary>The players whose Android media player is playing.</summary>
+        public List<AndroidMediaPlayer> Playing()
         {
-            lock (Players) return Players.Where(p => p.Player.IsPlaying).ToList();
-        }
-    }
-
-    /// <summary>The media player interface over the phone's MediaPlayer.</summary>
-    public class PhonePlayer : IMediaPlayer
-    {
-        private double _volume;
-
-        public MediaPlayer Player { get; } = new MediaPlayer();
-
-        public string FilePath { get; set; }
-
-        public bool Loop
-        {
-            get => Player.Looping;
-            set => Player.Looping = value;
-        }
-
-        public double Volume
-        {
-            get => _volume;
-            set
-            {
-                _volume = value;
-                Player.SetVolume((float)value, (float)value);
-            }
-        }
-
-        public void Load(string filePath)
-        {
-            FilePath = filePath;
-            Player.SetDataSource(filePath);
-            Player.Prepare();
-        }
-
-        public void Start() => Player.Start();
-
-        public void Pause() => Player.Pause();
-
-        public void Release()
-        {
-            Player.Stop();
-            Player.Release();
+            lock (_players) return _players.Where(p => ((MediaPlayer)PlayerField.GetValue(p)).IsPlaying).ToList();
         }
     }
 

@@ -32,7 +32,7 @@ namespace Monitoring.Tests
     /// The phone the controllers run on, set up as the app's head does it: the Android host with
     /// the app's activity, SelreLix.Droid's Bluetooth, keep-alive and music services, the data
     /// folders, the report databases, the server setting pointed at the backend replacement (on a
-    /// free port of 127.0.0.1) and a signed-in user. Audio files are served from the same machine.
+    /// free port of 127.0.0.1), the audio plug-in as the app's start leaves it and a signed-in user.
     /// </summary>
     public class Phone : IDisposable
     {
@@ -42,7 +42,7 @@ namespace Monitoring.Tests
 
         public string Address { get; }
         public string DataDirectory { get; }
-        public AudioFiles Audio { get; }
+        public static string AudioDirectory => Path.Combine(Xamarin.Essentials.FileSystem.CacheDirectory, "Audio");
 
         public Phone()
         {
@@ -63,17 +63,19 @@ namespace Monitoring.Tests
             _backend = new BackendProcess(Path.Combine(AppContext.BaseDirectory, "seed.json"), _state);
             Address = _backend.Address;
 
-            Audio = new AudioFiles();
             var configuration = new FileConfigurationManager(Path.Combine(DataDirectory, "Settings.json"));
-            // The https address is the backend; the http one is where the audio files are.
-            RestAPIHelper.Initialize(configuration, Address, Audio.BaseUri, true, "cloud-app-springboot");
+            // The server setting as App.RegisterTypes applies it.
+            RestAPIHelper.Initialize(configuration, Address, Address.Replace("https", "http"), true, "cloud-app-springboot");
             EvveVoDbContext.Instance.InitializeAsync().Wait();
             BraceletReportDbContext.Instance.InitializeAsync().Wait();
-            AudioManagerBase.Init(Path.Combine(Xamarin.Essentials.FileSystem.CacheDirectory, "Audio"));
-            Directory.CreateDirectory(Path.Combine(Xamarin.Essentials.FileSystem.CacheDirectory, "Audio"));
+            // App.OnInitialized's audio set-up: the plug-in's key check refuses the shipped key after
+            // turning on secret mode; the app's next line turns on the download links from the server.
+            try { AudioManagerBase.Init(AudioDirectory, true, "YOUR_AUDIO_KEY", "YOUR_AUDIO_SECRET", true, 2); }
+            catch (ArgumentException) { }
+            AudioManagerBase.ResetDownload(true);
 
             var users = UserController.Instance;
-            users.PwdRegisterAsync("sleeper", "secret1", "clinic").Wait();
+            users.PwdRegisterAsync("sleeper", "secret1").Wait();
             if (users.PwdLoginAsync("sleeper", "secret1").Result.Code != ErrorCode.Success)
                 throw new InvalidOperationException("could not sign in at the backend replacement");
         }
@@ -119,7 +121,6 @@ namespace Monitoring.Tests
 
         public void Dispose()
         {
-            Audio.Dispose();
             _backend.Dispose();
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using DeviceStandIn;
@@ -37,7 +38,7 @@ namespace SleepModule.Tests
         }
 
         [Fact]
-        public async Task SleepSession_StartedFromTheHomeTab_ShowsTheMattressReadings_AndStopsWhenTheUserConfirms()
+        public async Task SleepSession_StartedFromTheHomeTab_WithSleepAid_PlaysItsPlanAndShowsTheMattressReadings_AndStopsWhenTheUserConfirms()
         {
             var mattress = new MattressDevice(Phone.Sample("mattress.csv")) { Loop = true, Interval = TimeSpan.FromMilliseconds(200) };
             mattress.Register();
@@ -51,9 +52,17 @@ namespace SleepModule.Tests
 
                 var page = await WaitForPageAsync<SleepPage>();
                 var session = ViewModel<SleepPageViewModel>(page);
+                Assert.Equal("智能助眠", session.Title);
                 await WaitUntilAsync(() => session.IsStarted, "the session to start");
-                var heartRate = Descendants(page).OfType<SleepParameterControl>().Single(c => c.Title == "心率");
-                await WaitUntilAsync(() => heartRate.Value is string rate && int.TryParse(rate, out var value) && value > 0, "a heart rate");
+                // The plan's files, downloaded from the backend under the secret mode's names, play.
+                await WaitUntilAsync(() => _audio.Playing().Count > 0, "the sleep aid to play");
+                Assert.All(_audio.Playing(), p => Assert.Equal(Phone.AudioDirectory, Path.GetDirectoryName(p.FilePath)));
+                Assert.All(_audio.Playing(), p => Assert.EndsWith("_sec", p.FilePath));
+                foreach (var title in new[] { "心率", "呼吸" })
+                {
+                    var reading = Descendants(page).OfType<SleepParameterControl>().Single(c => c.Title == title);
+                    await WaitUntilAsync(() => reading.Value is string text && int.TryParse(text, out var value) && value > 0, title);
+                }
 
                 session.StartStopCommand.Execute();
                 (await WaitForDialogAsync<MaterialAlertDialog>()).Confirm();
@@ -128,7 +137,7 @@ namespace SleepModule.Tests
             end.StartCommand.Execute(null);
             await WaitUntilAsync(() => end.IsStarted && end.ProcessController != null, "the wake-up to start");
             Assert.Equal(TimeSpan.FromMinutes(10), end.ProcessController.Duration);
-            await WaitUntilAsync(() => _audio.Playing().Any(p => p.FilePath.EndsWith("birds.mp3")), "the wake-up sound");
+            await WaitUntilAsync(() => _audio.Playing().Any(p => p.FilePath.EndsWith("birds.mp3_sec")), "the wake-up sound");
 
             end.GoBackToRootCommand.Execute(null);
             await WaitForPageAsync<MainPage>();
