@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
 using SolsaTor.Core.HCService;
 using SolsaTor.Core.Update;
@@ -45,6 +46,8 @@ namespace CoreControllers.Tests
             Assert.Equal("120", response.Response.update.version);
             Assert.Equal("1.2.0", response.Response.update.versionName);
             Assert.Equal(1, response.Response.update.is_force);
+            // The package is at the backend's own address.
+            Assert.NotEmpty(await new HttpClient().GetByteArrayAsync(response.Response.update.url));
         }
     }
 }

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using System.Net;
 using System.Text.Json;
-using System.Threading;
-using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -26,14 +23,12 @@ namespace DeviceModule.Tests
     /// <summary>
     /// The phone the device screens run on, as the head sets it up: the Android host with the app's
     /// activity, Forms on it, SelreLix.Droid's Bluetooth and Wi-Fi services, the settings file, the
-    /// server setting pointed at the backend replacement (on a free port of 127.0.0.1, its firmware
-    /// entry pointing at a file served here) and a signed-in user.
+    /// server setting pointed at the backend replacement (on a free port of 127.0.0.1, with the seed
+    /// that run.sh uses, whose firmware images it serves itself) and a signed-in user.
     /// </summary>
     public class Phone : IDisposable
     {
-        public static readonly byte[] Firmware = new byte[300];
         private readonly BackendProcess _backend;
-        private readonly HttpListener _files = new HttpListener();
         private readonly string _state;
 
         public string DataDirectory { get; }
@@ -41,7 +36,6 @@ namespace DeviceModule.Tests
 
         public Phone()
         {
-            new Random(7).NextBytes(Firmware);
             DataDirectory = Path.Combine(Path.GetTempPath(), "DeviceModule.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDirectory);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataDirectory);
@@ -53,27 +47,15 @@ namespace DeviceModule.Tests
             Xamarin.Forms.Forms.Init(activity, null);
             Xamarin.Forms.DependencyService.RegisterSingleton<IBluetoothService>(BluetoothService.Instance);
 
-            // The firmware file, on this machine.
-            string files = $"http://127.0.0.1:{BackendProcess.FreePort()}/files/";
-            _files.Prefixes.Add(files);
-            _files.Start();
-            Task.Run(ServeFiles);
-
-            string seed = Path.Combine(DataDirectory, "seed.json");
-            File.WriteAllText(seed, JsonSerializer.Serialize(new
-            {
-                channels = new[] { new { channelId = "7", channelCode = "clinic", channelName = "Clinic", channelUrl = "", enableWechat = false, enablePhone = true, enablePwd = true, enableReg = true, devCodes = new[] { "DEV7" } } },
-                updates = new[] { new { id = 2, updateType = 5, version = "2.0", url = files + "mattress_v2.0.bin", memo = "sleeps deeper", is_force = 0 } },
-            }));
             _state = Path.Combine(DataDirectory, "backend-state.json");
-            _backend = new BackendProcess(seed, _state);
+            _backend = new BackendProcess(Path.Combine(AppContext.BaseDirectory, "seed.json"), _state);
             string address = _backend.Address;
 
             // The settings file MainActivity registers; DeviceManager keeps the devices in it.
             Settings = new FileConfigurationManager(Path.Combine(DataDirectory, "Settings.json"));
             RestAPIHelper.Initialize(Settings, address, address, true, "cloud-app-springboot");
             var users = UserController.Instance;
-            users.PwdRegisterAsync("sleeper", "secret1", "clinic").Wait();
+            users.PwdRegisterAsync("sleeper", "secret1").Wait();
             if (users.PwdLoginAsync("sleeper", "secret1").Result.Code != ErrorCode.Success)
                 throw new InvalidOperationException("could not sign in at the backend replacement");
         }
@@ -83,22 +65,8 @@ namespace DeviceModule.Tests
         /// <summary>What the backend replacement has stored, as it keeps it in its state file.</summary>
         public JsonElement BackendState() => JsonDocument.Parse(File.ReadAllText(_state)).RootElement;
 
-        private async Task ServeFiles()
-        {
-            while (_files.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = await _files.GetContextAsync(); }
-                catch (Exception) { return; }
-                context.Response.ContentLength64 = Firmware.Length;
-                await context.Response.OutputStream.WriteAsync(Firmware);
-                context.Response.Close();
-            }
-        }
-
         public void Dispose()
         {
-            _files.Close();
             _backend.Dispose();
             try { Directory.Delete(DataDirectory, true); } catch (IOException) { }
         }
