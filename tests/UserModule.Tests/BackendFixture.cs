@@ -13,8 +13,8 @@ using Xunit;
 namespace UserModule.Tests
 {
     /// <summary>
-    /// Runs the backend replacement on a free port of 127.0.0.1 with this project's seed, reads the
-    /// SMS codes it prints, and points the app's server setting (RestAPIHelper) at it.
+    /// Runs the backend replacement on a free port of 127.0.0.1 with the seed that run.sh uses,
+    /// reads the SMS codes it prints, and points the app's server setting (RestAPIHelper) at it.
     /// </summary>
     public class BackendFixture : IDisposable
     {

@@ -50,24 +50,24 @@ namespace UserModule.Tests
             channel.ChannelCode = "nowhere";
             channel.ConfirmCommand.Execute(null);
             await WaitForSnackbarAsync("用户专属码设置失败: 单位代码无效");
-            channel.ChannelCode = "clinic";
+            channel.ChannelCode = "demo";
             channel.ConfirmCommand.Execute(null);
 
             await WaitForSnackbarAsync("用户专属码设置成功");
             Assert.IsType<LoginPage>(CurrentPage);
-            Assert.Equal("clinic", BusinessController.Instance.ChannelCode);
+            Assert.Equal("demo", BusinessController.Instance.ChannelCode);
             Assert.True(BusinessController.Instance.EnablePhone);
 
             // Without a device code the device login page asks for the server and the device.
             var pwdLogin = await StartAsync<PwdLoginPage>("NavigationPage/PwdLoginPage");
             var server = ViewModel<ServerAndDevcodePageViewModel>(await WaitForPageAsync<ServerAndDevcodePage>());
             server.ServerURL = Backend.Address;
-            server.DeviceCode = "DEV8";
+            server.DeviceCode = "DEV002";
             server.OKCommand.Execute(null);
 
             await WaitForSnackbarAsync("设备信息配置成功");
             Assert.Same(pwdLogin, CurrentPage);
-            Assert.Equal("DEV8", BusinessController.Instance.DevCode);
+            Assert.Equal("DEV002", BusinessController.Instance.DevCode);
             Assert.Equal("office", BusinessController.Instance.ChannelCode);
             Assert.Equal(Backend.Address, BusinessController.Instance.GetChannelCodeOrServerAddress());
             Assert.Equal(Backend.Address, RestAPIHelper.URI_HTTPS);
@@ -78,7 +78,7 @@ namespace UserModule.Tests
         [Fact]
         public async Task LogsInBySmsCode_AfterRefusingAnEmptyPhoneNumber()
         {
-            await UseChannelAsync("clinic");
+            await UseChannelAsync("demo");
             var login = ViewModel<LoginPageViewModel>(await StartAsync<LoginPage>("NavigationPage/LoginPage"));
             Assert.True(login.EnablePhone);
 
@@ -104,7 +104,7 @@ namespace UserModule.Tests
         [Fact]
         public async Task LogsInByPassword_OnTheDeviceLoginPage()
         {
-            await UseChannelAsync("office", "DEV8");
+            await UseChannelAsync("office", "DEV002");
             Assert.Equal(ErrorCode.Success, (await UserController.Instance.PwdRegisterAsync("pwd_user", "secret1", "office")).Code);
             var login = ViewModel<PwdLoginPageViewModel>(await StartAsync<PwdLoginPage>("NavigationPage/PwdLoginPage"));
             login.SwitchLoginTypeCommand.Execute("UserName");
@@ -122,11 +122,18 @@ namespace UserModule.Tests
         }
 
         [Fact]
-        public async Task RegistersFromTheLoginPage_AndSignsIn()
+        public async Task ThePasswordChannelsLoginPage_RefusesAWrongPassword_AndRegistersAndSignsIn()
         {
             await UseChannelAsync("office");
             var login = ViewModel<LoginPageViewModel>(await StartAsync<LoginPage>("NavigationPage/LoginPage"));
+            Assert.False(login.EnablePhone);
             Assert.True(login.EnableReg);
+
+            login.UserName = "new_user";
+            login.Password = "secret3";
+            login.LoginCommand.Execute(null);
+            (await WaitForDialogAsync<MaterialAlertDialog>()).Confirm();
+            await WaitForSnackbarAsync("用户名或密码错误");
             login.RegisterCommand.Execute(null);
             var registration = ViewModel<RegistrationPageViewModel>(await WaitForPageAsync<RegistrationPage>());
 

@@ -88,12 +88,12 @@ namespace UserModule.Tests
             Assert.Equal(ErrorCode.Success, response.Code);
         }
 
-        /// <summary>A user signed in by SMS code in the clinic channel.</summary>
+        /// <summary>A user signed in by SMS code in the demo channel.</summary>
         protected async Task SignInAsync(string phone)
         {
-            await UseChannelAsync("clinic");
+            await UseChannelAsync("demo");
             Assert.Equal(ErrorCode.Success, (await UserController.Instance.SendVCodeAsync(phone)).Code);
-            var login = await UserController.Instance.VCodeLoginAsync(phone, Backend.SmsCode(phone), "clinic");
+            var login = await UserController.Instance.VCodeLoginAsync(phone, Backend.SmsCode(phone), "demo");
             Assert.Equal(ErrorCode.Success, login.Code);
         }
 
