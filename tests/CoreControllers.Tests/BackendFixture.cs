@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Threading;
 using SelreLix.Core.Configuration;
@@ -18,6 +19,7 @@ namespace CoreControllers.Tests
     public class BackendFixture : IDisposable
     {
         private readonly BackendProcess _process;
+        private readonly string _state;
 
         public string Address { get; }
         public string DataDirectory { get; }
@@ -33,12 +35,16 @@ namespace CoreControllers.Tests
             Android.Hosting.AndroidHost.DataDirectory = DataDirectory;
             Android.Hosting.AndroidHost.CreateApplication(typeof(Android.App.Application));
 
-            _process = new BackendProcess(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            _state = Path.Combine(DataDirectory, "backend-state.json");
+            _process = new BackendProcess(Path.Combine(AppContext.BaseDirectory, "seed.json"), _state);
             Address = _process.Address;
 
             Configuration = new FileConfigurationManager(Path.Combine(DataDirectory, "Settings.json"));
             RestAPIHelper.Initialize(Configuration, Address, Address, true, "cloud-app-springboot");
         }
+
+        /// <summary>What the backend replacement has stored, as it keeps it in its state file.</summary>
+        public JsonElement BackendState() => JsonDocument.Parse(File.ReadAllText(_state)).RootElement;
 
         /// <summary>The last SMS code the backend printed for the phone.</summary>
         public string SmsCode(string phone)

@@ -38,6 +38,23 @@ namespace CoreControllers.Tests
         }
 
         [Fact]
+        public async Task OrdersAPricePlan_AtThePriceToPay_AndItStaysUnpaid()
+        {
+            var users = UserController.Instance;
+            await users.SendVCodeAsync("13900000004");
+            await users.VCodeLoginAsync("13900000004", _backend.SmsCode("13900000004"), "");
+            var hc = HCServiceController.Instance;
+            var plan = (await hc.GetHCServiceList()).Response.priceList.Single();
+
+            var order = await hc.HCPayOrder(plan.id, "", users.UserUUID);
+            var query = await hc.CheckPayOrder(order.Response.out_trade_no);
+
+            var stored = _backend.BackendState().GetProperty("orders").EnumerateArray().Single(o => o.GetProperty("out_trade_no").GetString() == order.Response.out_trade_no);
+            Assert.Equal(plan.fee, stored.GetProperty("fee").GetDouble(), 3);
+            Assert.Equal("NOTPAY", query.Response.trade_state);
+        }
+
+        [Fact]
         public async Task ChecksForAnUpdate()
         {
             var response = await UpdateAPI.Instance.CheckUpdateAsync(UpdateType.EvveVo, "clinic");

@@ -691,7 +691,7 @@ namespace Backend
                     out_trade_no = DateTime.Now.ToString("yyyyMMddHHmmss") + st.NewId().ToString("D6"), uuid = c.User.uuid,
                     appOpenId = c.S("appOpenId"), serviceId = sid, tableCode = c.S("table_code"), testId = c.I("test_id"),
                     orderType = c.I("orderType") ?? 0, created = DateTime.Now, prepayid = "wx" + Convert.ToHexString(RandomNumberGenerator.GetBytes(14)).ToLowerInvariant(),
-                    fee = service != null && service.Value.TryGetProperty("org_fee", out var fee) && fee.TryGetDouble(out double f) ? f : 0,
+                    fee = service != null && service.Value.TryGetProperty("fee", out var fee) && fee.TryGetDouble(out double f) ? f : 0,
                 };
                 st.orders.Add(order);
                 var pay = st.seed.pay;
