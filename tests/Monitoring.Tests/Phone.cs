@@ -32,7 +32,8 @@ namespace Monitoring.Tests
     /// The phone the controllers run on, set up as the app's head does it: the Android host with
     /// the app's activity, SelreLix.Droid's Bluetooth, keep-alive and music services, the data
     /// folders, the report databases, the server setting pointed at the backend replacement (on a
-    /// free port of 127.0.0.1), the audio plug-in as the app's start leaves it and a signed-in user.
+    /// free port of 127.0.0.1, with the seed that run.sh uses), the audio plug-in as the app's start
+    /// leaves it and a signed-in user.
     /// </summary>
     public class Phone : IDisposable
     {

@@ -63,6 +63,8 @@ namespace SleepModule.Tests
                     var reading = Descendants(page).OfType<SleepParameterControl>().Single(c => c.Title == title);
                     await WaitUntilAsync(() => reading.Value is string text && int.TryParse(text, out var value) && value > 0, title);
                 }
+                // The night goes on past the assessment's first brain-wave track (drawn about 40 s in).
+                await WaitUntilAsync(() => session.Controller.ProcessController.CalcPosition >= TimeSpan.FromSeconds(50), "the night to go on", 70);
 
                 session.StartStopCommand.Execute();
                 (await WaitForDialogAsync<MaterialAlertDialog>()).Confirm();
@@ -184,9 +186,9 @@ namespace SleepModule.Tests
             return MaterialDialog.Pending.OfType<TDialog>().Last();
         }
 
-        private static async Task WaitUntilAsync(Func<bool> condition, string what)
+        private static async Task WaitUntilAsync(Func<bool> condition, string what, int seconds = 20)
         {
-            var until = DateTime.Now + TimeSpan.FromSeconds(20);
+            var until = DateTime.Now + TimeSpan.FromSeconds(seconds);
             while (!condition())
             {
                 if (DateTime.Now > until) throw new TimeoutException("waited in vain for " + what);
