@@ -206,8 +206,10 @@ namespace DeviceModule.Tests
 
                 await WaitForSnackbarAsync("固件升级成功");
                 await WaitUntilAsync(() => mattress.CurrentVersion == "2.0", "the new version");
-                // The image the backend serves reached the device whole, its CRC holding.
+                // The image the backend serves reached the device whole, its CRC holding, and the
+                // device now reports the version it carries.
                 Assert.NotNull(device.Firmware);
+                Assert.Equal("2.0", device.Version);
                 Assert.Equal("2.0", mattress.LatestVersion);
             }
             finally

@@ -5,7 +5,8 @@
 // another account, -8 WeChat token refused, -9 no permission, 0 any other refusal. The SMS gateway
 // is replaced by writing each issued code to the console; payments always stay unpaid. As the
 // vendor's file host, it serves the files that the audio catalogue, the schemes and the update
-// entries name under /oss/<name>, each a blank placeholder of PlaceholderBytes bytes.
+// entries name under /oss/<name>, each a blank placeholder of PlaceholderBytes bytes (an update's file
+// starts with its version text, as a firmware image's header tells the device its version).
 //
 // Usage: Backend [--port 5080] [--seed seed.json] [--state state.json]
 using System;
@@ -788,9 +789,12 @@ namespace Backend
                 lock (st)
                 {
                     var names = Named(st.seed.audio?.audioJson, "audio_name")
-                        .Concat(st.seed.schemes.Values.SelectMany(s => Named(s.scheme, "FileNameWithExtension")))
-                        .Concat(st.seed.updates.Select(u => Path.GetFileName(u.url)));
-                    return names.Contains(name) ? Results.Bytes(new byte[PlaceholderBytes], "application/octet-stream") : Results.NotFound();
+                        .Concat(st.seed.schemes.Values.SelectMany(s => Named(s.scheme, "FileNameWithExtension")));
+                    var update = st.seed.updates.FirstOrDefault(u => Path.GetFileName(u.url) == name);
+                    if (update == null && !names.Contains(name)) return Results.NotFound();
+                    var bytes = new byte[PlaceholderBytes];
+                    if (update != null) Encoding.UTF8.GetBytes(update.version ?? "").CopyTo(bytes, 0);
+                    return Results.Bytes(bytes, "application/octet-stream");
                 }
             });
         }

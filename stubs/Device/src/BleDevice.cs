@@ -3,7 +3,8 @@
 // service ffe0, writes to ffe9 of service ffe5) and the answers to the device requests framed as
 // AA BB <length, 2 bytes big-endian> <type> 00 <payload> <XOR of all bytes before>: version
 // (0x10), device ID (0x19, 12 bytes), MAC address (0x20) and firmware upgrade (0x0A, image + CRC,
-// answered 00 when the CRC holds). Values sent to the app go out in notifications of at most
+// answered 00 when the CRC holds; an image that starts with its version text, up to a 00 byte, as
+// the backend replacement's placeholder images do, is then the version the device reports). Values sent to the app go out in notifications of at most
 // NotifyChunkSize bytes, as the link's default MTU allows.
 using System;
 using System.Collections.Generic;
@@ -178,7 +179,12 @@ namespace DeviceStandIn
                 case TypeUpgrade:
                     var image = payload.Take(Math.Max(0, payload.Length - 2)).ToArray();
                     var good = payload.Length >= 2 && Crc(image).SequenceEqual(payload.Skip(image.Length));
-                    if (good) Firmware = image;
+                    if (good)
+                    {
+                        Firmware = image;
+                        var version = Encoding.UTF8.GetString(image.TakeWhile(b => b != 0).ToArray());
+                        if (version.Length > 0) Version = version;
+                    }
                     Send(DeviceFrame(TypeUpgrade, new[] { good ? (byte)0 : (byte)1 }));
                     break;
             }
