@@ -37,11 +37,15 @@ namespace Monitoring.Tests
 
                 int closed = 0;
                 controller.DataProducer.Closed += (s, e) => closed++;
+                // The link drops between two samples: those already sent have been taken in.
+                mattress.StopStreaming();
+                await Task.Delay(500);
                 mattress.Disconnect();
                 await Phone.Until(() => closed == 1);
                 Assert.Equal(-1, model.HeartRate);
                 Assert.Equal(-1, model.BreathingDisplay);
 
+                mattress.StartStreaming();
                 await Phone.Until(() => controller.DataProducer.State == DataProducerState.Opened && model.HeartRateDisplay > 0);
                 Assert.True(mattress.IsConnected);
 
