@@ -32,16 +32,15 @@ namespace App.Tests
     public sealed class StartedApp : IDisposable
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(20);
+        public const string NotificationPrompt = "打开通知权限可以优化使用体验哦";
         private readonly List<MaterialSnackbar> _snackbars = new List<MaterialSnackbar>();
+        private bool _declinePrompt;
 
         public BackendProcess Backend { get; } = new BackendProcess(null);
 
         public string DataDirectory { get; } = Directory.CreateTempSubdirectory("app-behind-the-check").FullName;
 
         public evvevo.App App { get; private set; }
-
-        /// <summary>What the key check threw.</summary>
-        public Exception Refusal { get; private set; }
 
         /// <summary>App.OnInitialized's lines after its first navigation (services, notification prompt, update check).</summary>
         public Task Rest { get; private set; }
@@ -52,9 +51,6 @@ namespace App.Tests
             AndroidHost.DataDirectory = Path.Combine(DataDirectory, "android");
             MaterialDialog.Opened += OnDialogOpened;
         }
-
-        public const string NotificationPrompt = "打开通知权限可以优化使用体验哦";
-        private bool _declinePrompt;
 
         /// <summary>
         /// Starts the app (installed on the first start), up to the first page behind the key check;
@@ -84,8 +80,8 @@ namespace App.Tests
             {
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
-            Refusal = context.Refusals.FirstOrDefault();
-            Assert.Equal("appId or secret is invalid.", Assert.IsType<ArgumentException>(Refusal).Message);
+            // What the key check threw, as the main loop would get it.
+            Assert.Equal("appId or secret is invalid.", Assert.IsType<ArgumentException>(context.Refusals.FirstOrDefault()).Message);
             App = Assert.IsType<evvevo.App>(Xamarin.Forms.Application.Current);
 
             RestOfAudioInit.Run();

@@ -4,8 +4,9 @@
 // AA BB <length, 2 bytes big-endian> <type> 00 <payload> <XOR of all bytes before>: version
 // (0x10), device ID (0x19, 12 bytes), MAC address (0x20) and firmware upgrade (0x0A, image + CRC,
 // answered 00 when the CRC holds; an image that starts with its version text, up to a 00 byte, as
-// the backend replacement's placeholder images do, is then the version the device reports). Values sent to the app go out in notifications of at most
-// NotifyChunkSize bytes, as the link's default MTU allows.
+// the backend replacement's placeholder images do, is then the version the device reports). Values
+// sent to the app go out in notifications of at most NotifyChunkSize bytes, as the link's default
+// MTU allows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
