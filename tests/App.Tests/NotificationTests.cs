@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using AndroidX.Core.App;
 using Xunit;
@@ -9,19 +10,26 @@ namespace App.Tests
     public class NotificationTests
     {
         [Fact]
-        public Task OnAFreshInstall_ThePromptOpensTheNotificationSettings_AndOnceGrantedIsNotShown() => OwnProcess.RunAsync<NotificationTests>(async phone =>
+        public Task OnAFreshInstall_ThePromptOpensTheNotificationSettings_AndAtTheNextStartIsNotShown() => OwnProcess.RunAsync<NotificationTests>(new Func<StartedApp, Task>[]
         {
-            await phone.StartAsync(keepNotificationPrompt: true);
-            var notifications = NotificationManagerCompat.From(Android.App.Application.Context);
-            Assert.False(notifications.AreNotificationsEnabled());
-
-            (await phone.WaitForSnackbarAsync(NotificationPrompt)).TapAction();
-            await phone.Rest;
-            Assert.True(notifications.AreNotificationsEnabled());
-
-            await phone.StartAsync(keepNotificationPrompt: true);
-            await phone.Rest;
-            Assert.False(phone.Shown(NotificationPrompt));
+            async phone =>
+            {
+                await phone.StartAsync(keepNotificationPrompt: true);
+                Assert.False(Notifications.AreNotificationsEnabled());
+                (await phone.WaitForSnackbarAsync(NotificationPrompt)).TapAction();
+                await phone.Rest;
+                Assert.True(Notifications.AreNotificationsEnabled());
+            },
+            // The app started again on the same phone.
+            async phone =>
+            {
+                await phone.StartAsync(keepNotificationPrompt: true);
+                await phone.Rest;
+                Assert.True(Notifications.AreNotificationsEnabled());
+                Assert.False(phone.Shown(NotificationPrompt));
+            },
         });
+
+        private static NotificationManagerCompat Notifications => NotificationManagerCompat.From(Android.App.Application.Context);
     }
 }

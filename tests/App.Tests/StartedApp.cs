@@ -38,15 +38,17 @@ namespace App.Tests
 
         public BackendProcess Backend { get; } = new BackendProcess(null);
 
-        public string DataDirectory { get; } = Directory.CreateTempSubdirectory("app-behind-the-check").FullName;
+        /// <summary>The phone's data folder, kept from one start of the test to the next.</summary>
+        public string DataDirectory { get; }
 
         public evvevo.App App { get; private set; }
 
         /// <summary>App.OnInitialized's lines after its first navigation (services, notification prompt, update check).</summary>
         public Task Rest { get; private set; }
 
-        public StartedApp()
+        public StartedApp(string dataDirectory)
         {
+            DataDirectory = dataDirectory;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataDirectory);
             AndroidHost.DataDirectory = Path.Combine(DataDirectory, "android");
             MaterialDialog.Opened += OnDialogOpened;
@@ -201,7 +203,6 @@ namespace App.Tests
             foreach (var activity in AndroidHost.Activities) activity.Finish();
             foreach (var dialog in MaterialDialog.Pending) (dialog as MaterialSnackbar)?.TapAction();
             Backend.Dispose();
-            try { Directory.Delete(DataDirectory, true); } catch (IOException) { }
         }
 
         /// <summary>Takes what App.OnInitialized (async void) throws, as the main loop would get it.</summary>

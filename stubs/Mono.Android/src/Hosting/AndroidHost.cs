@@ -1,8 +1,10 @@
 // Not an Android API: the part of the Android system that this stand-in plays on this machine.
 // It holds the installed package's identity and data folder, creates the application, runs
 // activity and service lifecycles on the main looper, answers system screens and permission
-// requests as the user would (UserAccepts), delivers broadcasts, and keeps the devices in the
-// air: Bluetooth LE peripherals and Wi-Fi networks that stand-ins register.
+// requests as the user would (UserAccepts), keeps what the user allowed with the install (the
+// granted runtime permissions and the app's notification setting, in system/permissions.txt under
+// the data folder), delivers broadcasts, and keeps the devices in the air: Bluetooth LE
+// peripherals and Wi-Fi networks that stand-ins register.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,14 +46,38 @@ namespace Android.Hosting
         public static string VersionName { get; set; } = "1.0";
         public static long VersionCode { get; set; } = 1;
 
-        /// <summary>Root of the phone's storage on this machine: data/&lt;package&gt;/ and storage/emulated/0/.</summary>
-        public static string DataDirectory { get; set; } = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "android-host");
+        private static string _dataDirectory = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "android-host");
+        private static bool _notificationsEnabled = true;
+
+        static AndroidHost() => LoadAllowed();
+
+        /// <summary>
+        /// Root of the phone's storage on this machine: data/&lt;package&gt;/, storage/emulated/0/ and
+        /// what the user allowed; a new folder is a fresh install.
+        /// </summary>
+        public static string DataDirectory
+        {
+            get => _dataDirectory;
+            set
+            {
+                _dataDirectory = value;
+                LoadAllowed();
+            }
+        }
 
         /// <summary>How the user answers permission dialogs and system screens: allow (true) or refuse.</summary>
         public static bool UserAccepts { get; set; } = true;
 
         /// <summary>The app's notification setting, which Android before API 33 keeps in place of POST_NOTIFICATIONS.</summary>
-        public static bool NotificationsEnabled { get; set; } = true;
+        public static bool NotificationsEnabled
+        {
+            get => _notificationsEnabled;
+            set
+            {
+                lock (Lock) _notificationsEnabled = value;
+                SaveAllowed();
+            }
+        }
 
         /// <summary>The phone's location switch.</summary>
         public static bool LocationEnabled { get; set; } = true;
@@ -197,10 +223,31 @@ namespace Android.Hosting
                     if (CheckPermission(p) == Permission.Granted) return Permission.Granted;
                     if (!UserAccepts) return Permission.Denied;
                     lock (Lock) _granted.Add(p);
+                    SaveAllowed();
                     return Permission.Granted;
                 }).ToArray();
                 activity.OnRequestPermissionsResult(requestCode, permissions, results);
             });
+        }
+
+        private static string AllowedFile => Path.Combine(DataDirectory, "system", "permissions.txt");
+
+        /// <summary>Reads what the user allowed on this install: a granted permission a line, and "notifications off" if so.</summary>
+        private static void LoadAllowed()
+        {
+            var lines = File.Exists(AllowedFile) ? File.ReadAllLines(AllowedFile) : new string[0];
+            lock (Lock)
+            {
+                _granted.Clear();
+                _granted.UnionWith(lines.Where(line => line.StartsWith("android.permission.")));
+                _notificationsEnabled = !lines.Contains("notifications off");
+            }
+        }
+
+        private static void SaveAllowed()
+        {
+            System.IO.Directory.CreateDirectory(Path.GetDirectoryName(AllowedFile));
+            lock (Lock) File.WriteAllLines(AllowedFile, _granted.Append(_notificationsEnabled ? "notifications on" : "notifications off"));
         }
 
         internal static Java.Lang.Object GetSystemService(string name)
