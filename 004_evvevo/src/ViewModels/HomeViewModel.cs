@@ -150,7 +150,7 @@ namespace evvevo.ViewModels
                     Bans = result.Response.list;
                 }
 
-                Trace.WriteLine($"uri: {result.RestResponse.ResponseUri}, RestResponse: {result.RestResponse?.Content}");
+                Trace.WriteLine($"uri: {result.RestResponse?.ResponseUri}, RestResponse: {result.RestResponse?.Content}");
             }
         }
     }
