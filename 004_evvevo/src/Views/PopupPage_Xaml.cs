@@ -102,7 +102,8 @@ namespace evvevo.Views
                     }
                 }
 
-                cachedImage.Source = _dynamicNavigationParameters.image;
+                if (_dynamicNavigationParameters != null)
+                    cachedImage.Source = _dynamicNavigationParameters.image;
             }
 
             ((PopupPageViewModel)BindingContext).OnNavigatedTo(parameters.Convert());
