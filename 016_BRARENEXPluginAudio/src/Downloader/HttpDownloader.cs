@@ -23,7 +23,17 @@ namespace BRARENEX.Plugin.Audio.Downloader
                     // File.Create truncates anything written to this path since the check.
                     using (FileStream destinationStream = File.Create(filePath))
                     {
-                        await sourceStream.CopyToAsync(destinationStream);
+                        try
+                        {
+                            await sourceStream.CopyToAsync(destinationStream);
+                        }
+                        catch
+                        {
+                            // A partial file would be taken as complete later, so remove it.
+                            destinationStream.Dispose();
+                            File.Delete(filePath);
+                            throw;
+                        }
                     }
                 }
             }
