@@ -962,13 +962,20 @@ namespace BRARENEX.Sleep
             // The gap between the rounded restart time and the rounded end time. Both are already
             // on the 10-second grid, so the gap divides into whole 10-second steps.
             _Time_Difference = TimeSpan.Parse(strRestart) - TimeSpan.Parse(strEnd);
+            if (_Time_Difference < TimeSpan.Zero)
+            {
+                _Time_Difference += TimeSpan.FromDays(1);
+            }
 
             if (vHistory_Sleep_Stages != null && vHistory_Sleep_Stages.Count > 0)
             {
                 // Only stages of zero or above count when picking the stage to resume from.
                 // Negative entries still stay in the history that is copied below.
                 List<int> lstValidStages = vHistory_Sleep_Stages.Where(x => x >= 0).ToList();
-                _Now_Sleep_Bed_Stages = lstValidStages[lstValidStages.Count - 1];
+                if (lstValidStages.Count > 0)
+                {
+                    _Now_Sleep_Bed_Stages = lstValidStages[lstValidStages.Count - 1];
+                }
                 // _Model_Time counts 10-second steps, so a restart at 23:10:00 (83400 s) advances
                 // it by 8340.
                 _Model_Time += Convert.ToInt32(_RestartTimeSpan_Correct / 10d);
