@@ -152,9 +152,9 @@ namespace BRARENEX.Sleep
                         // list starts with a non-awake step, and -1 means every remaining step is
                         // awake.
                         ThisCount = _Tmp_Hand_Sleep_Stages.FindIndex(x => x != int_Wake);//忽略后一位状态，如果第一位是AWAKE后，将不是AWAKE的最左侧数据的第一位下标值作为下标
-                        if (ThisCount == 0 || ThisCount == -1)
+                        if (ThisCount == -1)
                         {
-                            // With no leading awake run, the whole remainder is moved across at
+                            // When every remaining step is awake, the whole remainder is moved across at
                             // once. The search for the next awake step below then runs on an empty
                             // list, gets -1, and the loop ends.
                             _Hand_Sleep_Stages.AddRange(_Tmp_Hand_Sleep_Stages); _Tmp_Hand_Sleep_Stages.Clear();
@@ -793,7 +793,7 @@ namespace BRARENEX.Sleep
                             tmp_system_list.AddRange(tmp_longlat_old1.GetRange(0, num5));
                             tmp_longlat_old1.RemoveRange(0, num5);
                             num6 = tmp_longlat_old1.FindIndex(x => x != 2);
-                            previous_value = tmp_system_list[tmp_system_list.Count - 1];
+                            previous_value = tmp_system_list.Count > 0 ? tmp_system_list[tmp_system_list.Count - 1] : 2;
 
                             if (previous_value == 0 || previous_value == 1)
                             {
