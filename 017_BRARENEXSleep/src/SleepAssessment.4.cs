@@ -11,24 +11,31 @@ namespace BRARENEX.Sleep
         /// </summary>
         private void Hand_CalculationData()
         {
-            // Any exception silently ends the loop, so wristband results stop until the thread is
-            // restarted.
+            // An exception in one round is traced and the loop carries on with the next round.
             try
             {
                 // Polls until isRunning is cleared; a round runs only when every wristband list
                 // holds data, and an empty list costs a 50 ms sleep instead of a busy spin.
                 while (isRunning)
                 {
-                    if (_Hand_lstDataTemp.Count > 0 && _Hand_lst_hr_Temp.Count > 0 && _Hand_lst_bm_new_Temp.Count > 0 && _Hand_lst_sao2_Temp.Count > 0 && _Hand_lst_depression_Temp.Count > 0 && _Hand_lst_visualFatigue_Temp.Count > 0 && _Hand_lst_mentalFatigue_Temp.Count > 0)
+                    try
                     {
-                        // Event is raised after each calculation, so the handler receives _return
-                        // as just computed.
-                        Hand_Real_CalculationData3();
-                        if (Sleep_Change_Event != null)
-                            Sleep_Change_Event(_return);
+                        if (_Hand_lstDataTemp.Count > 0 && _Hand_lst_hr_Temp.Count > 0 && _Hand_lst_bm_new_Temp.Count > 0 && _Hand_lst_sao2_Temp.Count > 0 && _Hand_lst_depression_Temp.Count > 0 && _Hand_lst_visualFatigue_Temp.Count > 0 && _Hand_lst_mentalFatigue_Temp.Count > 0)
+                        {
+                            // Event is raised after each calculation, so the handler receives _return
+                            // as just computed.
+                            Hand_Real_CalculationData3();
+                            if (Sleep_Change_Event != null)
+                                Sleep_Change_Event(_return);
+                        }
+                        else
+                            System.Threading.Thread.Sleep(50);
                     }
-                    else
+                    catch (Exception ex)
+                    {
+                        System.Diagnostics.Trace.WriteLine(ex);
                         System.Threading.Thread.Sleep(50);
+                    }
                 }
             }
             catch (Exception)
