@@ -145,8 +145,8 @@ namespace BRARENEX.Sleep
                 //轻微翻身次数 i_bm_little
                 if (lstHandData[i_status].status == 100 && lstHandData[i_status].time > 20)
                 {
-                    // This does not break, so the level block below still overwrites 4 unless a
-                    // 200 run already set 5.
+                    // This does not break, so a later 200 run can still raise the result to 5.
+                    // The level block below leaves 4 untouched.
                     HandBm_reslut = 4;
                 }
                 if (lstHandData[i_status].status == 100 && lstHandData[i_status].time >= 2 && lstHandData[i_status].status == 100 && lstHandData[i_status].time <= 20)
@@ -167,7 +167,7 @@ namespace BRARENEX.Sleep
             #endregion
 
             #region 计算长时间状态翻身等级
-            if (HandBm_reslut != 5)
+            if (HandBm_reslut != 5 && HandBm_reslut != 4)
             {
                 if (lst.Count == 0)
                 {
