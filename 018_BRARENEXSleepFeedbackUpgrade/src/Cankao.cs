@@ -10,6 +10,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
     {
         Thread threadMode_Displays;
         bool IsDo = false;
+        readonly object g_Displays_Lock = new object();
 
         string g_Mode_Displays = ""; //需要传入的状态
         string g_Mode_Displays_Valid = ""; //需要传入的状态
@@ -302,6 +303,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             {
                 _Audio_Aid_Volume_Keep.Add(Audio_Volume[i]);
             }
+            lock (g_Displays_Lock)
+            {
             switch (_Mode)
             {
                 case 1:
@@ -334,6 +337,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                 default:
                     Initialization_Plan_4();
                     break;
+            }
             }
             // IsDo guards against starting the plan and the display thread twice. Dispose is the
             // only place that resets it.
@@ -387,7 +391,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
         /// This is the display clock. Each loop counts one second of g_Working_Time. When the
         /// earliest scheduled key equals that counter, the loop raises its text once, and it raises
         /// an empty string on every other second. The dictionary is read and replaced here while
-        /// other methods add to it and reset g_Working_Time from the caller's thread, with no lock.
+        /// other methods add to it and reset g_Working_Time from the caller's thread, all under
+        /// g_Displays_Lock.
         /// </summary>
         private void Mode_Displays()
         {
@@ -395,6 +400,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             {
                 while (IsDo)
                 {
+                    lock (g_Displays_Lock)
+                    {
                     if (g_lstTime_Mode_Displays.Count > 0)
                     {
                         // The dictionary is rebuilt in key order every second, so First() is the
@@ -441,11 +448,15 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     {
                         g_Mode_Displays = "";
                     }
+                    }
                     if (Mode_Displays_Event != null)
                     {
                         Mode_Displays_Event(g_Mode_Displays);
                     }
-                    g_Working_Time++;
+                    lock (g_Displays_Lock)
+                    {
+                        g_Working_Time++;
+                    }
                     // The clock advances by one per one-second sleep, while the stage data arrives
                     // in ten-second steps elsewhere. The two drift apart over a long session.
                     Thread.Sleep(1000);
@@ -1165,6 +1176,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             // object is reused and returned.
             try
             {
+                lock (g_Displays_Lock)
+                {
                 // AddData stores the sample only. It does not append to _Sleep_Stages or
                 // _lst_Hand_Hr_Ave, so Last() below throws on an empty list. The catch then
                 // returns the exception text in ErrMessage.
@@ -1217,6 +1230,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                 audioPlan_ScreenDisplays.Screen_Displays = lst_AI_Screen_Display;
                 audioPlan_ScreenDisplays.ErrMessage = "";
                 return audioPlan_ScreenDisplays;
+                }
             }
             catch (Exception ee)
             {
@@ -1727,10 +1741,13 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     // The prompt group letter matches the chosen BB group. The bed is delayed by
                     // the prompt's duration so that the two do not overlap.
                     lstTmp = _lst_HXYD.Where(t => t.audio_group == strBbtType).ToList().OrderBy(x => x.serial_number).ToList();
-                    i = r.Next(0, lstTmp.Count);
-                    Audio_Play_Change(5, Audio_Volume_Seconds, lstTmp[i].audio_name, _Audio_Volume_Start[5 - 1]);
+                    if (lstTmp.Count > 0)
+                    {
+                        i = r.Next(0, lstTmp.Count);
+                        Audio_Play_Change(5, Audio_Volume_Seconds, lstTmp[i].audio_name, _Audio_Volume_Start[5 - 1]);
 
-                    Audio_Volume_Seconds += lstTmp[i].duration;
+                        Audio_Volume_Seconds += lstTmp[i].duration;
+                    }
                 }
             }
             // int_HXYD records when the bed starts. First_Calm_Period and ZhuMian_Change offset
