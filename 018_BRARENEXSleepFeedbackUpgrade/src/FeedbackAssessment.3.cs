@@ -771,6 +771,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                                 for (i = 0; i < 5; i++)
                                 {
                                     _Audio_Volume[i] = _Audio_Volume_Disconnect[i];
+                                    Audio_Volume_Up_Doun(i + 1, _Audio_Volume[i]);
                                 }
                                 _Audio_Volume_Disconnect.Clear();
                             }
