@@ -317,10 +317,9 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                         // entries added later in any order still fire in time order.
                         g_lstTime_Mode_Displays = g_lstTime_Mode_Displays.OrderBy(x => x.Key).ToDictionary(x => x.Key, y => y.Value);
 
-                        // Only an entry whose key equals the current tick fires. A key already
-                        // below g_Working_Time is never matched and stays first, so every later
-                        // entry behind it is blocked for good.
-                        if (g_lstTime_Mode_Displays.First().Key == g_Working_Time)
+                        // An entry fires once its key is at or below the current tick, so a key
+                        // already below g_Working_Time fires late instead of blocking later entries.
+                        if (g_lstTime_Mode_Displays.First().Key <= g_Working_Time)
                         {
                             // The same mode text as the last one announced is sent as an empty
                             // string, so the app only sees real changes. Example: entries "A" at
@@ -346,8 +345,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                             }
 
                             // The entry is consumed only while a subscriber is attached. With no
-                            // handler the key stays at the head, and once the tick moves past it
-                            // the schedule stalls as above.
+                            // handler the key stays at the head until a subscriber attaches.
                             if (Mode_Displays_Event != null)
                             {
                                 g_lstTime_Mode_Displays.Remove(g_lstTime_Mode_Displays.First().Key);
