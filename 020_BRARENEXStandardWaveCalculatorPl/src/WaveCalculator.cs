@@ -198,7 +198,7 @@ namespace BRARENEX.Standard.WaveCalculatorPlugin
             var length = arr.Length;
             var avg = arr.Average();
             var tmp = arr.Sum(d => Math.Pow(d - avg, 2));
-            var variance = Math.Sqrt(tmp / (length - 1));
+            var variance = tmp / (length - 1);
 
             return variance;
         }
@@ -298,7 +298,15 @@ namespace BRARENEX.Standard.WaveCalculatorPlugin
                 return null;
             }
 
-            return arr.Last();
+            for (var i = arr.Length - 1; i >= 0; i--)
+            {
+                if (arr[i] >= bottom && arr[i] <= top)
+                {
+                    return arr[i];
+                }
+            }
+
+            return null;
         }
     }
 }

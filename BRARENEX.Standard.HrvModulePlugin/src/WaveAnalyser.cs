@@ -159,8 +159,9 @@ namespace BRARENEX.Standard.HrvModulePlugin
 
             var wave = values.ToArray();
             var mean = _calculator.GetTrend(wave).Value;
-            // GetVariance gives the standard deviation, or null for a single step.
-            var std = _calculator.GetVariance(wave) ?? 0;
+            // GetVariance gives the variance, or null for a single step; its root is the standard
+            // deviation.
+            var std = Math.Sqrt(_calculator.GetVariance(wave) ?? 0);
             return _calculator.GetTrend(_calculator.GetNoOutlier(wave, bottom, top, mean, std, RANGE_LIMIT));
         }
     }

@@ -21,7 +21,7 @@ namespace Algorithms.Tests
             Assert.Equal(10, _calculator.GetTrend(wave).Value, 6);
             Assert.Equal(wave.Sum(), _calculator.GetEnergy(wave).Value, 6);
             Assert.Equal((wave.Last() - wave.First()) / 40, _calculator.GetRate(wave).Value, 9);
-            Assert.Equal(Math.Sqrt(wave.Sum(d => (d - 10) * (d - 10)) / 39), _calculator.GetVariance(wave).Value, 6);
+            Assert.Equal(wave.Sum(d => (d - 10) * (d - 10)) / 39, _calculator.GetVariance(wave).Value, 6);
         }
 
         [Fact]
