@@ -171,9 +171,13 @@ namespace SolsaTor.Core.Business
 
         private void Init()
         {
-            // This is recorded from RestAPIHelper on every Init. It should run before any business
-            // server is applied, while URI_HTTPS still holds the startup address.
-            OriginalURIHttps = RestAPIHelper.URI_HTTPS;
+            // This is recorded from RestAPIHelper on Init unless the helper already points at the
+            // business server. It should run before any business server is applied, while
+            // URI_HTTPS still holds the startup address.
+            if (RestAPIHelper.URI_HTTPS != BusinessURIHttps)
+            {
+                OriginalURIHttps = RestAPIHelper.URI_HTTPS;
+            }
 
             // Restores the business server saved by an earlier session, so requests go there from
             // startup.
