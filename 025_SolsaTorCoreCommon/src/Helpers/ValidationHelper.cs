@@ -19,9 +19,9 @@ namespace SolsaTor.Core.Common.Helpers
             if (string.IsNullOrEmpty(email)) return false;
             else
             {
-                // The pattern is unanchored, so a valid-looking address anywhere in the text
-                // passes.
-                var emailregex = new Regex(@"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+                // The pattern is anchored, so the whole text must be a valid-looking address
+                // to pass.
+                var emailregex = new Regex(@"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
                 return emailregex.IsMatch(email) && !email.EndsWith(".");
             }
         }
