@@ -60,14 +60,23 @@ namespace SolsaTor.Core.Controllers
                 return code;
             }
 
-            // Reset must run before StartProcessController, because it replaces ProcessController
-            // and the handlers are attached to the new instance.
-            Reset();
-            StartProcessController();
+            try
+            {
+                // Reset must run before StartProcessController, because it replaces ProcessController
+                // and the handlers are attached to the new instance.
+                Reset();
+                StartProcessController();
 
-            // State only becomes IsStarted after the subclass start finishes, so StopAsync called
-            // earlier returns InvalidState.
-            await StartInnerAsync();
+                // State only becomes IsStarted after the subclass start finishes, so StopAsync called
+                // earlier returns InvalidState.
+                await StartInnerAsync();
+            }
+            catch
+            {
+                StopProcessController();
+                State = ControllerState.IsStoped;
+                throw;
+            }
 
             State = ControllerState.IsStarted;
             Started?.Invoke(this, new EventArgs());
