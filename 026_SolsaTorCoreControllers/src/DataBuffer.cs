@@ -9,8 +9,7 @@ namespace SolsaTor.Core.Controllers
     public class DataBuffer
     {
         /// <summary>
-        /// Enqueue in PushAndPull runs outside the lock, so only the busy handoff and Clear are
-        /// guarded.
+        /// Enqueue, Dequeue, the busy handoff and Clear are all guarded by the same lock.
         /// </summary>
         protected object _dataLocker = new object();
         protected Queue<BufferData> _buffer = new Queue<BufferData>();
@@ -30,7 +29,10 @@ namespace SolsaTor.Core.Controllers
                 return null;
             }
 
-            _buffer.Enqueue(new BufferData(time, decodeData));
+            lock (_lockObj)
+            {
+                _buffer.Enqueue(new BufferData(time, decodeData));
+            }
             if (!_isBusy)
             {
                 lock (_lockObj)
@@ -53,13 +55,16 @@ namespace SolsaTor.Core.Controllers
         /// </summary>
         public BufferData Get()
         {
-            if (_buffer.Count > 0)
+            lock (_lockObj)
             {
-                return _buffer.Dequeue();
-            }
+                if (_buffer.Count > 0)
+                {
+                    return _buffer.Dequeue();
+                }
 
-            _isBusy = false;
-            return null;
+                _isBusy = false;
+                return null;
+            }
         }
 
         /// <summary>
