@@ -198,6 +198,8 @@ namespace SolsaTor.Core.Controllers
         protected override void Reset()
         {
             base.Reset();
+            _stopToken = new WaitActionCompletedToken();
+            _dataBuffer = new DataBuffer();
             MindBodyViewModel = CreateMindBodyViewModel();
         }
 
@@ -343,6 +345,7 @@ namespace SolsaTor.Core.Controllers
                 if (bufferData.Time < ProcessController.CurrentTime)
                 {
                     GetDataFromBuffer();
+                    return;
                 }
                 else if (bufferData.Time >= ProcessController.EndTime)
                 {
