@@ -166,7 +166,7 @@ namespace SolsaTor.Core.Device
             {
                 try
                 {
-                    Assembly assembly = Assembly.GetCallingAssembly();
+                    Assembly assembly = GetType().Assembly;
                     Stream stream = assembly.GetManifestResourceStream(uri);
                     var pack = new byte[stream.Length];
                     await stream.ReadAsync(pack, 0, pack.Length);
@@ -186,17 +186,24 @@ namespace SolsaTor.Core.Device
             }
             else
             {
-                using (HttpClient httpClient = new HttpClient())
+                try
                 {
-                    httpClient.Timeout = TimeSpan.FromSeconds(60);
-                    using (Stream sourceStream = await httpClient.GetStreamAsync(uri))
+                    using (HttpClient httpClient = new HttpClient())
                     {
-                        using (MemoryStream destinationStream = new MemoryStream())
+                        httpClient.Timeout = TimeSpan.FromSeconds(60);
+                        using (Stream sourceStream = await httpClient.GetStreamAsync(uri))
                         {
-                            await sourceStream.CopyToAsync(destinationStream);
-                            return destinationStream.ToArray();
+                            using (MemoryStream destinationStream = new MemoryStream())
+                            {
+                                await sourceStream.CopyToAsync(destinationStream);
+                                return destinationStream.ToArray();
+                            }
                         }
                     }
+                }
+                catch
+                {
+                    return null;
                 }
             }
         }
