@@ -108,11 +108,11 @@ namespace SolsaTor.Core.HCService
 
             RestRequest request = new RestRequest(Method.GET);
 
-            // uuid and openId go into each other's parameter names here, unlike in HCPayOrder.
-            request.AddParameter("uuid", openId);
+            // uuid and openId go under the same parameter names as in HCPayOrder.
+            request.AddParameter("uuid", uuid);
             request.AddParameter("table_code", tableCode);
             request.AddParameter("test_id", testId);
-            request.AddParameter("appOpenId", uuid);
+            request.AddParameter("appOpenId", openId);
             request.AddParameter("orderType", orderType);
 
             return RestAPIHelper.ExecuteRestAPIAsync<HCPayOrderResp>(client, request, "HCXJPayOrder");
