@@ -103,7 +103,7 @@ namespace SolsaTor.Core.Report
                     {
                         EventBus.Instance.Publish(new ExceptionEvent(new Exception("directoryName cannot cast to reportId. directory: " + directory), "", nameof(InnerUploadOriginalReportsAsync)));
                         //目录名必须为Id, 如果不为Id, 删除该目录
-                        Directory.Delete(directory);
+                        Directory.Delete(directory, true);
                     }
                 }
             }
@@ -139,7 +139,7 @@ namespace SolsaTor.Core.Report
                     {
                         EventBus.Instance.Publish(new ExceptionEvent(new Exception("directoryName cannot cast to reportId. directory: " + directory), "", nameof(InnerUploadOriginalReportsAsync)));
                         //目录名必须为Id, 如果不为Id, 删除该目录
-                        Directory.Delete(directory);
+                        Directory.Delete(directory, true);
                     }
                 }
             }
@@ -310,6 +310,7 @@ namespace SolsaTor.Core.Report
                 if (files.Length > 0)
                 {
                     string singleFilePath = "";
+                    bool zipCreated = true;
                     // Multiple files are zipped into one archive so a single file is submitted.
                     if (files.Length > 1)
                     {
@@ -338,7 +339,7 @@ namespace SolsaTor.Core.Report
                         if (!File.Exists(singleFilePath))
                         {
                             System.Diagnostics.Trace.WriteLine("create zipFile, Path: " + singleFilePath);
-                            QuickZip(files, singleFilePath);
+                            zipCreated = QuickZip(files, singleFilePath);
                         }
                         System.Diagnostics.Trace.Write($"Is zipFile exists: {File.Exists(singleFilePath)}");
                     }
@@ -365,9 +366,9 @@ namespace SolsaTor.Core.Report
                     }
                     else
                     {
-                        // After a failed multi-file upload the originals are deleted and only the
-                        // zip remains, so the next attempt submits that single file.
-                        if (files.Length > 1)
+                        // After a failed multi-file upload with a built zip the originals are deleted
+                        // and only the zip remains, so the next attempt submits that single file.
+                        if (files.Length > 1 && zipCreated)
                         {
                             //上传失败时, 删除单文件
                             foreach (var file in files)
@@ -403,6 +404,7 @@ namespace SolsaTor.Core.Report
             catch (Exception ex)
             {
                 System.Diagnostics.Trace.WriteLine($"Create zip file failed. Exception: {ex}");
+                try { if (File.Exists(destinationZipFullPath)) File.Delete(destinationZipFullPath); } catch (Exception) { }
                 return false;
             }
         }
