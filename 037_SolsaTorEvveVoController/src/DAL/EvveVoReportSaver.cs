@@ -182,7 +182,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                             hrAvg = sb.Sinus_Bradycardia_Hr_Ave,
                             hrMax = sb.Sinus_Bradycardia_Hr_Max,
                             hrMin = sb.Sinus_Bradycardia_Hr_Min,
-                            time = new List<TimeSpan>() { sb.Sinus_Bradycardia_Time_Start, sb.Sinus_Bradycardia_Time_End }
+                            time = new List<TimeSpan>() { this.ConvertTimeSpan(sb.Sinus_Bradycardia_Time_Start), this.ConvertTimeSpan(sb.Sinus_Bradycardia_Time_End) }
                         };
                         _heartWarn.Add(heartWarnStatusData);
                     }
@@ -198,7 +198,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                             hrAvg = st.Sinus_Tachycardia_Hr_Ave,
                             hrMax = st.Sinus_Tachycardia_Hr_Max,
                             hrMin = st.Sinus_Tachycardia_Hr_Min,
-                            time = new List<TimeSpan>() { st.Sinus_Tachycardia_Time_Start, st.Sinus_Tachycardia_Time_End }
+                            time = new List<TimeSpan>() { this.ConvertTimeSpan(st.Sinus_Tachycardia_Time_Start), this.ConvertTimeSpan(st.Sinus_Tachycardia_Time_End) }
                         };
                         _heartWarn.Add(heartWarnStatusData);
                     }
