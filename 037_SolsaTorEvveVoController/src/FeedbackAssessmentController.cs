@@ -75,6 +75,10 @@ namespace SolsaTor.EvveVo.Controller
                     return await DownloadAudio(initPlan.AudioPlans);
                 }
             }
+            else
+            {
+                return $"Audio content request failed: {audioContent.Code}";
+            }
             return string.Empty;
         }
 
