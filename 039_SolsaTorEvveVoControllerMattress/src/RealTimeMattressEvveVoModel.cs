@@ -89,13 +89,15 @@ namespace SolsaTor.EvveVo.Controller.Mattress
         }
 
         /// <summary>
-        /// CoughTimes and BMCount are not reset here, so they carry over unless reset elsewhere.
+        /// Resets the session counters and display values.
         /// </summary>
         public override void Clear()
         {
             base.Clear();
 
             BedTurnOverTimes = 0;
+            BMCount = 0;
+            CoughTimes = 0;
             HeartRateDisplay = -1;
             BreathingDisplay = -1;
 
