@@ -51,8 +51,11 @@ namespace SolsaTor.EvveVo.Controller.Mattress
             MindBodyViewModel.InnerModel.TotalCount = matDiagnosisDatas.Count;
 
             long data_time = 0;
+            Exception replayError = null;
             var task = System.Threading.Tasks.Task.Run(() =>
             {
+                try
+                {
                 foreach (var item in matDiagnosisDatas)
                 {
                     // Readings older than the last accepted one are skipped so timestamps fed to
@@ -72,11 +75,19 @@ namespace SolsaTor.EvveVo.Controller.Mattress
                         XHB = (float)item.i_e,
                     });
                 }
+                }
+                catch (Exception ex)
+                {
+                    replayError = ex;
+                    _calcToken.Complete(false);
+                }
             });
 
-            // Blocks until StopInnerAsync completes the token; the replay task itself is never
-            // awaited, so completion depends on the pipeline stopping.
+            // Blocks until StopInnerAsync completes the token or the replay fails; the replay task
+            // itself is never awaited.
             await _calcToken.Wait(double.MaxValue, 1000);            
+            if (replayError != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(replayError).Throw();
         }
 
         protected override void AddDataToViewModel(SelreLix.Core.Codec.IDecodeData data)
