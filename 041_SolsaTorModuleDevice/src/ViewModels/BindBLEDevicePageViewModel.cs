@@ -262,13 +262,13 @@ namespace SolsaTor.Module.Device.ViewModels
         }
 
         /// <summary>
-        /// An empty message means success. Only a successful bind creates and stores a device, and
+        /// bindSucceed decides the reported outcome. Only a successful bind creates and stores a device, and
         /// DeviceType must still hold the type the page was opened with.
         /// </summary>
         private async Task AddNewDeviceAsync(bool bindSucceed, string message, IEndPoint endPoint, string uuid = "", string version = "")
         {
             await _dialogService.DismissLoadingAsync();
-            await _dialogService.SnackbarAsync(string.IsNullOrEmpty(message) ? "添加设备成功" : $"添加设备失败: {message}");
+            await _dialogService.SnackbarAsync(bindSucceed ? "添加设备成功" : $"添加设备失败: {message}");
             if (bindSucceed)
             {
                 _deviceInfo = new DeviceInfo
