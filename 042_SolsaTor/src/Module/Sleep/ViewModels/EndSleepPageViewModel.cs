@@ -125,6 +125,12 @@ namespace SolsaTor.Module.Sleep.ViewModels
         {
             if (_feedbackAssessmentController != null)
             {
+                if (ProcessController != null)
+                {
+                    ProcessController.Stop();
+                    ProcessController.ProcessCompleted -= ProcessController_ProcessCompleted;
+                }
+
                 if (refreshMinutes > 0)
                 {
                     IsStarted = true;
@@ -164,9 +170,9 @@ namespace SolsaTor.Module.Sleep.ViewModels
                 ProcessController = null;
             }
 
-            // This assumes a controller was received. If no "fas" parameter was passed,
+            // A controller may not have been received. If no "fas" parameter was passed,
             // _feedbackAssessmentController is null here.
-            _feedbackAssessmentController.Dispose();
+            _feedbackAssessmentController?.Dispose();
             _feedbackAssessmentController = null;
         }
     }
