@@ -377,6 +377,10 @@ namespace SolsaTor.Module.Sleep.ViewModels
                 {
                     await Controller.StopAsync();
                 }
+                else
+                {
+                    useAlarm = true;
+                }
             }
 
             // Also true when nothing was running, so callers treat "no controller" as stopped.
