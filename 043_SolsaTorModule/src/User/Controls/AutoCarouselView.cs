@@ -70,10 +70,12 @@ namespace SolsaTor.Module.User.Controls
         }
 
         /// <summary>
-        /// Runs on a timer thread and sets Position directly.
+        /// Runs on a timer thread and sets Position on the main thread.
         /// </summary>
         private void ATimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            Device.BeginInvokeOnMainThread(() =>
+            {
             // ItemsSource must implement IList; null or another type throws here.
             var count = ((IList)ItemsSource).Count;
             if (count == 0) return;
@@ -87,6 +89,7 @@ namespace SolsaTor.Module.User.Controls
             {
                 Position += 1;
             }
+            });
         }
     }
 }
