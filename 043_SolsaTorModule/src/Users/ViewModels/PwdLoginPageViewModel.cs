@@ -63,6 +63,8 @@ namespace SolsaTor.Module.Users.ViewModels
 
         System.Timers.Timer _timer;
 
+        volatile bool _scanActive;
+
         public PwdLoginPageViewModel(IAppNavigationService navigationService,
             IConfigurationManager configurationManager)
             : base(navigationService)
@@ -291,9 +293,9 @@ namespace SolsaTor.Module.Users.ViewModels
             }
             else
             {
-                // Restarts polling only while the QR code board is still selected, so switching
-                // boards ends the loop.
-                if (LoginBoardType == LoginBoardType.QRCode)
+                // Restarts polling only while scan login is active and the QR code board is still
+                // selected, so leaving the page or switching boards ends the loop.
+                if (_scanActive && LoginBoardType == LoginBoardType.QRCode)
                 {
                     _timer.Start();
                 }
@@ -302,11 +304,13 @@ namespace SolsaTor.Module.Users.ViewModels
 
         void StartScanLogin()
         {
+            _scanActive = true;
             _timer.Start();
         }
 
         void StopScanLogin()
         {
+            _scanActive = false;
             _timer.Stop();
         }
 
