@@ -88,13 +88,18 @@ namespace SolsaTor.Module.Users.ViewModels
                     await Dialog.SnackbarAsync(msg);
                 else
                 {
-                    // The sign-in result is not checked, so the detail page opens even if sign-in
-                    // fails.
+                    // The sign-in result is checked, so the detail page opens only after sign-in
+                    // succeeds.
                     await Dialog.SnackbarAsync("用户注册成功");
                     // 登录
                     var loginResponse = await UserController.Instance.PwdLoginAsync(
                         UserName, Password,
                         BusinessController.Instance.ChannelCode);
+                    if (loginResponse.Code != ErrorCode.Success)
+                    {
+                        await Dialog.SnackbarAsync("用户登录失败: " + loginResponse.Message);
+                        return;
+                    }
                     await NavigationService.NavigateAsync("UpdateUserInfoPage");
                 }
             }, () => !string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(password)
