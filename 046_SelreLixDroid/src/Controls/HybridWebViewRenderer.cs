@@ -83,6 +83,11 @@ namespace SelreLix.Droid.Controls
                         {
                             try
                             {
+                                if (Control == null)
+                                {
+                                    reset.Set();
+                                    return;
+                                }
                                 Control?.EvaluateJavascript(js, new JavascriptCallback(r =>
                                 {
                                     response = r;
