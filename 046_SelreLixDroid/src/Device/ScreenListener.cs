@@ -80,7 +80,7 @@ namespace SelreLix.Droid.Device
                             break;
                         }
                         Android.App.KeyguardManager mKeyguardManager = (Android.App.KeyguardManager)context.GetSystemService(Context.KeyguardService);
-                        if (mKeyguardManager != null ? mKeyguardManager.InKeyguardRestrictedInputMode() : true)
+                        if (mKeyguardManager != null ? !mKeyguardManager.InKeyguardRestrictedInputMode() : true)
                             mScreenListener.OnScreenUnlock();
                         break;
                 }
