@@ -64,6 +64,10 @@ namespace SelreLix.Droid.Net
                                 completed = true;
                             }
                         }
+                        else
+                        {
+                            completed = true;
+                        }
                         cursor.Close();
                     }
                     await Task.Delay(1000);
