@@ -61,7 +61,10 @@ namespace SelreLix.Droid.Services
             NotificationManager nm = (NotificationManager)context.GetSystemService(Context.NotificationService);
             var largeIcon = BitmapFactory.DecodeResource(global::Xamarin.Essentials.Platform.AppContext.Resources, this.Icon);
 
-            Intent mainIntent = new Intent(context, global::Xamarin.Essentials.Platform.CurrentActivity.Class);
+            var currentActivity = global::Xamarin.Essentials.Platform.CurrentActivity;
+            Intent mainIntent = currentActivity != null
+                ? new Intent(context, currentActivity.Class)
+                : context.PackageManager.GetLaunchIntentForPackage(context.PackageName);
             PendingIntent pIntent = PendingIntent.GetActivity(context, 0, mainIntent,0);
             var notification = new Notification.Builder(context)
                     .SetSmallIcon(this.Icon) //设置状态栏里面的图标
@@ -77,7 +80,7 @@ namespace SelreLix.Droid.Services
             nm.Notify(NOTIFICATIONP_FLAG, notification);
             AlarmReceived?.Invoke(this, new EventArgs());
             // The bitmap is recycled only after Notify has been issued with it.
-            largeIcon.Recycle();
+            largeIcon?.Recycle();
         }
     }
 }

@@ -301,6 +301,14 @@ namespace Android.Content.PM
             return new PackageInfo();
         }
 
+        /// <summary>The intent that starts the package's MainLauncher activity, as the home screen does; null if there is none.</summary>
+        public Intent GetLaunchIntentForPackage(string packageName)
+        {
+            var main = packageName != AndroidHost.PackageName ? null : AndroidHost.Application?.GetType().Assembly.GetTypes()
+                .FirstOrDefault(t => typeof(Android.App.Activity).IsAssignableFrom(t) && t.GetCustomAttributes(typeof(Android.App.ActivityAttribute), false).Cast<Android.App.ActivityAttribute>().Any(a => a.MainLauncher));
+            return main == null ? null : new Intent(Intent.ActionMain) { Component = new ComponentName((Context)null, main) }.AddCategory(Intent.CategoryLauncher);
+        }
+
         public class NameNotFoundException : Java.Lang.Exception
         {
             public NameNotFoundException(string name) : base(name) { }
