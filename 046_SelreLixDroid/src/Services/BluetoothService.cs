@@ -86,7 +86,7 @@ namespace SelreLix.Droid.Services
         {
             BluetoothAdapter adapter = BluetoothAdapter.DefaultAdapter;
             // An adapter that is already off counts as success.
-            if (!adapter.IsEnabled) return true;
+            if (adapter == null || !adapter.IsEnabled) return true;
             return adapter.Disable();
         }
 
@@ -211,11 +211,13 @@ namespace SelreLix.Droid.Services
                 // location is granted.
                 if ((int)Build.VERSION.SdkInt >= 23 && activity.CheckSelfPermission(Manifest.Permission.AccessFineLocation) != Permission.Granted)
                 {
-                    // On API 29 no separate background request follows, so the 'always allow' hint
-                    // is shown before the fine-location dialog instead.
+                    // On API 29 background location is asked for in the same request as fine
+                    // location, so the 'always allow' hint is shown before that dialog.
                     if ((int)Build.VERSION.SdkInt == 29) Toast.MakeText(global::Xamarin.Essentials.Platform.AppContext, "App在后台连接蓝牙设备时需要位置权限，请选择'始终允许'", ToastLength.Long).Show();
                     _token.Reset();
-                    activity.RequestPermissions(new string[] { Manifest.Permission.AccessFineLocation }, (int)RequestPermissionCode.REQUEST_CODE_PERMISSION_LOCATION);
+                    activity.RequestPermissions((int)Build.VERSION.SdkInt == 29
+                        ? new string[] { Manifest.Permission.AccessFineLocation, Manifest.Permission.AccessBackgroundLocation }
+                        : new string[] { Manifest.Permission.AccessFineLocation }, (int)RequestPermissionCode.REQUEST_CODE_PERMISSION_LOCATION);
                     await _token.Wait();
                     if (!_token.IsSucceed) return false;
                 }
