@@ -108,7 +108,10 @@ namespace SelreLix.Droid.Services
             }
             else
             {
-                audioManager.RequestAudioFocus(_audioFocusChangeListener, Stream.Music, AudioFocus.Gain);
+                _audioFocusChangeListener.Set(audioManager, _audioFocusRequest, this.AudioController,this.ShouldTimerPause,this.ProcessController);
+                var request = audioManager.RequestAudioFocus(_audioFocusChangeListener, Stream.Music, AudioFocus.Gain);
+                if (request != AudioFocusRequest.Failed)
+                    _audioFocusChangeListener.CurrentAudioFocus = AudioFocus.Gain;
             }
         }
 
