@@ -103,10 +103,10 @@ namespace Common
 	class DataSchemeHandler : XamSvg.Abstractions.ISchemeHandler
 	{
 		/// <summary>
-		/// Both optional groups use ".*", so a charset group can swallow later ";" parts; GetPath
-		/// accepts a match only when charset is exactly "UTF-8".
+		/// Each optional group stops at the next ";" or ","; GetPath accepts a match only when
+		/// charset is "UTF-8", ignoring case.
 		/// </summary>
-		static readonly Regex regex = new Regex (@"^data:image/svg\+xml(;(?<charset>.*))?(;(?<encoding>.*))?,(?<data>.*)");
+		static readonly Regex regex = new Regex (@"^data:image/svg\+xml(;(?:charset=)?(?<charset>[^;,]*))?(;(?<encoding>[^;,]*))?,(?<data>.*)");
 		public string Scheme => "data";
 		public bool IsAsync => false;
 
@@ -130,18 +130,17 @@ namespace Common
 			}
 			else if (schemeString.StartsWith ("svgasset:", true, CultureInfo.InvariantCulture))
 			{
-				// The check and Substring use 7 while "svgasset:" has 9 characters, so the
-				// returned text keeps the trailing "t:".
-				if (schemeString.Length > 7)
+				// The "svgasset:" prefix has 9 characters and is removed from the returned text.
+				if (schemeString.Length > 9)
 				{
-					return schemeString.Substring(7);
+					return schemeString.Substring(9);
 				}
 				return string.Empty;
 			}
 			else if (schemeString.StartsWith ("data:image/svg", true, CultureInfo.InvariantCulture))
 			{
 				var m = regex.Match (schemeString);
-				if (m.Success && m.Groups ["charset"].Value == "UTF-8")
+				if (m.Success && string.Equals (m.Groups ["charset"].Value, "UTF-8", StringComparison.OrdinalIgnoreCase))
 				{
 					// Only UTF-8 is supported
 					if (!string.IsNullOrWhiteSpace (m.Groups ["data"].Value))
