@@ -139,7 +139,7 @@ public struct CxColor : IComparable
     }
 
     /// <summary>
-    /// Accepts only a boxed int: unboxing a uint or a CxColor throws and is reported as 1. The
+    /// Accepts a boxed int or CxColor: unboxing a uint throws and is reported as 1. The
     /// result is inverted relative to the usual convention, returning 1 when the other value is
     /// larger.
     /// </summary>
@@ -147,6 +147,8 @@ public struct CxColor : IComparable
     {
         if (null == obj)
             return 1;
+        if (obj is CxColor)
+            obj = (int)(CxColor)obj;
 
         try
         {
@@ -160,13 +162,15 @@ public struct CxColor : IComparable
         }
     }
     /// <summary>
-    /// True only for a boxed int with the same bits; a boxed CxColor or uint fails to unbox and
+    /// True for a boxed int or CxColor with the same bits; a boxed uint fails to unbox and
     /// compares unequal, even though GetHashCode is the same raw value.
     /// </summary>
     public override bool Equals(object obj)
     {
         if (null == obj)
             return false;
+        if (obj is CxColor)
+            return ((CxColor)obj).argb == argb;
 
         try
         {
