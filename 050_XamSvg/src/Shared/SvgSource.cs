@@ -121,7 +121,7 @@ namespace XamSvg.Shared
         {
             if (!IsLoaded)
             {
-                // Set before loading, so a failed or asynchronous load is never retried by a later
+                // Set before loading, so a failed load is never retried by a later
                 // call to EnsureLoaded.
                 IsLoaded = true;
 
@@ -130,12 +130,17 @@ namespace XamSvg.Shared
                 if (schemeContentLoader != null)
                 {
                     // Asynchronous handlers cannot be awaited here; the source stays without data
-                    // and is only flagged as an error when the caller asks for that.
+                    // and is flagged as an error when the caller asks for that, otherwise it is
+                    // left unloaded for LoadAsync.
                     if (schemeContentLoader.IsAsync)
                     {
                         if (callMarkLoadedStatusAsExternalChange)
                         {
                             HasLoadError = true;
+                        }
+                        else
+                        {
+                            IsLoaded = false;
                         }
                         return;
                     }
@@ -208,7 +213,7 @@ namespace XamSvg.Shared
                     IsLoaded = HasLoadError = true;
                 }
             }
-            else if (Data == null)
+            else if (Data == null && !HasLoadError)
             {
                 throw new Exception(StringTable.GetString180());
             }
