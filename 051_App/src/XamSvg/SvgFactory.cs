@@ -163,8 +163,8 @@ namespace XamSvg
                 return null;
             }
 
-            // The fillMode argument is not passed on; AspectFit is always used here.
-            var bitmap = SvgLowLevelFactory.MakeBitmapFromSvg(svg, width, height, SvgFillMode.AspectFit);
+            // The fillMode argument decides how the svg fits into width x height.
+            var bitmap = SvgLowLevelFactory.MakeBitmapFromSvg(svg, width, height, fillMode);
             return new BitmapDrawable(context.Resources, bitmap);
         }
     }
