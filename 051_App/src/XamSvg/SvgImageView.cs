@@ -390,7 +390,15 @@ namespace XamSvg
             SetupColorMapper(colorMappingString);
             SetupColorMapper(colorMappingSelectedString, 1);
             SetupColorMapper(colorMappingDisabledString, 2);
-            Source = new SvgSource($"res://{svgRawResourceId}");
+            var source = new SvgSource($"res://{svgRawResourceId}");
+            if (source.Path == _source?.Path)
+            {
+                SetupProperties(Context);
+            }
+            else
+            {
+                Source = source;
+            }
             return true;
         }
 
@@ -486,9 +494,9 @@ namespace XamSvg
 
                 if (Site?.DesignMode != true)
                 {
-                    // Background load: the continuation, including UpdateBackground and the
-                    // drawable swaps, runs off the UI thread; HandleResult posts the layout and
-                    // invalidate calls back to the view.
+                    // Background load: the result is posted back to the UI thread, where
+                    // UpdateBackground and the drawable swaps run; HandleResult posts the layout
+                    // and invalidate calls back to the view.
                     Task.Run(LoadImage);
                     return;
                 }
@@ -502,6 +510,23 @@ namespace XamSvg
             async ValueTask LoadImage()
             {
                 var result = await LoadSvgImage(context, token);
+                if (Android.OS.Looper.MainLooper.Equals(Android.OS.Looper.MyLooper()))
+                {
+                    ApplyResult(result);
+                }
+                else
+                {
+                    Post(() => ApplyResult(result));
+                }
+            }
+
+            void ApplyResult(Tuple<Drawable, SvgPictureDrawable, SvgPictureDrawable> result)
+            {
+                // A cancelled load leaves the drawables of the newer load untouched.
+                if (token.IsCancellationRequested)
+                {
+                    return;
+                }
                 var previousDoDrawable = ImageDrawable;
                 var previousHighlightedDrawable = ImageSelectedDrawable;
                 bool? requestLayout = null;
@@ -526,7 +551,7 @@ namespace XamSvg
                 }
 
                 // Old drawables are disposed only when the result did not reuse them. A null
-                // result (failure or cancellation) disposes them too, since result?.ItemN is then
+                // result (failure) disposes them too, since result?.ItemN is then
                 // null.
                 try
                 {
