@@ -26,7 +26,7 @@ namespace XamSvg
         public static async ValueTask<Svg?> GetSvg(SvgSource source, ISvgColorMapper colorMapper = null, IMatrix? viewportTransform = null,
             CancellationToken cancel = default)
         {
-            var reader = await source.GetTextReader(cancel);
+            using var reader = await source.GetTextReader(cancel);
             return reader == null
                 ? null
                 : GetSvg(reader, colorMapper, viewportTransform, cancel);
