@@ -220,12 +220,12 @@ namespace XamSvg
 
             if (mirrored)
             {
-                // Maps x to width - x. For example, with width 100, x=10 lands at 90. Assigning
-                // canvas.Matrix replaces the canvas matrix rather than combining with it.
+                // Maps x to left + right - x. For example, with left 0 and right 100, x=10 lands
+                // at 90. Concat combines the mirror with the canvas matrix rather than replacing it.
                 _matrix.Reset();
-                _matrix.PostTranslate(_viewBounds.Width(), 0);
+                _matrix.PostTranslate(_viewBounds.Left + _viewBounds.Right, 0);
                 _matrix.PreScale(-1, 1);
-                canvas.Matrix = _matrix;
+                canvas.Concat(_matrix);
             }
 
             // if we are using hardware acceleration before Android 9, we need to draw this to a bitmap
@@ -237,6 +237,11 @@ namespace XamSvg
 
                 // Bitmap.CreateBitmap rejects a zero size, so the floored scaled size must be at
                 // least one pixel each way.
+                if (Math.Floor(_scaledWidth) < 1 || Math.Floor(_scaledHeight) < 1)
+                {
+                    canvas.RestoreToCount(saveCount);
+                    return;
+                }
                 using (var bitmap = Bitmap.CreateBitmap((int)Math.Floor(_scaledWidth), (int)Math.Floor(_scaledHeight), Bitmap.Config.Argb8888))
                 {
                     bitmap.Density = canvas.Density;

@@ -342,6 +342,9 @@ namespace Android.Graphics
 
         public void Scale(float sx, float sy) => _matrix.PreScale(sx, sy);
 
+        /// <summary>Pre-concatenates the current matrix with the given one.</summary>
+        public void Concat(Matrix matrix) => _matrix.PreConcat(matrix);
+
         public void DrawColor(Color color) => Record("drawColor", color);
 
         public void DrawPath(Path path, Paint paint) => Record("drawPath", new Path(path), new Paint(paint));
