@@ -42,6 +42,7 @@ namespace XamSvg.XamForms.Droid
         private SvgImage _element;
         private VisualElementTracker _tracker;
         private int? _defaultLabelFor;
+        private CancellationTokenSource _contentCts;
 
         public SvgImageRenderer(Context context) : base(context)
         {
@@ -120,6 +121,7 @@ namespace XamSvg.XamForms.Droid
 
             if (e.OldElement != null)
             {
+                _contentCts?.Cancel();
                 UnregisterCommand();
                 ((INotifyPropertyChanged)e.OldElement).PropertyChanged -= OnElementPropertyChanged;
 
@@ -159,7 +161,7 @@ namespace XamSvg.XamForms.Droid
                 _logger.LogTrace($"OnSourcePropertyChanged new visible size: {_element.Width} x {_element.Height} source: {_element.Source}");
 
                 // Not awaited. The bounds lookup runs while property handling continues.
-                _ = UpdateContent(_element.Source);
+                _ = StartUpdateContent(_element.Source);
             }
             else if (e.PropertyName == SvgImage.ColorMappingProperty.PropertyName)
             {
@@ -233,7 +235,7 @@ namespace XamSvg.XamForms.Droid
             // Paired with the unsubscribes in OnElementChanged and Dispose.
             RenderMatrixChanged += OnRenderMatrixChanged;
 
-            _ = UpdateContent(_element.Source);
+            _ = StartUpdateContent(_element.Source);
 
             TouchHandling();
         }
@@ -255,6 +257,13 @@ namespace XamSvg.XamForms.Droid
 
                 Source = svgSource;
             }
+        }
+
+        private ValueTask StartUpdateContent(SvgSource svgSource)
+        {
+            _contentCts?.Cancel();
+            _contentCts = new CancellationTokenSource();
+            return UpdateContent(svgSource, _contentCts.Token);
         }
 
         private void OnRenderMatrixChanged(object sender, [Abstractions.AllowNull] RenderMatrixChangedEventArgs e)
