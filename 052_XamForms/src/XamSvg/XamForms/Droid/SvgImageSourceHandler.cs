@@ -27,7 +27,7 @@ namespace XamSvg.XamForms.Droid
 
                 // Paths with this prefix are rewrapped whole, prefix included, as an
                 // SvgImageSource. Other files go to the stock file handler.
-                if (filePath.StartsWith(@".resizetous::"))
+                if (filePath.StartsWith(Constants.SvgImageSourcePrefix))
                 {
                     imagesource = new SvgImageSource(fileImageSource.File);
                 }
