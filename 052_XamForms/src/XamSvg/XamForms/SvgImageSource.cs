@@ -104,7 +104,7 @@ namespace XamSvg.XamForms
 		/// </summary>
 		public static readonly BindableProperty ColorMappingProperty =
 			BindableProperty.Create(nameof(ColorMapping), typeof(ColorMappings), typeof(SvgImageSource),
-				new ColorMappings());
+				null, defaultValueCreator: bindable => new ColorMappings());
 
 		/// <summary>
 		/// A dictionary for mapping colors from SVG to a different color.
