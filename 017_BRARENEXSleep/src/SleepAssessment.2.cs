@@ -562,8 +562,8 @@ namespace BRARENEX.Sleep
                 _Bed_Sleep_Stages3.Clear();
 
                 // The second pass replaces each run of 2 that follows a 0 or 1 with that preceding
-                // stage. A run of 2 at the very start would leave Stages3 empty when it is indexed
-                // just below.
+                // stage. A run of 2 at the very start has no preceding stage and is copied
+                // unchanged.
                 do
                 {
                     Sleep_Stages_Now = _Bed_Sleep_Stages2[0];
@@ -579,7 +579,7 @@ namespace BRARENEX.Sleep
                     _Bed_Sleep_Stages3.AddRange(_Bed_Sleep_Stages2.GetRange(0, _index2));
                     _Bed_Sleep_Stages2.RemoveRange(0, _index2);
                     SecondLength = (int)_Bed_Sleep_Stages2.FindIndex(x => x != 2);
-                    FirstStage = _Bed_Sleep_Stages3[_Bed_Sleep_Stages3.Count - 1];
+                    FirstStage = _Bed_Sleep_Stages3.Count > 0 ? _Bed_Sleep_Stages3[_Bed_Sleep_Stages3.Count - 1] : 2;
                     if (FirstStage != 0 && FirstStage != 1)
                     {
                         _Bed_Sleep_Stages3.AddRange(_Bed_Sleep_Stages2.GetRange(0, SecondLength));
