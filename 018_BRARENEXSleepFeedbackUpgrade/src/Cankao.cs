@@ -406,10 +406,9 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     {
                         // The dictionary is rebuilt in key order every second, so First() is the
                         // earliest pending time. An entry whose key is already below
-                        // g_Working_Time never matches again and blocks every later entry until a
-                        // plan resets the clock to 0.
+                        // g_Working_Time fires late instead of blocking later entries.
                         g_lstTime_Mode_Displays = g_lstTime_Mode_Displays.OrderBy(x => x.Key).ToDictionary(x => x.Key, y => y.Value);
-                        if (g_lstTime_Mode_Displays.First().Key == g_Working_Time)
+                        if (g_lstTime_Mode_Displays.First().Key <= g_Working_Time)
                         {
                             // When the same text is scheduled again, it is shown as empty rather
                             // than repeated.
@@ -432,8 +431,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                                 g_Mode_Displays = "";
                             }
                             // A matched entry is removed only while someone is subscribed. With no
-                            // subscriber, the first entry stays, and it stops matching once the
-                            // clock moves past it.
+                            // subscriber, the first entry stays until a subscriber attaches.
                             if (Mode_Displays_Event != null)
                             {
                                 g_lstTime_Mode_Displays.Remove(g_lstTime_Mode_Displays.First().Key);
