@@ -206,6 +206,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
         {
             try
             {
+                lock (g_Displays_Lock)
+                {
                 // 把数据添加到成员变量List中
                 AddData(vData);
                 switch (_Device_Type)
@@ -243,6 +245,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                 audioPlan_ScreenDisplays.Screen_Displays = lst_AI_Screen_Display;
                 audioPlan_ScreenDisplays.ErrMessage = "";
                 return audioPlan_ScreenDisplays;
+                }
             }
             catch (Exception ex)
             {

@@ -65,7 +65,10 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
 
             // The plan builder runs first and returns its total length in seconds, which is used
             // when no time is given.
-            intSum = GetAutoWakeUpPlan(vIsBell, vTimes);
+            lock (g_Displays_Lock)
+            {
+                intSum = GetAutoWakeUpPlan(vIsBell, vTimes);
+            }
             if (vTimes > 0)
             {
                 // A positive vTimes is taken as minutes, so 5 gives a fade point at 300 s.

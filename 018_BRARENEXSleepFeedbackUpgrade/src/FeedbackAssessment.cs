@@ -106,6 +106,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
         string g_Mode_Displays_Valid = "";
         Dictionary<int, string> g_lstTime_Mode_Displays = new Dictionary<int, string>();
         int g_Working_Time = 0;
+        readonly object g_Displays_Lock = new object();
         string g_Mode_Displays = "";
         bool is_WakeUp_Start = false;
         SleepDate_Stages _sleepDate_Stages = new SleepDate_Stages();
@@ -238,7 +239,10 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             // makes later calls return null after the plan is rebuilt again.
             if (_Mode)
             {
-                Initialization_Plan_4();
+                lock (g_Displays_Lock)
+                {
+                    Initialization_Plan_4();
+                }
                 if (IsDo)
                 {
                     return null;
@@ -311,6 +315,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                 // Runs until IsDo is cleared; IsDo is set just before the thread starts.
                 while (IsDo)
                 {
+                    lock (g_Displays_Lock)
+                    {
                     if (g_lstTime_Mode_Displays.Count > 0)
                     {
                         // Re-sorted every tick so First() is always the earliest pending second;
@@ -360,6 +366,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     {
                         g_Mode_Displays = "";
                     }
+                    }
 
                     // The event is raised every second, mostly with "", so handlers run on this
                     // worker thread and must treat empty as no change.
@@ -371,7 +378,10 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     // One tick per loop; g_Working_Time counts seconds since the thread started,
                     // plus the time the handler and the sort take, so it drifts behind wall-clock
                     // time.
-                    g_Working_Time++;
+                    lock (g_Displays_Lock)
+                    {
+                        g_Working_Time++;
+                    }
 
                     Thread.Sleep(1000);
                 }
