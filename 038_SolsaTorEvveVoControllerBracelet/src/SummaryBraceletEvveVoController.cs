@@ -52,9 +52,12 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             await StartAsync();
             MindBodyViewModel.InnerModel.TotalCount = braDiagnosisDatas.Count;
             long data_time = 0;
+            Exception replayError = null;
             // Runs in the background while the caller waits on the token until stop completes it.
             Task.Run(() =>
             {
+                try
+                {
                 foreach (var data in braDiagnosisDatas)
                 {
                     // Records earlier than the last accepted one are skipped, so input must be
@@ -70,9 +73,17 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
                         BloodOxygen = data.oxygen
                     });
                 }
+                }
+                catch (Exception ex)
+                {
+                    replayError = ex;
+                    _calcToken.Complete(false);
+                }
             });
-            // Returns only after StopInnerAsync completes the token, polling every 1000 ms.
+            // Returns after StopInnerAsync completes the token or the replay fails, polling every 1000 ms.
             await _calcToken.Wait(double.MaxValue, 1000);
+            if (replayError != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(replayError).Throw();
         }
 
         protected override void AddDataToViewModel(IDecodeData data)
