@@ -151,7 +151,7 @@ namespace XamSvg
         {
             // Reads the source directly rather than through SvgLowLevelFactory so the caller's
             // context supplies the drawable resources.
-            var reader = await source.GetTextReader(cancel);
+            using var reader = await source.GetTextReader(cancel);
             if (reader == null)
             {
                 return null;
