@@ -206,10 +206,9 @@ namespace XamSvg.XamForms
 			// Called here too because this constructor does not chain to the parameterless one.
 			LoadConfig();
 
-			// Skips a fixed 7 characters, so this only round-trips while SvgImageSourcePrefix is
-			// exactly that long; splitting on commas assumes the source string itself contains
+			// Skips the prefix; splitting on commas assumes the source string itself contains
 			// none.
-			var parts = fis.File.Substring(7).Split(',');
+			var parts = fis.File.Substring(Constants.SvgImageSourcePrefix.Length).Split(',');
 			// Fields are read back in the order CreateFileImageSource writes them: source, width,
 			// height, colour mapping, fill mode.
 			Source = SvgSource.FromSchemeString(parts[0]);
