@@ -154,6 +154,26 @@ namespace Sleep.Tests
         }
 
         [Fact]
+        public void NightThatStartsInTheAnalysedSleepStretchStillGetsItsHandAndBedReports()
+        {
+            // The stage list opens with a run of 2, so no stage precedes it.
+            var stages = Enumerable.Repeat(2, 200).ToList();
+            var hr = Enumerable.Repeat(70.0, 200).ToList();
+            var br = Enumerable.Repeat(14.0, 200).ToList();
+
+            foreach (var report in new[]
+            {
+                new SleepAssessment(1).Get_Hand_SleepReport(Report(stages, hr, br), hr),
+                new SleepAssessment(2).Get_Bed_SleepReport(Report(stages, hr, br), hr),
+            })
+            {
+                Assert.NotNull(report.period_json);
+                var periods = JsonConvert.DeserializeObject<List<StatusData1>>(report.period_json);
+                Assert.Equal((Clock(0), Clock(200)), (periods[0].time[0], periods[^1].time[1]));
+            }
+        }
+
+        [Fact]
         public void ShortNightAndEmptyInput()
         {
             var assessment = new SleepAssessment(2);

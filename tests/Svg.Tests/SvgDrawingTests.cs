@@ -54,12 +54,14 @@ namespace Svg.Tests
         }
 
         [Theory]
-        [InlineData(SvgFillMode.Fit, false, 0, 50, 200, 150)]
-        [InlineData(SvgFillMode.Fill, false, 0, 0, 200, 200)]
-        [InlineData(SvgFillMode.FitCrop, false, -100, 0, 300, 200)]
+        [InlineData(SvgFillMode.Fit, false, 0, 0, 0, 50, 200, 150)]
+        [InlineData(SvgFillMode.Fill, false, 0, 0, 0, 0, 200, 200)]
+        [InlineData(SvgFillMode.FitCrop, false, 0, 0, -100, 0, 300, 200)]
         // Right-to-left with AutoMirrored draws the picture mirrored across the view.
-        [InlineData(SvgFillMode.Fit, true, 200, 50, 0, 150)]
-        public void DrawableDrawsThePictureFittedIntoItsBounds(SvgFillMode mode, bool rtl, float x0, float y0, float x1, float y1)
+        [InlineData(SvgFillMode.Fit, true, 0, 0, 200, 50, 0, 150)]
+        // The mirror keeps the canvas translation and the view's left edge.
+        [InlineData(SvgFillMode.Fit, true, 50, 10, 260, 50, 60, 150)]
+        public void DrawableDrawsThePictureFittedIntoItsBounds(SvgFillMode mode, bool rtl, int left, float canvasShift, float x0, float y0, float x1, float y1)
         {
             var picture = new Picture();
             var recording = picture.BeginRecording(100, 50);
@@ -72,8 +74,9 @@ namespace Svg.Tests
                 AutoMirrored = rtl,
                 MyLayoutDirection = rtl ? LayoutDirections.Rtl : LayoutDirections.Ltr,
             };
-            drawable.SetBounds(0, 0, 200, 200);
-            var canvas = new Canvas(Bitmap.CreateBitmap(200, 200, Bitmap.Config.Argb8888));
+            drawable.SetBounds(left, 0, left + 200, 200);
+            var canvas = new Canvas(Bitmap.CreateBitmap(400, 200, Bitmap.Config.Argb8888));
+            canvas.Translate(canvasShift, 0);
             drawable.Draw(canvas);
 
             var drawn = canvas.Operations.Single(o => o.Name == "drawPath");
