@@ -107,13 +107,16 @@ namespace CoreControllers.Tests
         }
 
         [Fact]
-        public async Task UploadingStopsAtNotLoggedInAndResumesAfterLogin()
+        public async Task UploadingRemovesAStrayCacheFolder_StopsAtNotLoggedIn_AndResumesAfterLogin()
         {
             var db = NewReportDb();
             await db.DeleteAllEntitiesAsync<TestReport>();
             var start = DateTime.Now.AddHours(-8);
             await db.InsertEntityAsync(new TestReport { Note = "a", startTime = start, endTime = start.AddHours(7) });
             await db.InsertEntityAsync(new TestReport { Note = "b", startTime = start, endTime = start.AddHours(7) });
+            var stray = Path.Combine(Constants.CACHE_DIRECTORY, nameof(TestReport), "junk");
+            Directory.CreateDirectory(stray);
+            File.WriteAllText(Path.Combine(stray, "a.txt"), "left behind");
             var uploader = new TestReportUploader { Db = db };
             _backend.Configuration.Set("JSessionId", string.Empty);
 
@@ -123,6 +126,7 @@ namespace CoreControllers.Tests
             await UserController.Instance.PwdLoginAsync("report_user", "secret8");
             var accepted = await uploader.UploadReportsAsync();
 
+            Assert.False(Directory.Exists(stray));
             Assert.Equal(1, submittedLoggedOut);
             Assert.Equal(ErrorCode.LOGIN_MSG_NOLOGIN, Assert.Single(refused.ResponseCollection).Code);
             Assert.Equal(2, accepted.ResponseCollection.Count);

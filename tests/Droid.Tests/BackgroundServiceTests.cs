@@ -54,6 +54,22 @@ namespace Droid.Tests
             Assert.True(KeepLiveForegroundService.Destroyed);
         }
 
+        [Fact]
+        public void AlarmService_WithNoIconSet_PostsTheAlarmNotification_WhenTheAlarmFires()
+        {
+            var activity = Phone.Activity;
+            var alarm = new Alarm();
+            var fired = false;
+            alarm.AlarmReceived += (s, e) => fired = true;
+            alarm.SetAlarmTimer(60_000, "起床", "闹钟时间到");
+
+            Assert.Null(Record.Exception(() => alarm.OnReceive(activity, new Intent(AlarmService.TIMER_ACTION))));
+            alarm.CancelAlarmTimer();
+
+            Assert.True(fired);
+            Assert.Equal("起床", Phone.Notifications.ActiveNotifications[3].Title);
+        }
+
         /// <summary>The head's foreground services: only the icon is theirs.</summary>
         public class MusicForegroundService : MusicForegroundServiceBase
         {
@@ -76,6 +92,9 @@ namespace Droid.Tests
                 Destroyed = true;
             }
         }
+
+        /// <summary>The head's alarm receiver, with no icon set.</summary>
+        sealed class Alarm : AlarmService { }
 
         /// <summary>Plays one local file with the phone's media player.</summary>
         sealed class FilePlayer : IAudioController
