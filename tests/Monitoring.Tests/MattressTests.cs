@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DeviceStandIn;
+using EvveVo.DAL;
+using Newtonsoft.Json;
 using SelreLix.Droid.Services;
 using SolsaTor.Core.Controllers;
 using SolsaTor.Core.Device;
@@ -42,6 +44,12 @@ namespace Monitoring.Tests
                 await Phone.Until(() => model.Sleep_Stage != SleepStage.DeviceErr);
 
                 Assert.Equal(ControllerErrorCode.Succeed, await controller.StopAsync());
+
+                // A second session on the same controller shows its readings afresh.
+                Assert.Equal(ControllerErrorCode.Succeed, await controller.StartAsync());
+                model = controller.MindBodyViewModel.InnerModel;
+                await Phone.Until(() => model.HeartRateDisplay > 0);
+                Assert.Equal(ControllerErrorCode.Succeed, await controller.StopAsync());
             }
             finally
             {
@@ -56,14 +64,16 @@ namespace Monitoring.Tests
         [Fact]
         public async Task NightFromTheWifiBox_EndsInASavedReportThatTheUploaderSends()
         {
-            // Twelve minutes of the box's per-second readings, the last one ending the night.
+            // Twelve minutes of the box's per-second readings from 22:00, the last one ending the
+            // night; the heart slows to 45 in the second minute, and the sleeper lies still for the
+            // first three.
             var start = DateTime.Now.Date.AddHours(-2);
             var readings = Enumerable.Range(0, 12 * 60 + 1).Select(i => new MatDiagnosisData
             {
                 data_time = new DateTimeOffset(start.AddSeconds(i)).ToUnixTimeMilliseconds(),
-                heart_avg = 58 + i % 5,
+                heart_avg = i >= 60 && i < 120 ? 45 : 58 + i % 5,
                 breath_avg = 14,
-                move_avg = i % 97 == 0 ? 3 : 0,
+                move_avg = i % 97 == 0 && i > 180 ? 3 : 0,
                 i_e = 0.8,
             }).ToList();
             var controller = new SummaryMattressEvveVoController();
@@ -75,6 +85,10 @@ namespace Monitoring.Tests
             Assert.True(report.CalculateDataCompleted);
             Assert.True(report.ReportId > 0);
             Assert.InRange(report.heartAvg, 58, 62);
+            // The slow minute is kept as a bradycardia warning at the clock times it happened.
+            var slow = Assert.Single(JsonConvert.DeserializeObject<List<HeartWarnStatusData>>(report.heartWarn));
+            Assert.Equal(2, slow.status);
+            Assert.Equal(new[] { new TimeSpan(22, 1, 0), new TimeSpan(22, 2, 0) }, slow.time);
             var sent = _phone.BackendState().GetProperty("reports").EnumerateArray()
                 .Single(r => r.GetProperty("id").GetInt64() == report.ReportId);
             Assert.Equal("mattress", sent.GetProperty("kind").GetString());
