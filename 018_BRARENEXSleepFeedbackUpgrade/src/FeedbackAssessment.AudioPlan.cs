@@ -212,8 +212,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                 AddData(vData);
                 switch (_Device_Type)
                 {
-                    case 0:
-                    case 1:
+                    case (int)Device_Type.D3:
+                    case (int)Device_Type.D3S:
                         // Device types 0 and 1 need a valid last hand heart-rate average; -1 or 0
                         // clears the plan and the screen messages instead of calculating.
                         if (_lst_Hand_Hr_Ave.Last() != -1 && _lst_Hand_Hr_Ave.Last() != 0)
@@ -230,10 +230,10 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                         }
 
                         break;
-                    case 2:
+                    case (int)Device_Type.P1:
                         Feedback_Real_CalculationData();
                         break;
-                    case 3:
+                    case (int)Device_Type.T1:
                         // Device type 3 and unlisted types leave the plan unchanged and only
                         // return the current state.
                         break;

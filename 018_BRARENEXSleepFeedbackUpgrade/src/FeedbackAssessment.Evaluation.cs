@@ -597,16 +597,16 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             double res = 0;
             switch (_Device_Type)
             {
-                case 0:
-                case 1:
+                case (int)Device_Type.D3:
+                case (int)Device_Type.D3S:
                     // With device types 0 and 1 the latest wristband heart value is mapped to a
                     // breathing rate as hr/4 - 2. For example, 64 becomes 14.00.
                     res = Math.Round(_lst_Hand_Hr_Ave[_lst_Hand_Hr_Ave.Count - 1] / 4 - 2, 2);  //手环起始转换为床垫当前的入睡呼吸
                     break;
-                case 2:
+                case (int)Device_Type.P1:
                     res = _lst_Bed_Br_Ave[_lst_Bed_Br_Ave.Count - 1];
                     break;
-                case 3:
+                case (int)Device_Type.T1:
                     // Device type 3 yields 0, which the callers clamp up to the lowest band of 10.
                     res = 0;
                     break;

@@ -38,8 +38,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     // Device types 0 and 1 count stages 0 to 3. Type 2 counts only 0, 1 and 3, so
                     // stage 2 does not count there. Any other type skips both the mute and the
                     // stage-based pick.
-                    case 0:
-                    case 1:
+                    case (int)Device_Type.D3:
+                    case (int)Device_Type.D3S:
                         // Mutes only when every one of the last 180 samples is a counted stage. A
                         // single other stage keeps the volume.
                         if (_Sleep_Stages.GetRange(_Sleep_Stages.Count - N_3, N_3).Count(x => (x >= 0) && (x <= 3)) >= N_3) // 【弱睡】巩固阶段
@@ -54,7 +54,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                             }
                         }
                         break;
-                    case 2:
+                    case (int)Device_Type.P1:
                         if (_Sleep_Stages.GetRange(_Sleep_Stages.Count - N_3, N_3).Count(x => (x == 0) || (x == 1) || (x == 3)) >= N_3) // 【弱睡】巩固阶段
                         {
                             if (_Audio_Volume[3] > 0) // 调为静音
@@ -84,8 +84,8 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                 {
                     switch (_Device_Type)
                     {
-                        case 0:
-                        case 1:
+                        case (int)Device_Type.D3:
+                        case (int)Device_Type.D3S:
                             if (_Sleep_Stages.Count > N_3)
                             {
                                 if (_Sleep_Stages.GetRange(_Sleep_Stages.Count - N_3, N_3).Count(x => (x >= 0) && (x <= 3)) >= N_3) // 【弱睡】巩固阶段
@@ -121,7 +121,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                                 Rand = ui.Next(3, 6);//【睡眠维持】/【深度睡眠】
                             }
                             break;
-                        case 2:
+                        case (int)Device_Type.P1:
                             if (_Sleep_Stages.Count > N_3)
                             {
                                 if (_Sleep_Stages.GetRange(_Sleep_Stages.Count - N_3, N_3).Count(x => (x == 0) || (x == 1) || (x == 3)) >= N_3) // 【弱睡】巩固阶段

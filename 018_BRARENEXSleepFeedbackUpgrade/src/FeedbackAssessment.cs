@@ -21,7 +21,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
         int _Sleep_Number = 0;
         List<Sleep_Audio> _Sleep_Audio = new List<Sleep_Audio>();
         bool _Restart = false;
-        int _Device_Type = 2;
+        int _Device_Type = (int)Device_Type.P1;
         List<int> _Sleep_Stages = new List<int>();
         List<int> _lst_Bed_Hr_Trend = new List<int>();
         List<int> _lst_Bed_Br_Trend = new List<int>();
@@ -137,7 +137,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
         /// <summary>
         /// 构造函数
         /// </summary>
-        public FeedbackAssessment(UserInfo vUserInfo, string vAudioJson, List<SleepSummaryData> vHistorySleepData, SleepSummaryData vTodaySleepData, bool vMode = true, bool vRestart = false, int vDevice_Type = 2, string vAIJson = "", string vAudioVolumeJson = "")
+        public FeedbackAssessment(UserInfo vUserInfo, string vAudioJson, List<SleepSummaryData> vHistorySleepData, SleepSummaryData vTodaySleepData, bool vMode = true, bool vRestart = false, int vDevice_Type = (int)Device_Type.P1, string vAIJson = "", string vAudioVolumeJson = "")
         {
             _user_info = vUserInfo;
             // Throws on malformed JSON; a "null" literal leaves _Sleep_Audio null, and the LINQ
