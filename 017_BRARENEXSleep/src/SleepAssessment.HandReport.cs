@@ -31,14 +31,14 @@ namespace BRARENEX.Sleep
                 List<StatusData1> list_statusData1 = new List<StatusData1>();//睡眠分期存储
                 List<StatusData2> list_statusData2 = new List<StatusData2>();//体动存储
                 TimeSpan basetimespan = new TimeSpan();
-                DateTime abc_dtime = new DateTime();
-                DateTime abc_dtime_endtime = new DateTime();
+                DateTime start_time = new DateTime();
+                DateTime end_time = new DateTime();
                 TimeSpan timespan_nextday = TimeSpan.Parse("1.00:00:00");
                 TimeSpan timespan_max_10seconds = TimeSpan.Parse("00:01:00");
 
                 //获得心率、睡眠分期、体动的起始时间和结束时间
-                abc_dtime = vMattressReportBase.start_time;
-                abc_dtime_endtime = vMattressReportBase.end_time;
+                start_time = vMattressReportBase.start_time;
+                end_time = vMattressReportBase.end_time;
                 string_period_json = vMattressReportBase.period_json;//获取睡眠分期字符串
 
                 if (string_period_json == null || string_period_json == "" || string_period_json == "[]")
@@ -82,7 +82,7 @@ namespace BRARENEX.Sleep
                 }//手环睡眠分期10S一个点改造完毕
 
                 //按照心率时间和10秒为单位相结合算出来数据填充，时长不匹配情况下的缺值，现阶段判断的最小时间间隔为10秒
-                TimeSpan timespanx = abc_dtime_endtime - abc_dtime;//使用心率时长相减，是唯一比较准确的时长
+                TimeSpan timespanx = end_time - start_time;//使用心率时长相减，是唯一比较准确的时长
                 // Number of ten-second steps in the heart-rate time range, rounded down; 8 hours 5
                 // seconds gives 28805 / 10 = 2880.5, which floors to 2880. The final stage list is
                 // later cut to this length.
@@ -90,7 +90,7 @@ namespace BRARENEX.Sleep
                 int ts1 = Convert.ToInt32(ts);//求出具体元素个数
                 // Only the time of day is kept, so every time written out later is an offset
                 // within one day and has to be wrapped back at 24 hours.
-                basetimespan = abc_dtime.TimeOfDay;//心率的每次开始时间点,时分秒点开始，清除其他的日期年月数据在此
+                basetimespan = start_time.TimeOfDay;//心率的每次开始时间点,时分秒点开始，清除其他的日期年月数据在此
 
 
                 //具体调整防止数据丢失现阶段认为只会有减少,因为在其他地方已经加过数据判断了相等关系，在此只存在减少问题
@@ -869,7 +869,7 @@ namespace BRARENEX.Sleep
                 tmp_system_list.Add(10);
 
                 int long_Now;
-                TimeSpan abc_time_point = new TimeSpan();
+                TimeSpan time_point = new TimeSpan();
                 List<StatusData1> list_statusData11 = new List<StatusData1>();
                 StatusData1 sd1 = new StatusData1();
                 List<TimeSpan> time_sp = new List<TimeSpan>();
@@ -878,9 +878,9 @@ namespace BRARENEX.Sleep
                 long_Now = tmp_system_list[0];//当前值
                 // Output times start from the heart-rate start time of day, not from the first
                 // period in the JSON.
-                abc_time_point = basetimespan;//这个起始值非常关键时间
+                time_point = basetimespan;//这个起始值非常关键时间
                 sd1.status = long_Now;
-                time_sp.Add(abc_time_point);
+                time_sp.Add(time_point);
 
 
                 string str_heart_time = "";
@@ -889,10 +889,10 @@ namespace BRARENEX.Sleep
                 _Bed_lst_hr_all.Clear();
                 // heart_points is read as "times;values". Only the values part is used, and its
                 // first element is skipped because the loop starts at index 1.
-                var arrary6 = vMattressReportBase.heart_points.Split(';')[1].Split(',').ToList();
-                for (iv = 1; iv < arrary6.Count(); iv++)
+                var heartValues = vMattressReportBase.heart_points.Split(';')[1].Split(',').ToList();
+                for (iv = 1; iv < heartValues.Count(); iv++)
                 {
-                    _Bed_lst_hr_all.Add(Convert.ToDouble(arrary6[iv]));
+                    _Bed_lst_hr_all.Add(Convert.ToDouble(heartValues[iv]));
                 }
 
 
@@ -909,29 +909,29 @@ namespace BRARENEX.Sleep
 
                 List<StatusData2> list_statusData22 = new List<StatusData2>();
                 StatusData2 sdx = new StatusData2();
-                abc_time_point = basetimespan;
+                time_point = basetimespan;
                 // The first movement time is 10 seconds after the start, because the time is moved
                 // on before the level is checked.
                 for (iv = 0; iv < _lst_Hand_BM_State_Level.Count; iv++)
                 {
-                    abc_time_point = abc_time_point + TimeSpan.Parse("00:00:10");
+                    time_point = time_point + TimeSpan.Parse("00:00:10");
                     // Levels above 1 are recorded. After each recorded event, 6 more steps are
                     // skipped and the time moves on 50 seconds, so the events are at least one
                     // minute apart. For example, an event at step 0 means the next step checked is
                     // 7.
                     if (_lst_Hand_BM_State_Level[iv] > 1)//不存在的值为0，大于1说明是为体动状态，因为体动记录的状态大多为1，少量为2
                     {
-                        if (abc_time_point >= timespan_nextday)
+                        if (time_point >= timespan_nextday)
                         {
-                            abc_time_point = abc_time_point - timespan_nextday;
+                            time_point = time_point - timespan_nextday;
                         }
                         sdx = new StatusData2();
                         sdx.status = _lst_Hand_BM_State_Level[iv];
-                        sdx.time = abc_time_point;
+                        sdx.time = time_point;
                         list_statusData22.Add(sdx);
                         // The time wraps at 24 hours only when an event is recorded, so the value
                         // between events can go past one day before it is brought back.
-                        abc_time_point = abc_time_point + TimeSpan.Parse("00:00:50");
+                        time_point = time_point + TimeSpan.Parse("00:00:50");
                         iv = iv + 6;
                     }
                 }
@@ -940,37 +940,37 @@ namespace BRARENEX.Sleep
                 HeartWarnStatusData hwsd1 = new HeartWarnStatusData();
                 List<HeartWarnStatusData> list_xin_Status_Data22 = new List<HeartWarnStatusData>();
 
-                List<TimeSpan> jkhg0 = new List<TimeSpan>();
-                List<String> PU = new List<string>();
-                abc_time_point = basetimespan;
+                List<TimeSpan> warnTime = new List<TimeSpan>();
+                List<String> warnCounts = new List<string>();
+                time_point = basetimespan;
                 // Each entry in heartWarnCounts covers one ten-second window, starting from the
                 // base time. Its comma-separated counts give the warning type by position:
                 // position k becomes status k + 1.
                 for (iv = 0; iv < heartWarnCounts.Count; iv++)
                 {
-                    jkhg0 = new List<TimeSpan>();
-                    if (abc_time_point >= timespan_nextday)
+                    warnTime = new List<TimeSpan>();
+                    if (time_point >= timespan_nextday)
                     {
-                        abc_time_point = abc_time_point - timespan_nextday;
+                        time_point = time_point - timespan_nextday;
                     }
-                    jkhg0.Add(abc_time_point);
-                    abc_time_point = abc_time_point + TimeSpan.Parse("00:00:10");
-                    if (abc_time_point >= timespan_nextday)
+                    warnTime.Add(time_point);
+                    time_point = time_point + TimeSpan.Parse("00:00:10");
+                    if (time_point >= timespan_nextday)
                     {
-                        abc_time_point = abc_time_point - timespan_nextday;
+                        time_point = time_point - timespan_nextday;
                     }
-                    jkhg0.Add(abc_time_point);
-                    PU = heartWarnCounts[iv].Split(',').ToList();
-                    for (ik = 0; ik < PU.Count(); ik++)
+                    warnTime.Add(time_point);
+                    warnCounts = heartWarnCounts[iv].Split(',').ToList();
+                    for (ik = 0; ik < warnCounts.Count(); ik++)
                     {
                         // Only non-zero counts produce an event. All events from the same window
                         // share the same two-element time list.
-                        if (Convert.ToInt32(PU[ik]) > 0)
+                        if (Convert.ToInt32(warnCounts[ik]) > 0)
                         {
                             hwsd1 = new HeartWarnStatusData();
                             hwsd1.status = ik + 1;
-                            hwsd1.hrTimes = Convert.ToInt32(PU[ik]);
-                            hwsd1.time = jkhg0;
+                            hwsd1.hrTimes = Convert.ToInt32(warnCounts[ik]);
+                            hwsd1.time = warnTime;
                             list_xin_Status_Data22.Add(hwsd1);
 
                         }
@@ -990,14 +990,14 @@ namespace BRARENEX.Sleep
 
 
                 HeartWarnStatusData list_bad_Status_Data2 = new HeartWarnStatusData();
-                TimeSpan x11 = TimeSpan.Parse("00:00:00");
-                TimeSpan x22 = TimeSpan.Parse("00:00:00");
+                TimeSpan runStart = TimeSpan.Parse("00:00:00");
+                TimeSpan runEnd = TimeSpan.Parse("00:00:00");
                 List<TimeSpan> aggr = new List<TimeSpan>();
 
                 //状态化 状态处理
                 if (list_bad_Status_Data1.Count >= 3)
                 {
-                    x11 = list_bad_Status_Data1[0].time[0];
+                    runStart = list_bad_Status_Data1[0].time[0];
 
                     for (ik = 0; ik < list_bad_Status_Data1.Count - 1; ik++)
                     {
@@ -1009,36 +1009,36 @@ namespace BRARENEX.Sleep
                             ==
                             TimeSpan.Parse("00:00:10"))
                         {
-                            // x22 becomes the end time of the latest adjacent window. A run made
-                            // of a single window leaves x22 where it was before.
-                            x22 = list_bad_Status_Data1[ik + 1].time[1];
+                            // runEnd becomes the end time of the latest adjacent window. A run made
+                            // of a single window leaves runEnd where it was before.
+                            runEnd = list_bad_Status_Data1[ik + 1].time[1];
                         }
                         else
                         {
-                            if (x22 - x11 >= TimeSpan.Parse("00:00:30"))
+                            if (runEnd - runStart >= TimeSpan.Parse("00:00:30"))
                             {
                                 list_bad_Status_Data2 = new HeartWarnStatusData();
                                 aggr = new List<TimeSpan>();
                                 list_bad_Status_Data2.status = 1;
                                 list_bad_Status_Data2.hrTimes = 1;
-                                aggr.Add(x11);
-                                aggr.Add(x22);
+                                aggr.Add(runStart);
+                                aggr.Add(runEnd);
                                 list_bad_Status_Data2.time = aggr;
                                 list_xin_Status_Data22.Add(list_bad_Status_Data2);
                             }
-                            x11 = list_bad_Status_Data1[ik + 1].time[0];
+                            runStart = list_bad_Status_Data1[ik + 1].time[0];
                         }
                     }
 
                     // After the loop, the last open run is checked and added the same way.
-                    if (x22 - x11 >= TimeSpan.Parse("00:00:30"))
+                    if (runEnd - runStart >= TimeSpan.Parse("00:00:30"))
                     {
                         list_bad_Status_Data2 = new HeartWarnStatusData();
                         aggr = new List<TimeSpan>();
                         list_bad_Status_Data2.status = 1;
                         list_bad_Status_Data2.hrTimes = 1;
-                        aggr.Add(x11);
-                        aggr.Add(x22);
+                        aggr.Add(runStart);
+                        aggr.Add(runEnd);
                         list_bad_Status_Data2.time = aggr;
                         list_xin_Status_Data22.Add(list_bad_Status_Data2);
                     }
@@ -1050,41 +1050,41 @@ namespace BRARENEX.Sleep
                 {
 
 
-                    x11 = TimeSpan.Parse("00:00:00");
-                    x22 = TimeSpan.Parse("00:00:00");
+                    runStart = TimeSpan.Parse("00:00:00");
+                    runEnd = TimeSpan.Parse("00:00:00");
 
-                    x11 = list_event_Status_Data2[0].time[0];
+                    runStart = list_event_Status_Data2[0].time[0];
                     for (ik = 0; ik < list_event_Status_Data2.Count - 1; ik++)
                     {
                         if (list_event_Status_Data2[ik + 1].time[0] - list_event_Status_Data2[ik].time[0] == TimeSpan.Parse("00:00:10"))
                         {
-                            x22 = list_event_Status_Data2[ik + 1].time[1];
+                            runEnd = list_event_Status_Data2[ik + 1].time[1];
                         }
                         else
                         {
-                            if (x22 - x11 >= TimeSpan.Parse("00:00:30"))
+                            if (runEnd - runStart >= TimeSpan.Parse("00:00:30"))
                             {
                                 list_bad_Status_Data2 = new HeartWarnStatusData();
                                 aggr = new List<TimeSpan>();
                                 list_bad_Status_Data2.status = 2;
                                 list_bad_Status_Data2.hrTimes = 1;
-                                aggr.Add(x11);
-                                aggr.Add(x22);
+                                aggr.Add(runStart);
+                                aggr.Add(runEnd);
                                 list_bad_Status_Data2.time = aggr;
                                 list_xin_Status_Data22.Add(list_bad_Status_Data2);
                             }
-                            x11 = list_event_Status_Data2[ik + 1].time[0];
+                            runStart = list_event_Status_Data2[ik + 1].time[0];
                         }
                     }
 
-                    if (x22 - x11 >= TimeSpan.Parse("00:00:30"))
+                    if (runEnd - runStart >= TimeSpan.Parse("00:00:30"))
                     {
                         list_bad_Status_Data2 = new HeartWarnStatusData();
                         aggr = new List<TimeSpan>();
                         list_bad_Status_Data2.status = 2;
                         list_bad_Status_Data2.hrTimes = 1;
-                        aggr.Add(x11);
-                        aggr.Add(x22);
+                        aggr.Add(runStart);
+                        aggr.Add(runEnd);
                         list_bad_Status_Data2.time = aggr;
                         list_xin_Status_Data22.Add(list_bad_Status_Data2);
                     }
@@ -1093,11 +1093,11 @@ namespace BRARENEX.Sleep
 
                 //定义心率数值是否处于波动状态，若是，增加随机波动
                 int beforenumber = 0;
-                int α00 = 0;
+                int hrValue = 0;
                 // Random drives the small step added when the heart rate jumps; see the clamp
                 // below.
                 Random rd_horizontal = new Random(); //用于补偿心率变动
-                abc_time_point = basetimespan;
+                time_point = basetimespan;
                 for (iv = 0; iv < tmp_system_list.Count; iv++)
                 {
                     try
@@ -1109,14 +1109,14 @@ namespace BRARENEX.Sleep
                         else
                         {
                             // Times past midnight are wrapped for the heart time string only.
-                            // abc_time_point itself keeps counting.
-                            if (abc_time_point >= timespan_nextday)
+                            // time_point itself keeps counting.
+                            if (time_point >= timespan_nextday)
                             {
-                                str_heart_time = str_heart_time + (abc_time_point - timespan_nextday).ToString() + ",";
+                                str_heart_time = str_heart_time + (time_point - timespan_nextday).ToString() + ",";
                             }
                             else
                             {
-                                str_heart_time = str_heart_time + (abc_time_point).ToString() + ",";
+                                str_heart_time = str_heart_time + (time_point).ToString() + ",";
                             }
 
                             switch (tmp_system_list[iv])
@@ -1132,42 +1132,42 @@ namespace BRARENEX.Sleep
                                         // The first sample is written as read, with no range or
                                         // step limit, and it becomes the reference for the next
                                         // sample.
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
 
                                     }
                                     else
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
                                         // Values above 120 or below 30 are replaced by 70 plus
                                         // their last digit. For example, 135 becomes 75 and 28
                                         // becomes 78.
-                                        if (α00 > 120)
+                                        if (hrValue > 120)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
-                                        if (α00 < 30)
+                                        if (hrValue < 30)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
 
                                         // A change of more than 5 from the previous written value
                                         // is limited to a step of 3 or 4, because the upper bound
                                         // of Next is exclusive. For example, going from 70 to 90
                                         // writes 73 or 74.
-                                        if (α00 - beforenumber > 5)
+                                        if (hrValue - beforenumber > 5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
+                                            hrValue = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
                                         }
-                                        else if (α00 - beforenumber < -5)
+                                        else if (hrValue - beforenumber < -5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
+                                            hrValue = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
                                         }
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
                                     }
 
 
@@ -1175,35 +1175,35 @@ namespace BRARENEX.Sleep
                                 case 1:
                                     if (iv == 0)
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
 
                                     }
                                     else
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        if (α00 > 120)
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        if (hrValue > 120)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
-                                        if (α00 < 30)
+                                        if (hrValue < 30)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
 
-                                        if (α00 - beforenumber > 5)
+                                        if (hrValue - beforenumber > 5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
+                                            hrValue = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
                                         }
-                                        else if (α00 - beforenumber < -5)
+                                        else if (hrValue - beforenumber < -5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
+                                            hrValue = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
                                         }
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
                                     }
 
 
@@ -1211,35 +1211,35 @@ namespace BRARENEX.Sleep
                                 case 2:
                                     if (iv == 0)
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
 
                                     }
                                     else
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        if (α00 > 120)
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        if (hrValue > 120)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
-                                        if (α00 < 30)
+                                        if (hrValue < 30)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
 
-                                        if (α00 - beforenumber > 5)
+                                        if (hrValue - beforenumber > 5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
+                                            hrValue = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
                                         }
-                                        else if (α00 - beforenumber < -5)
+                                        else if (hrValue - beforenumber < -5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
+                                            hrValue = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
                                         }
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
                                     }
 
 
@@ -1247,35 +1247,35 @@ namespace BRARENEX.Sleep
                                 case 3:
                                     if (iv == 0)
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
 
                                     }
                                     else
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        if (α00 > 120)
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        if (hrValue > 120)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
-                                        if (α00 < 30)
+                                        if (hrValue < 30)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
 
-                                        if (α00 - beforenumber > 5)
+                                        if (hrValue - beforenumber > 5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
+                                            hrValue = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
                                         }
-                                        else if (α00 - beforenumber < -5)
+                                        else if (hrValue - beforenumber < -5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
+                                            hrValue = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
                                         }
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
                                     }
 
 
@@ -1283,34 +1283,34 @@ namespace BRARENEX.Sleep
                                 case 4:
                                     if (iv == 0)
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
 
                                     }
                                     else
                                     {
-                                        α00 = Convert.ToInt32(_Bed_lst_hr_all[iv]);
-                                        if (α00 > 120)
+                                        hrValue = Convert.ToInt32(_Bed_lst_hr_all[iv]);
+                                        if (hrValue > 120)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
-                                        if (α00 < 30)
+                                        if (hrValue < 30)
                                         {
-                                            α00 = 70 + Convert.ToInt32(α00.ToString().Substring(α00.ToString().Length - 1, 1));
+                                            hrValue = 70 + Convert.ToInt32(hrValue.ToString().Substring(hrValue.ToString().Length - 1, 1));
                                         }
-                                        if (α00 - beforenumber > 5)
-                                        {
-                                            rd_horizontal = new Random();
-                                            α00 = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
-                                        }
-                                        else if (α00 - beforenumber < -5)
+                                        if (hrValue - beforenumber > 5)
                                         {
                                             rd_horizontal = new Random();
-                                            α00 = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
+                                            hrValue = beforenumber + rd_horizontal.Next(3, 5);//心跳加快
                                         }
-                                        str_heart_points = str_heart_points + α00.ToString() + ",";
-                                        beforenumber = α00;
+                                        else if (hrValue - beforenumber < -5)
+                                        {
+                                            rd_horizontal = new Random();
+                                            hrValue = beforenumber - rd_horizontal.Next(3, 5);//心跳减慢
+                                        }
+                                        str_heart_points = str_heart_points + hrValue.ToString() + ",";
+                                        beforenumber = hrValue;
                                     }
 
                                     break;
@@ -1335,15 +1335,15 @@ namespace BRARENEX.Sleep
                     // is closed at this time and a new one opens at the same time.
                     if (long_Now == tmp_system_list[iv])
                     {
-                        abc_time_point = abc_time_point + TimeSpan.Parse("00:00:10");
+                        time_point = time_point + TimeSpan.Parse("00:00:10");
                     }
                     else
                     {
-                        if (abc_time_point >= timespan_nextday)
+                        if (time_point >= timespan_nextday)
                         {
-                            abc_time_point = abc_time_point - timespan_nextday;
+                            time_point = time_point - timespan_nextday;
                         }
-                        time_sp.Add(abc_time_point);//记状态改变的时间点：过去的时间点不作为结束时间参照
+                        time_sp.Add(time_point);//记状态改变的时间点：过去的时间点不作为结束时间参照
                         sd1.time = time_sp;
                         list_statusData11.Add(sd1);
 
@@ -1351,7 +1351,7 @@ namespace BRARENEX.Sleep
                         sd1 = new StatusData1();
                         time_sp = new List<TimeSpan>(); //避免代入值时带入了上一次添加过的计时器数据
                         sd1.status = long_Now;
-                        time_sp.Add(abc_time_point);
+                        time_sp.Add(time_point);
 
                         // When the sentinel is reached, the segment just opened for it is never
                         // added to the output, and the loop stops.
@@ -1360,7 +1360,7 @@ namespace BRARENEX.Sleep
                             break;//10意味着结束
                         }
 
-                        abc_time_point = abc_time_point + TimeSpan.Parse("00:00:10");
+                        time_point = time_point + TimeSpan.Parse("00:00:10");
                     }
 
 
