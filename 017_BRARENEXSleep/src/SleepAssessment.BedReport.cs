@@ -494,8 +494,8 @@ namespace BRARENEX.Sleep
                     // whole runs. They become the "previous" run for the next run.
                     if (!(Sleep_Stages_Now < 4 && Sleep_Stages_Now != 2) || Sleep_Stages_Now < 0)
                     {
-                        _index1 = (int)_Bed_Sleep_Stages2.FindIndex(x => x == Sleep_Stages_Now);
-                        _index2 = (int)_Bed_Sleep_Stages2.FindIndex(x => x != Sleep_Stages_Now);
+                        _index1 = _Bed_Sleep_Stages2.FindIndex(x => x == Sleep_Stages_Now);
+                        _index2 = _Bed_Sleep_Stages2.FindIndex(x => x != Sleep_Stages_Now);
                         SecondLength = _index2 - _index1;
                         _Bed_Sleep_Stages3.AddRange(_Bed_Sleep_Stages2.GetRange(0, SecondLength));
                         _Bed_Sleep_Stages2.RemoveRange(0, SecondLength);
@@ -504,8 +504,8 @@ namespace BRARENEX.Sleep
                         ChangeStage = Sleep_Stages_Now;//当前变量的值，在过长或者过短的时候，ChangeStage的值可以不等于Sleep_Stages_Now，在正常的情况下，相等。
                         continue;
                     }
-                    _index1 = (int)_Bed_Sleep_Stages2.FindIndex(x => x == Sleep_Stages_Now);
-                    _index2 = (int)_Bed_Sleep_Stages2.FindIndex(x => x != Sleep_Stages_Now);
+                    _index1 = _Bed_Sleep_Stages2.FindIndex(x => x == Sleep_Stages_Now);
+                    _index2 = _Bed_Sleep_Stages2.FindIndex(x => x != Sleep_Stages_Now);
                     SecondLength = _index2 - _index1;
                     //对每段长度小于5分钟的值进行特殊处理，如果大于5分钟的，就直接进入下一个循环
                     if (SecondLength < 30)
@@ -514,8 +514,8 @@ namespace BRARENEX.Sleep
                         // After the current run is removed, the list holds at least the 10
                         // sentinel, so index 0 always exists.
                         Sleep_Stages_Next = _Bed_Sleep_Stages2[0];
-                        _index1 = (int)_Bed_Sleep_Stages2.FindIndex(x => x == Sleep_Stages_Next);
-                        _index2 = (int)_Bed_Sleep_Stages2.FindIndex(x => x != Sleep_Stages_Next);
+                        _index1 = _Bed_Sleep_Stages2.FindIndex(x => x == Sleep_Stages_Next);
+                        _index2 = _Bed_Sleep_Stages2.FindIndex(x => x != Sleep_Stages_Next);
                         int ThirdLength = _index2 - _index1;
                         if (FirstStage == Sleep_Stages_Next)//两个相同状态的情况
                         {
@@ -572,13 +572,13 @@ namespace BRARENEX.Sleep
                         _Bed_Sleep_Stages2.Clear();
                         continue;
                     }
-                    _index2 = (int)_Bed_Sleep_Stages2.FindIndex(x => x == 2);
+                    _index2 = _Bed_Sleep_Stages2.FindIndex(x => x == 2);
                     // When no 2 is left, everything except the sentinel is copied and the pass
                     // ends.
                     if (_index2 == -1) { _Bed_Sleep_Stages3.AddRange(_Bed_Sleep_Stages2.GetRange(0, _Bed_Sleep_Stages2.Count - 1)); _Bed_Sleep_Stages2.Clear(); continue; }
                     _Bed_Sleep_Stages3.AddRange(_Bed_Sleep_Stages2.GetRange(0, _index2));
                     _Bed_Sleep_Stages2.RemoveRange(0, _index2);
-                    SecondLength = (int)_Bed_Sleep_Stages2.FindIndex(x => x != 2);
+                    SecondLength = _Bed_Sleep_Stages2.FindIndex(x => x != 2);
                     FirstStage = _Bed_Sleep_Stages3.Count > 0 ? _Bed_Sleep_Stages3[_Bed_Sleep_Stages3.Count - 1] : 2;
                     if (FirstStage != 0 && FirstStage != 1)
                     {

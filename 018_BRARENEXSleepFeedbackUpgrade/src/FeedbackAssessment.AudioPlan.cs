@@ -148,7 +148,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             }
 
             res = new List<Sleep_Audio>();
-            res.AddRange(_lst_Audio_NMV.Where(x => x.serial_number == 1).ToList().ToList());
+            res.AddRange(_lst_Audio_NMV.Where(x => x.serial_number == 1).ToList());
             // Requires an NMV entry with serial_number 1; otherwise res[0] throws, and
             // Get_Audio_Plant turns the exception into ErrMessage.
             string[] arrtNMV_L = res[0].audio_name.Split('|');
@@ -175,7 +175,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
 
             //无明显 V1
             res = new List<Sleep_Audio>();
-            res.AddRange(_lst_Audio_NMV.Where(x => x.serial_number == 2).ToList().ToList());
+            res.AddRange(_lst_Audio_NMV.Where(x => x.serial_number == 2).ToList());
             // A random variant is chosen from the '|'-separated names of the serial 2 entry.
             n = random.Next(0, res[0].audio_name.Split('|').Length);
             Audio_Play_Change(3, intAudioPlayTimes, res[0].audio_name.Split('|')[n], _Audio_Volume_Start[2]);
@@ -186,7 +186,7 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             if (!is_301_VA)
             {
                 res = new List<Sleep_Audio>();
-                res.AddRange(_lst_Audio_NMV.Where(x => x.serial_number == 3).ToList().ToList());
+                res.AddRange(_lst_Audio_NMV.Where(x => x.serial_number == 3).ToList());
                 Audio_Play_Change(5, intAudioPlayTimes, res[0].audio_name.Split('|')[0].ToString(), _Audio_Volume_Start[4]);
                 // For serial 3, the first '|' part is the audio file and the second part is the
                 // screen text, so the name must contain at least two parts.
