@@ -34,7 +34,6 @@ namespace BRARENEX.Sleep
                 DateTime start_time = new DateTime();
                 DateTime end_time = new DateTime();
                 TimeSpan timespan_nextday = TimeSpan.Parse("1.00:00:00");
-                TimeSpan timespan_max_10seconds = TimeSpan.Parse("00:01:00");
 
                 //获得心率、睡眠分期、体动的起始时间和结束时间
                 start_time = vMattressReportBase.start_time;
