@@ -166,23 +166,23 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
             // when n is odd.
             tsMed = timeDifference[(_lst_HistorySleepData.Count) / 2];
 
-            TimeSpan TopsMed = TimeSpan.Parse("00:00:00");
+            TimeSpan tsMedFromMidnight = TimeSpan.Parse("00:00:00");
             // Values at or past noon, including the shifted after-midnight values, are mapped onto
             // a scale centred on midnight. For example, 23:30 minus 23:59:59 gives -00:29:59, and
             // 24:30 gives 00:30:01.
             if (tsMed >= TimeSpan.Parse("12:00:00"))
             {
-                TopsMed = tsMed - TimeSpan.Parse("23:59:59");
+                tsMedFromMidnight = tsMed - TimeSpan.Parse("23:59:59");
             }
             else
             {
-                TopsMed = tsMed;
+                tsMedFromMidnight = tsMed;
             }
 
 
             // A negative TimeSpan has negative Hours, Minutes and Seconds, so this sum keeps the
             // sign. For -00:29:59 it gives 0 - 0.48 - 0.02 = -0.50 hours.
-            double doubTpasMed = TopsMed.Hours + Math.Round((Convert.ToDouble(TopsMed.Minutes) / 60), 2) + Math.Round((Convert.ToDouble(TopsMed.Seconds) / 3600), 2);
+            double doubMedHours = tsMedFromMidnight.Hours + Math.Round((Convert.ToDouble(tsMedFromMidnight.Minutes) / 60), 2) + Math.Round((Convert.ToDouble(tsMedFromMidnight.Seconds) / 3600), 2);
 
             TimeSpan ts = TimeSpan.Parse("00:00:00");
             if (vSE == 1)
@@ -208,11 +208,11 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                 }
             }
 
-            double doubTpasTs = ts.Hours + Math.Round((Convert.ToDouble(ts.Minutes) / 60), 2) + Math.Round((Convert.ToDouble(ts.Seconds) / 3600), 2);
+            double doubTsHours = ts.Hours + Math.Round((Convert.ToDouble(ts.Minutes) / 60), 2) + Math.Round((Convert.ToDouble(ts.Seconds) / 3600), 2);
 
             // The result is in hours. If the median is 23:30 (-0.50) and today is 00:30 (0.50),
             // the difference is 1.0, which gives "H".
-            double doub = doubTpasTs - doubTpasMed;
+            double doub = doubTsHours - doubMedHours;
 
             // Half an hour either side of the median counts as normal ("N"). Later is "H" and
             // earlier is "L".
@@ -332,14 +332,14 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     lst_odbTime = lst_odbTime.OrderBy(x => x).ToList();
                     double dobActTimeMed = lst_odbTime[lst_odbTime.Count / 2];
 
-                    double PhpTipasTrsMed = _TodaySleepData.sleep_hour - dobActTimeMed;
+                    double sleepHourDiff = _TodaySleepData.sleep_hour - dobActTimeMed;
                     // Time in bed is compared in hours, with the same half-hour band as the wake
                     // time.
-                    if (PhpTipasTrsMed >= 0.5) //在床时间
+                    if (sleepHourDiff >= 0.5) //在床时间
                     {
                         str_Time_Assessment = "H";
                     }
-                    else if (PhpTipasTrsMed <= -0.5)
+                    else if (sleepHourDiff <= -0.5)
                     {
                         str_Time_Assessment = "L";
                     }
@@ -371,14 +371,14 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
 
                     lst_Heart_Avg = lst_Heart_Avg.OrderBy(x => x).ToList();
                     double doHeart_Avg = lst_Heart_Avg[lst_Heart_Avg.Count / 2];
-                    double drots = _TodaySleepData.heart_avg - doHeart_Avg;
+                    double heartAvgDiff = _TodaySleepData.heart_avg - doHeart_Avg;
                     // Heart rate uses an absolute band of 5 beats. For example, a median of 60 and
                     // today at 66 gives "H".
-                    if (drots >= 5)
+                    if (heartAvgDiff >= 5)
                     {
                         str_Time_Assessment = "H";
                     }
-                    else if (drots <= -5)
+                    else if (heartAvgDiff <= -5)
                     {
                         str_Time_Assessment = "L";
                     }
@@ -421,19 +421,19 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     double doMoveAvgMed = lst_ActSleepMoveAvg[lst_ActSleepMoveAvg.Count / 2];
                     double doTransAvgMed = lst_ActSleepTransAvg[lst_ActSleepTransAvg.Count / 2];
 
-                    double MDXopTipasMed = Math.Round(_TodaySleepData.move_avg / _TodaySleepData.sleep_hour, 2) - doMoveAvgMed;
-                    double doTransXopTipasMed = Math.Round(_TodaySleepData.trans_avg / _TodaySleepData.sleep_hour, 2) - doTransAvgMed;
+                    double moveAvgDiff = Math.Round(_TodaySleepData.move_avg / _TodaySleepData.sleep_hour, 2) - doMoveAvgMed;
+                    double transAvgDiff = Math.Round(_TodaySleepData.trans_avg / _TodaySleepData.sleep_hour, 2) - doTransAvgMed;
 
                     // Movement is judged as a relative change against the median. For example, a
                     // median of 10 and today at 13.5 gives 0.35, which is "H" at the 30% band. The
                     // turning difference is computed but is not used to pick a clip.
-                    MDXopTipasMed = Math.Round(MDXopTipasMed / doMoveAvgMed, 2);
+                    moveAvgDiff = Math.Round(moveAvgDiff / doMoveAvgMed, 2);
 
-                    if (MDXopTipasMed >= 0.30)
+                    if (moveAvgDiff >= 0.30)
                     {
                         str_Time_Assessment = "H";
                     }
-                    else if (MDXopTipasMed <= -0.30)
+                    else if (moveAvgDiff <= -0.30)
                     {
                         str_Time_Assessment = "L";
                     }
@@ -469,14 +469,14 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     lst_Out = lst_Out.OrderBy(x => x).ToList();
                     double dooutMed = lst_Out[lst_Out.Count / 2];
 
-                    double outPhpTipasMed = _TodaySleepData.out_of_bed_avg - dooutMed;
+                    double outOfBedDiff = _TodaySleepData.out_of_bed_avg - dooutMed;
                     // Getting out of bed is compared by absolute count, with a band of one either
                     // side.
-                    if (outPhpTipasMed >= 1)
+                    if (outOfBedDiff >= 1)
                     {
                         str_Time_Assessment = "H";
                     }
-                    else if (outPhpTipasMed <= -1)
+                    else if (outOfBedDiff <= -1)
                     {
                         str_Time_Assessment = "L";
                     }
@@ -511,17 +511,17 @@ namespace BRARENEX.Sleep.Feedback.Upgrade
                     lst_Cough = lst_Cough.OrderBy(x => x).ToList();
                     double dooCoughMed = lst_Cough[lst_Cough.Count / 2];
 
-                    double CoughTipasMed = Math.Round(_TodaySleepData.cough_avg / _TodaySleepData.sleep_hour, 2) - dooCoughMed;
+                    double coughAvgDiff = Math.Round(_TodaySleepData.cough_avg / _TodaySleepData.sleep_hour, 2) - dooCoughMed;
 
                     // Coughing also uses a change relative to the median per-hour rate, with a 30%
                     // band.
-                    CoughTipasMed = Math.Round(CoughTipasMed / dooCoughMed, 2);
+                    coughAvgDiff = Math.Round(coughAvgDiff / dooCoughMed, 2);
 
-                    if (CoughTipasMed >= 0.3)
+                    if (coughAvgDiff >= 0.3)
                     {
                         str_Time_Assessment = "H";
                     }
-                    else if (CoughTipasMed <= -0.3)
+                    else if (coughAvgDiff <= -0.3)
                     {
                         str_Time_Assessment = "L";
                     }
