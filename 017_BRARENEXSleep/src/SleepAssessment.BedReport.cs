@@ -32,7 +32,7 @@ namespace BRARENEX.Sleep
                 // much, so a night that crosses midnight stays ascending. For example, with a
                 // first start of 23:00, 01:30 becomes 1.01:30. When the report is written these
                 // values are folded back below one day.
-                TimeSpan _end_time_span10s = TimeSpan.Parse("1.00:00:00");
+                TimeSpan _next_day_span = TimeSpan.Parse("1.00:00:00");
                 // Warns are widened by one minute on each side before they are checked against
                 // coughs, turns and movements.
                 TimeSpan _Calculation_Time_span1M = TimeSpan.Parse("00:01:00");
@@ -64,7 +64,7 @@ namespace BRARENEX.Sleep
                     {
                         // Integer division drops any leftover under 10 s, so each stage adds
                         // floor(seconds / 10) entries.
-                        HeartLength = (int)((_lstStatusData1[i].time[1].TotalSeconds + _end_time_span10s.TotalSeconds) - _lstStatusData1[i].time[0].TotalSeconds) / 10;
+                        HeartLength = (int)((_lstStatusData1[i].time[1].TotalSeconds + _next_day_span.TotalSeconds) - _lstStatusData1[i].time[0].TotalSeconds) / 10;
                     }
                     else
                     {
@@ -91,8 +91,8 @@ namespace BRARENEX.Sleep
                     _Bed_Cough.Cough_Level = _lstStatusData1[i].status;
                     // Times before the night's start are taken to be after midnight and get one
                     // day added.
-                    _Bed_Cough.Cough_Time_Start = (_lstStatusData1[i].time[0] >= _start_time_span) ? _lstStatusData1[i].time[0] : _lstStatusData1[i].time[0] + _end_time_span10s;
-                    _Bed_Cough.Cough_Time_End = (_lstStatusData1[i].time[1] >= _start_time_span) ? _lstStatusData1[i].time[1] : _lstStatusData1[i].time[1] + _end_time_span10s;
+                    _Bed_Cough.Cough_Time_Start = (_lstStatusData1[i].time[0] >= _start_time_span) ? _lstStatusData1[i].time[0] : _lstStatusData1[i].time[0] + _next_day_span;
+                    _Bed_Cough.Cough_Time_End = (_lstStatusData1[i].time[1] >= _start_time_span) ? _lstStatusData1[i].time[1] : _lstStatusData1[i].time[1] + _next_day_span;
 
                     _lst_Bed_Coughs_ALL.Add(_Bed_Cough);
                 }
@@ -108,7 +108,7 @@ namespace BRARENEX.Sleep
                 {
                     _Bed_Turn_Over = new Bed_Turn_Over();
                     _Bed_Turn_Over.Turn_Over_Level = _lstStatusData2[i].status;
-                    _Bed_Turn_Over.Turn_Over_Time = (_lstStatusData2[i].time >= _start_time_span) ? _lstStatusData2[i].time : _lstStatusData2[i].time + _end_time_span10s;
+                    _Bed_Turn_Over.Turn_Over_Time = (_lstStatusData2[i].time >= _start_time_span) ? _lstStatusData2[i].time : _lstStatusData2[i].time + _next_day_span;
 
                     _lst_Bed_Turn_Over_ALL.Add(_Bed_Turn_Over);
                 }
@@ -125,7 +125,7 @@ namespace BRARENEX.Sleep
                 {
                     _Bed_Body_Movement = new Bed_Body_Movement();
                     _Bed_Body_Movement.Body_Movement_Level = _lstStatusData2[i].status;
-                    _Bed_Body_Movement.Body_Movement_Time = (_lstStatusData2[i].time >= _start_time_span) ? _lstStatusData2[i].time : _lstStatusData2[i].time + _end_time_span10s;
+                    _Bed_Body_Movement.Body_Movement_Time = (_lstStatusData2[i].time >= _start_time_span) ? _lstStatusData2[i].time : _lstStatusData2[i].time + _next_day_span;
 
                     _lst_Bed_Body_Movement_ALL.Add(_Bed_Body_Movement);
                 }
@@ -140,8 +140,8 @@ namespace BRARENEX.Sleep
                 {
                     // Warn times are moved into the same timeline as the stage list so the index
                     // maths and overlap checks below line up. The objects are changed in place.
-                    _lstCalculation_Breath_Warns[i].time[0] = (_lstCalculation_Breath_Warns[i].time[0] >= _start_time_span) ? _lstCalculation_Breath_Warns[i].time[0] : _lstCalculation_Breath_Warns[i].time[0] + _end_time_span10s;
-                    _lstCalculation_Breath_Warns[i].time[1] = (_lstCalculation_Breath_Warns[i].time[1] >= _start_time_span) ? _lstCalculation_Breath_Warns[i].time[1] : _lstCalculation_Breath_Warns[i].time[1] + _end_time_span10s;
+                    _lstCalculation_Breath_Warns[i].time[0] = (_lstCalculation_Breath_Warns[i].time[0] >= _start_time_span) ? _lstCalculation_Breath_Warns[i].time[0] : _lstCalculation_Breath_Warns[i].time[0] + _next_day_span;
+                    _lstCalculation_Breath_Warns[i].time[1] = (_lstCalculation_Breath_Warns[i].time[1] >= _start_time_span) ? _lstCalculation_Breath_Warns[i].time[1] : _lstCalculation_Breath_Warns[i].time[1] + _next_day_span;
                 }
                 //全天心率异常预警提取
                 strJson = vMattressReportBase.heart_warn;
@@ -152,8 +152,8 @@ namespace BRARENEX.Sleep
                 for (i = 0; i < _lstCalculation_Heart_Warns.Count; i++)
                 {
                     StatusData1 _Heart_Warn = _lstCalculation_Heart_Warns[i];
-                    _Heart_Warn.time[0] = (_Heart_Warn.time[0] >= _start_time_span) ? _Heart_Warn.time[0] : _Heart_Warn.time[0] + _end_time_span10s;
-                    _Heart_Warn.time[1] = (_Heart_Warn.time[1] >= _start_time_span) ? _Heart_Warn.time[1] : _Heart_Warn.time[1] + _end_time_span10s;
+                    _Heart_Warn.time[0] = (_Heart_Warn.time[0] >= _start_time_span) ? _Heart_Warn.time[0] : _Heart_Warn.time[0] + _next_day_span;
+                    _Heart_Warn.time[1] = (_Heart_Warn.time[1] >= _start_time_span) ? _Heart_Warn.time[1] : _Heart_Warn.time[1] + _next_day_span;
                 }
                 //复合算法置库化
 
@@ -665,10 +665,10 @@ namespace BRARENEX.Sleep
                         if (_Bed_Sleep_Stages3[i] != 10)
                         {
                             // Clock labels are folded back below one day for output.
-                            if (CD_start_end_time >= _end_time_span10s)
+                            if (CD_start_end_time >= _next_day_span)
                             {
-                                heart_points_flag += (CD_start_end_time - _end_time_span10s).ToString() + ",";
-                                breath_points_flag += (CD_start_end_time - _end_time_span10s).ToString() + ",";
+                                heart_points_flag += (CD_start_end_time - _next_day_span).ToString() + ",";
+                                breath_points_flag += (CD_start_end_time - _next_day_span).ToString() + ",";
                             }
                             else
                             {
@@ -771,9 +771,9 @@ namespace BRARENEX.Sleep
                     }
                     else
                     {
-                        if (CD_start_end_time >= _end_time_span10s)
+                        if (CD_start_end_time >= _next_day_span)
                         {
-                            CD_start_end_time -= _end_time_span10s;
+                            CD_start_end_time -= _next_day_span;
                         }
                         _Bed_Sleep_Stages_start_end_time.Add(CD_start_end_time);
                         _Bed_Sleep_Stages1.time = _Bed_Sleep_Stages_start_end_time;
@@ -895,8 +895,8 @@ namespace BRARENEX.Sleep
                 // Times that were moved past midnight are folded back to clock times for output.
                 for (i = 0; i < _lstCalculation_Breath_Warns.Count; i++)
                 {
-                    _lstCalculation_Breath_Warns[i].time[0] = _lstCalculation_Breath_Warns[i].time[0] >= _end_time_span10s ? _lstCalculation_Breath_Warns[i].time[0] - _end_time_span10s : _lstCalculation_Breath_Warns[i].time[0];
-                    _lstCalculation_Breath_Warns[i].time[1] = _lstCalculation_Breath_Warns[i].time[1] >= _end_time_span10s ? _lstCalculation_Breath_Warns[i].time[1] - _end_time_span10s : _lstCalculation_Breath_Warns[i].time[1];
+                    _lstCalculation_Breath_Warns[i].time[0] = _lstCalculation_Breath_Warns[i].time[0] >= _next_day_span ? _lstCalculation_Breath_Warns[i].time[0] - _next_day_span : _lstCalculation_Breath_Warns[i].time[0];
+                    _lstCalculation_Breath_Warns[i].time[1] = _lstCalculation_Breath_Warns[i].time[1] >= _next_day_span ? _lstCalculation_Breath_Warns[i].time[1] - _next_day_span : _lstCalculation_Breath_Warns[i].time[1];
                 }
 
                 bool flag11 = false;
@@ -959,8 +959,8 @@ namespace BRARENEX.Sleep
                 for (i = 0; i < _lstCalculation_Heart_Warns.Count; i++)
                 {
                     StatusData1 _Heart_Warn = _lstCalculation_Heart_Warns[i];
-                    _Heart_Warn.time[0] = _Heart_Warn.time[0] >= _end_time_span10s ? _Heart_Warn.time[0] - _end_time_span10s : _Heart_Warn.time[0];
-                    _Heart_Warn.time[1] = _Heart_Warn.time[1] >= _end_time_span10s ? _Heart_Warn.time[1] - _end_time_span10s : _Heart_Warn.time[1];
+                    _Heart_Warn.time[0] = _Heart_Warn.time[0] >= _next_day_span ? _Heart_Warn.time[0] - _next_day_span : _Heart_Warn.time[0];
+                    _Heart_Warn.time[1] = _Heart_Warn.time[1] >= _next_day_span ? _Heart_Warn.time[1] - _next_day_span : _Heart_Warn.time[1];
                 }
 
                 // Removes the trailing comma. The time labels and values are appended together, so
