@@ -9,8 +9,8 @@ namespace App.Svg
         /// </summary>
         public static void Initialize()
         {
-            Diagnostics2.SetLocalStyle(global::Android.App.Application.Context.PackageName);
-            Diagnostics2.SetLocalization(ResourceStrings.LocalizedString02());
+            StartupInfo.SetPackageName(global::Android.App.Application.Context.PackageName);
+            StartupInfo.SetLocalization(ResourceStrings.LocalizedString02());
         }
     }
 }
