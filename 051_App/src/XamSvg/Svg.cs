@@ -6,7 +6,7 @@ namespace XamSvg
 {
     public class Svg
     {
-        private readonly Picture _pictureMatrix;
+        private readonly Picture _picture;
         private readonly IMatrix _renderTransform;
         private readonly RectangleF _definedBounds;
         private readonly RectangleF _computedBounds;
@@ -14,7 +14,7 @@ namespace XamSvg
         /// <summary>
         /// Exposes the recorded picture as held; callers share the same instance.
         /// </summary>
-        public Picture Picture => _pictureMatrix;
+        public Picture Picture => _picture;
 
         // The defined (ie Svg.ViewBox) Bounds of the Svg, if there are no defined Bounds the computed bounds are returned
         public RectangleF Bounds => DefinedBounds.IsEmpty ? ComputedBounds : DefinedBounds;
@@ -36,7 +36,7 @@ namespace XamSvg
         /// </summary>
         public Svg(Picture pPicture, RectangleF pBounds, RectangleF pComputedBounds, IMatrix renderTransform)
         {
-            _pictureMatrix = pPicture;
+            _picture = pPicture;
             _definedBounds = pBounds;
             _computedBounds = pComputedBounds;
             _renderTransform = renderTransform;

@@ -16,12 +16,12 @@ namespace App.Svg
             // nonzero winding.
             if (fillRule == ResourceStrings.LocalizedString42())
             {
-                base.A = true;
+                base.IsEvenOdd = true;
                 path.SetFillType(Path.FillType.EvenOdd);
                 return;
             }
 
-            base.A = false;
+            base.IsEvenOdd = false;
             path.SetFillType(Path.FillType.Winding);
         }
 
@@ -69,8 +69,8 @@ namespace App.Svg
             // example, 200 gives 3 segments of about 66.7 each. A zero sweep gives an empty array,
             // and the end-point write in AddArc then throws.
             var segments = (int)Math.Ceiling(Math.Abs(sweepAngle) / 90d);
-            startAngle = PathBuilderBase.a(startAngle);
-            sweepAngle = PathBuilderBase.a(sweepAngle);
+            startAngle = PathBuilderBase.Radians(startAngle);
+            sweepAngle = PathBuilderBase.Radians(sweepAngle);
             var segmentAngle = (float)(sweepAngle / segments);
             // This is the cubic handle length for a circular arc, 4/3·tan(θ/4), written with
             // half-angles.

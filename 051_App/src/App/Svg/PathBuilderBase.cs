@@ -15,7 +15,7 @@ namespace App.Svg
         /// <summary>
         /// Set by the builder: true when the fill rule chose even-odd filling.
         /// </summary>
-        protected bool A;
+        protected bool IsEvenOdd;
 
         protected abstract void SetFillType(string fillRule);
 
@@ -32,7 +32,7 @@ namespace App.Svg
         /// <summary>
         /// Degrees to radians.
         /// </summary>
-        protected static double a(double degrees) => degrees * Math.PI / 180d;
+        protected static double Radians(double degrees) => degrees * Math.PI / 180d;
 
         private static double Degrees(double radians) => radians * 180d / Math.PI;
 
@@ -209,7 +209,7 @@ namespace App.Svg
                 return;
             }
 
-            var phi = a(rotation);
+            var phi = Radians(rotation);
             var cos = Math.Cos(phi);
             var sin = Math.Sin(phi);
             var dx2 = (x0 - x) / 2;

@@ -14,20 +14,20 @@ namespace App.Svg
         private static int s_nextUniqueId = 1;
 
         private readonly ILogger _nativeLogger = XamSvg.Shared.Config.NativeLogger;
-        private readonly System.Diagnostics.Stopwatch _proxyStopwatch = new System.Diagnostics.Stopwatch();
+        private readonly System.Diagnostics.Stopwatch _stopwatch = new System.Diagnostics.Stopwatch();
         private readonly int _uniqueId = s_nextUniqueId++;
         private readonly string _identifier;
 
         public TraceTimer(string identifier)
         {
             _identifier = identifier;
-            _proxyStopwatch.Start();
+            _stopwatch.Start();
         }
 
         public void Dispose()
         {
-            _proxyStopwatch.Stop();
-            _nativeLogger.LogTrace(string.Format(ResourceStrings.LocalizedString01(), _uniqueId, _identifier, _proxyStopwatch.ElapsedMilliseconds));
+            _stopwatch.Stop();
+            _nativeLogger.LogTrace(string.Format(ResourceStrings.LocalizedString01(), _uniqueId, _identifier, _stopwatch.ElapsedMilliseconds));
         }
     }
 }
