@@ -103,12 +103,12 @@ namespace XamSvg
             set
             {
                 base.LayoutDirection = value;
-                RecolveLayoutDirection();
+                ResolveLayoutDirection();
                 PostInvalidate();
             }
         }
 
-        private void RecolveLayoutDirection()
+        private void ResolveLayoutDirection()
         {
             // On KitKat and later, the direction is applied only after the platform has resolved
             // it; OnMeasure and OnAttachedToWindow retry later.
@@ -891,7 +891,7 @@ namespace XamSvg
             SetMeasuredDimension(size.Width, size.Height);
             // Layout direction is resolved by measure time, so the drawables get the direction
             // here as well.
-            RecolveLayoutDirection();
+            ResolveLayoutDirection();
 
             static void SetSize(int w, int h, ref Size size)
             {
@@ -1008,7 +1008,7 @@ namespace XamSvg
                 SetLayerType(LayerType.Software, null);
             }
 
-            RecolveLayoutDirection();
+            ResolveLayoutDirection();
         }
 
         private enum VisualState

@@ -49,7 +49,7 @@ namespace XamSvg
             ((ISvgHandlerOptions)handler).A(viewportTransform);
             // Parsing reports failure or cancellation by returning false, which becomes null
             // rather than an exception.
-            return SvgParserHelper.A(reader, handler, cancel, SvgParserHelper.GlobalXmlReaderSettings)
+            return SvgParserHelper.TryParse(reader, handler, cancel, SvgParserHelper.GlobalXmlReaderSettings)
                 ? handler.G()
                 : null;
         }

@@ -9,19 +9,19 @@ namespace App.Svg
         /// <summary>
         /// Built once and shared by every Paint it is applied to.
         /// </summary>
-        private readonly BlurMaskFilter m;
+        private readonly BlurMaskFilter maskFilter;
 
         public BlurMaskFilterEffect(Dictionary<string, string> info) : base(info)
         {
             // The radius is twice base.A, so 3 gives 6. Normal blurs both inside and outside the
             // shape edge.
             var blur = base.A * 2f;
-            m = new BlurMaskFilter(blur, BlurMaskFilter.Blur.Normal);
+            maskFilter = new BlurMaskFilter(blur, BlurMaskFilter.Blur.Normal);
         }
 
         public void Apply(Paint p)
         {
-            p.SetMaskFilter(m);
+            p.SetMaskFilter(maskFilter);
         }
     }
 }

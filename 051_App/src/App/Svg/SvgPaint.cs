@@ -62,17 +62,17 @@ namespace App.Svg
 
         protected override void SetShaderSource(SvgDocumentHandler shader, bool fill)
         {
-            var y = (GradientSvgHandler) shader;
+            var gradient = (GradientSvgHandler) shader;
 
-            y.A(base.A);
+            gradient.A(base.A);
 
             if (fill)
             {
-                this.fill = y;
+                this.fill = gradient;
             }
             else
             {
-                stroke = y;
+                stroke = gradient;
             }
         }
 
