@@ -229,7 +229,7 @@ namespace XamSvg
             }
 
             // if we are using hardware acceleration before Android 9, we need to draw this to a bitmap
-            if (canvas.IsHardwareAccelerated && (int)Build.VERSION.SdkInt < (int)BuildVersionCodes.P)
+            if (canvas.IsHardwareAccelerated && Build.VERSION.SdkInt < BuildVersionCodes.P)
             {
 #pragma warning disable CA1848 // Use the LoggerMessage delegates
                 NativeLogger?.LogTrace(string.Format(ResourceStrings.LocalizedString04(), SvgId, _uniqueId));
@@ -286,8 +286,7 @@ namespace XamSvg
 #pragma warning restore CA1848 // Use the LoggerMessage delegates
             base.SetBounds(left, top, right, bottom);
 
-            var bounds = new Rect(left, top, right, bottom);
-            _viewBounds = bounds;
+            _viewBounds = new Rect(left, top, right, bottom);
             SetupDrawable();
         }
 

@@ -90,9 +90,7 @@ namespace App.Svg
         public IMatrix Clone()
         {
             // Copies the native values, so later changes to the clone leave this matrix unchanged.
-            var c = new Matrix(NativeMatrix);
-            var r = new SvgMatrix {NativeMatrix = c};
-            return r;
+            return new SvgMatrix {NativeMatrix = new Matrix(NativeMatrix)};
         }
     }
 }
