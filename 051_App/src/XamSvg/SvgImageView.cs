@@ -119,9 +119,9 @@ namespace XamSvg
 
             // SvgPictureDrawable gets the direction through its own property, so it works before
             // M; other drawables can use SetLayoutDirection only from M on.
-            if (_imageDrawable is SvgPictureDrawable _)
+            if (_imageDrawable is SvgPictureDrawable pictureDrawable)
             {
-                ((SvgPictureDrawable)_imageDrawable).MyLayoutDirection = LayoutDirection;
+                pictureDrawable.MyLayoutDirection = LayoutDirection;
             }
             else if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
