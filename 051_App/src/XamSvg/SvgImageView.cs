@@ -1016,7 +1016,7 @@ namespace XamSvg
             Normal,
             Plain,
             Disabled,
-            Pressed2
+            Pressed
         }
 
         /// <summary>
@@ -1032,7 +1032,7 @@ namespace XamSvg
             
             if(ImageSelectedDrawable != null && ((Pressed && IsHighlightOnPressedEnabled) || (Selected && IsSelectionEnabled)))
             {
-                return VisualState.Pressed2;
+                return VisualState.Pressed;
             }
 
             return VisualState.Plain;
@@ -1054,7 +1054,7 @@ namespace XamSvg
         {
             logger?.LogTrace(string.Format(ResourceStrings.LogTrace_BeginDraw(), _svgId));
             _drawState = GetDrawState();
-            var drawable = _drawState == VisualState.Disabled ? ImageDisabledDrawable : _drawState == VisualState.Pressed2 ? ImageSelectedDrawable : _imageDrawable;
+            var drawable = _drawState == VisualState.Disabled ? ImageDisabledDrawable : _drawState == VisualState.Pressed ? ImageSelectedDrawable : _imageDrawable;
             logger?.LogTrace(string.Format(ResourceStrings.LogTrace_DrawSvg(), _svgId, _drawState, drawable?.Bounds.Width(), drawable?.Bounds.Height(), Width, Height, DrawableWidth, DrawableHeight, _drawState, drawable == _imageDrawable, _source));
 
             canvas.DrawColor(Color.Transparent);
