@@ -42,7 +42,7 @@ namespace XamSvg.XamForms.Droid
             if (imagesource is SvgImageSource svgIs)
             {
                 // Width and Height are truncated to int, so 24.9 renders at 24.
-                return await SvgFactory.GetBitmap(svgIs.Source, (int)svgIs.Width, (int)svgIs.Height, (ISvgColorMapper)svgIs.ColorMapping, svgIs.FillMode, null, cancelationToken);
+                return await SvgFactory.GetBitmap(svgIs.Source, (int)svgIs.Width, (int)svgIs.Height, svgIs.ColorMapping, svgIs.FillMode, null, cancelationToken);
             }
 
             // Any other source type yields no bitmap.
