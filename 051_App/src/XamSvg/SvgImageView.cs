@@ -103,12 +103,12 @@ namespace XamSvg
             set
             {
                 base.LayoutDirection = value;
-                RecolveLayoutDirection();
+                ResolveLayoutDirection();
                 PostInvalidate();
             }
         }
 
-        private void RecolveLayoutDirection()
+        private void ResolveLayoutDirection()
         {
             // On KitKat and later, the direction is applied only after the platform has resolved
             // it; OnMeasure and OnAttachedToWindow retry later.
@@ -119,9 +119,9 @@ namespace XamSvg
 
             // SvgPictureDrawable gets the direction through its own property, so it works before
             // M; other drawables can use SetLayoutDirection only from M on.
-            if (_imageDrawable is SvgPictureDrawable _)
+            if (_imageDrawable is SvgPictureDrawable pictureDrawable)
             {
-                ((SvgPictureDrawable)_imageDrawable).MyLayoutDirection = LayoutDirection;
+                pictureDrawable.MyLayoutDirection = LayoutDirection;
             }
             else if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
@@ -891,7 +891,7 @@ namespace XamSvg
             SetMeasuredDimension(size.Width, size.Height);
             // Layout direction is resolved by measure time, so the drawables get the direction
             // here as well.
-            RecolveLayoutDirection();
+            ResolveLayoutDirection();
 
             static void SetSize(int w, int h, ref Size size)
             {
@@ -1008,7 +1008,7 @@ namespace XamSvg
                 SetLayerType(LayerType.Software, null);
             }
 
-            RecolveLayoutDirection();
+            ResolveLayoutDirection();
         }
 
         private enum VisualState
@@ -1016,7 +1016,7 @@ namespace XamSvg
             Normal,
             Plain,
             Disabled,
-            Pressed2
+            Pressed
         }
 
         /// <summary>
@@ -1032,7 +1032,7 @@ namespace XamSvg
             
             if(ImageSelectedDrawable != null && ((Pressed && IsHighlightOnPressedEnabled) || (Selected && IsSelectionEnabled)))
             {
-                return VisualState.Pressed2;
+                return VisualState.Pressed;
             }
 
             return VisualState.Plain;
@@ -1054,7 +1054,7 @@ namespace XamSvg
         {
             logger?.LogTrace(string.Format(ResourceStrings.LogTrace_BeginDraw(), _svgId));
             _drawState = GetDrawState();
-            var drawable = _drawState == VisualState.Disabled ? ImageDisabledDrawable : _drawState == VisualState.Pressed2 ? ImageSelectedDrawable : _imageDrawable;
+            var drawable = _drawState == VisualState.Disabled ? ImageDisabledDrawable : _drawState == VisualState.Pressed ? ImageSelectedDrawable : _imageDrawable;
             logger?.LogTrace(string.Format(ResourceStrings.LogTrace_DrawSvg(), _svgId, _drawState, drawable?.Bounds.Width(), drawable?.Bounds.Height(), Width, Height, DrawableWidth, DrawableHeight, _drawState, drawable == _imageDrawable, _source));
 
             canvas.DrawColor(Color.Transparent);
