@@ -85,7 +85,7 @@ namespace SolsaTor.Core.User
         private const string LATEST_LOGIN_TYPE_KEY = "__LatestLoginType";
         public LoginType LatestLoginType
         {
-            get { return (LoginType)configurationManager.Get(LATEST_LOGIN_TYPE_KEY, 255); }
+            get { return (LoginType)configurationManager.Get(LATEST_LOGIN_TYPE_KEY, (int)LoginType.Unknown); }
             private set
             {
                 configurationManager.Set(LATEST_LOGIN_TYPE_KEY, (int)value);
@@ -415,7 +415,7 @@ namespace SolsaTor.Core.User
                 }
                 response = await RestAPIHelper.ExecuteRestAPIAsync<LoginResp>(client, request, nameof(MergeAccountAsync));
 
-                if (response.Code == ErrorCode.Success || (int)response.Code == -1)
+                if (response.Code == ErrorCode.Success || response.Code == ErrorCode.LOGIN_MSG_NOLOGIN)
                 {
                     response = await UuidLoginAsync(keepUserUuid);
                 }
