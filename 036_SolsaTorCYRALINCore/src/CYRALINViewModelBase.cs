@@ -70,11 +70,11 @@ namespace SolsaTor.CYRALIN.Core
             base.Start();
 
             // One slot per second of the calculation step, e.g. a 30000 ms step gives 30 slots.
-            HandHRBuffer = new MonitorDataBuffer<double>((int)ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
+            HandHRBuffer = new MonitorDataBuffer<double>(ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
             SecBMNewBuffer = new MonitorDataBuffer<double>(Constants.BM_COUNT_SEC, 0);
             // Holds BM_COUNT_SEC breathing values per second, e.g. 30 seconds times 5 gives 150.
-            BMNewBuffer = new MonitorDataBuffer<double>((int)ProcessController.CalcInterval / 1000 * Constants.BM_COUNT_SEC, Constants.DISCONNECTED_VALUE);
-            SaO2Buffer = new MonitorDataBuffer<int>((int)ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
+            BMNewBuffer = new MonitorDataBuffer<double>(ProcessController.CalcInterval / 1000 * Constants.BM_COUNT_SEC, Constants.DISCONNECTED_VALUE);
+            SaO2Buffer = new MonitorDataBuffer<int>(ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
 
             MindReadingViewModel.Start();
         }

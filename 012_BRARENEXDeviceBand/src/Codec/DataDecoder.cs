@@ -45,7 +45,7 @@ namespace BRARENEX.Device.Band.Codec
                     // yields 0 instead of infinity.
                     data.HeartRate = data.HeartBeatInterphas == 0 ? 0 : 60000.0 / data.HeartBeatInterphas;
                     // Order is fixed: byte 3, then big-endian pairs 4-5, 6-7 and 8-9, then 18-19.
-                    data.BodyMovementCollection.Add((Int32)bytes[3]);
+                    data.BodyMovementCollection.Add(bytes[3]);
                     for (int i = 0; i < 3; i++)
                     {
                         data.BodyMovementCollection.Add(bytes[4 + 2 * i] << 8 | bytes[4 + 2 * i + 1]);

@@ -34,7 +34,7 @@ namespace BRARENEX.Device.Base.Codec
             byteData[2] = (byte)(byteData.Length >> 8);
             byteData[3] = (byte)byteData.Length;
             byteData[4] = data.DataType;
-            byteData[5] = (byte)0x00;
+            byteData[5] = 0x00;
             if (dataBytes != null) Array.Copy(dataBytes, 0, byteData, 6, dataBytes.Length);
 
             var verity = (byte)0x00;
