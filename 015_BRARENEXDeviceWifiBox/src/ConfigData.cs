@@ -30,8 +30,7 @@ namespace BRARENEX.Device.WifiBox
             // shifts every later field; an empty value still keeps its place, for example
             // "BRARENEX;;;;;;;;".
             string fmt = $"BRARENEX{BedMac};{HandMac};{WifiName};{WifiPwd};{SSIPInfo};{PortInfo};{TimeStamp};{GateWayMac};";
-            byte[] bt = Encoding.UTF8.GetBytes(fmt);
-            return bt;
+            return Encoding.UTF8.GetBytes(fmt);
         }
     }
 }

@@ -17,12 +17,11 @@ namespace BRARENEX.Device.WifiBox
             // judged per piece.
             var segment = buffer.GetRemaining();
             var str = Encoding.UTF8.GetString(segment.Array, segment.Offset, segment.Count);
-            var data = new ConfigRespData
+            return new ConfigRespData
             {
                 Succeed = !string.IsNullOrEmpty(str) && str.ToLower().Contains("ok"),
                 Message = str
             };
-            return data;
         }
     }
 }

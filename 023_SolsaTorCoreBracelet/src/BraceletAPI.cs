@@ -68,8 +68,7 @@ namespace SolsaTor.Core.Bracelet
             request.AddParameter(RestAPIHelper.UseOldParaFormat ? "mac_address" : "macAddress", macAddress);
             request.AddParameter(RestAPIHelper.UseOldParaFormat ? "bracelet_cpu" : "braceletCpu", cpu);
             request.AddParameter("version", version);
-            var response = await RestAPIHelper.ExecuteRestAPIAsync<BindDeviceResp>(client, request, "CheckAndBindBracelet");
-            return response;
+            return await RestAPIHelper.ExecuteRestAPIAsync<BindDeviceResp>(client, request, "CheckAndBindBracelet");
         }
 
         public Task<WebAPIResponse<object>> StartUseBracelet(string uuid, string braceletId, string startTime, int minutes)

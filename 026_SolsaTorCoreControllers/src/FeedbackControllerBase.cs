@@ -191,8 +191,7 @@ namespace SolsaTor.Core.Controllers
                 return checkStartResult;
             }
 
-            ControllerErrorCode connectResult = await ConnectDataProducerAsync();
-            return connectResult;
+            return await ConnectDataProducerAsync();
         }
 
         protected override void Reset()

@@ -316,7 +316,6 @@ namespace SolsaTor.Core.Report
                     {
                         try
                         {
-                            FileInfo fileInfo = new FileInfo(files[0]);
                             string[] fileSplits = new FileInfo(files[0]).Name.Split(new char[] { '.' })[0].Split(new char[] { '_' });
                             // A name like "x_yyyyMMddHHmmss.ext" yields the 14-character
                             // timestamp, giving "yyyyMMddHHmmss.zip".
@@ -417,8 +416,7 @@ namespace SolsaTor.Core.Report
         protected virtual async Task<List<T>> GetNotUploadReportsAsync()
         {
             // ReportId of zero marks reports whose data has not been accepted by the server.
-            var reports = await _dbContext.GetEntitiesAsync<T>(e => e.ReportId == 0);
-            return reports;
+            return await _dbContext.GetEntitiesAsync<T>(e => e.ReportId == 0);
         }
 
         protected virtual Task DeleteUselessReportsAsync()

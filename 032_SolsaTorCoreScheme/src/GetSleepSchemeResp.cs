@@ -74,8 +74,7 @@ namespace SolsaTor.Core.Scheme
             // The service takes the mode as the numeric "flag" query parameter.
             request.AddParameter("flag", audioPlanMode);
             request.AddParameter("uuid", uuid);
-            var ret = await RestAPIHelper.ExecuteRestAPIAsync<GetSleepSchemeResp>(client, request, "GetSleepScheme");
-            return ret;
+            return await RestAPIHelper.ExecuteRestAPIAsync<GetSleepSchemeResp>(client, request, "GetSleepScheme");
         }
 
         public Task<WebAPIResponse<GetSleepSchemeResp>> GetSleepScheme(AudioSchemeMode audioPlanMode, string uuid)

@@ -87,8 +87,7 @@ namespace SolsaTor.Core.Web
                         webApiResponse.Code = serverResponse.code;
                         webApiResponse.Response = serverResponse.data;
 
-                        ErrorCode code = serverResponse.code;
-                        switch (code)
+                        switch (serverResponse.code)
                         {
                             case ErrorCode.Success://返回的数据是成功的
                                 {

@@ -143,7 +143,7 @@ namespace SolsaTor.CYRALIN.Core
         internal Hrv GetHrv()
         {
             var model = MindReadingViewModel.HRVViewModel.InnerModel;
-            var hrv = new Hrv()
+            return new Hrv()
             {
                 Lfnorm = model.LFNorm,
                 Sdnn = model.SDNN,
@@ -160,7 +160,6 @@ namespace SolsaTor.CYRALIN.Core
                 Sd1 = model.SD1,
                 Vlf = model.VLF,
             };
-            return hrv;
         }
 
         /// <summary>

@@ -82,11 +82,10 @@ namespace BRARENEX.Device.Base.Codec
                 {
                     case DeviceDataType.Upgrade:
                         if (realData.Length != 1) return null;
-                        var decodeUpgradeData = new DecodeUpgradeData()
+                        return new DecodeUpgradeData()
                         {
                             IsSucceed = realData[0] == 0 ? true : false
                         };
-                        return decodeUpgradeData;
                     case DeviceDataType.DeviceID:
                         if (realData.Length != 12) return null;
                         return new DecodeDeviceIDData()

@@ -15,8 +15,7 @@ namespace BRARENEX.Device.Base.Data
             // Two CRC bytes are appended after the chunk, low byte first, before the frame header
             // is added.
             var crc = GetCrc(Pack);
-            var buffer = Pack.Concat(crc).ToArray();
-            return buffer;
+            return Pack.Concat(crc).ToArray();
         }
 
         private static byte[] GetCrc(byte[] pbtData)
@@ -27,7 +26,6 @@ namespace BRARENEX.Device.Base.Data
             uint CRCustIN = 0x6363;
             foreach (var valus in pbtData)
             {
-                tran = valus;
                 tran = (byte)(valus ^ (CRCustIN & 0xFF));
                 tran = (byte)(tran ^ (tran << 4));
                 // The shifts can push bits above 16 in the register, but only its low 16 bits are

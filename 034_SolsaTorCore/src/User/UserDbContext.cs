@@ -27,8 +27,7 @@ namespace SolsaTor.Core.User
         public override string ConnectionString {
             get {
                 var path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                var filename = Path.Combine(path, "user.db");
-                return filename;
+                return Path.Combine(path, "user.db");
             }
         }
 
@@ -40,7 +39,7 @@ namespace SolsaTor.Core.User
         {
             // The create result is discarded, so Init returns true whenever CreateTable does not
             // throw.
-            CreateTableResult result = _db.CreateTable<UserInfo>();
+            _db.CreateTable<UserInfo>();
             return true;
         }
     }
