@@ -190,10 +190,10 @@ namespace SolsaTor.Core.Audio
             var value = string.Empty;
             // Takes the first resource whose name contains the file name, so it is a substring
             // match, not an exact one.
-            var resource1 = assembly.GetManifestResourceNames().FirstOrDefault(n => n.Contains(jsonFileName));
-            if (!string.IsNullOrEmpty(resource1))
+            var resourceName = assembly.GetManifestResourceNames().FirstOrDefault(n => n.Contains(jsonFileName));
+            if (!string.IsNullOrEmpty(resourceName))
             {
-                Stream stream = assembly.GetManifestResourceStream(resource1);
+                Stream stream = assembly.GetManifestResourceStream(resourceName);
                 using (StreamReader reader = new StreamReader(stream))
                 {
                     value = reader.ReadToEnd();

@@ -379,10 +379,10 @@ namespace SolsaTor.Core.Controllers
         /// </summary>
         protected void AddDataInner()
         {
-            var lData = ConvertDecodeData(_currentData);
-            if (lData != null)
+            var data = ConvertDecodeData(_currentData);
+            if (data != null)
             {
-                AddDataToViewModel(lData);
+                AddDataToViewModel(data);
             }
 
             Trace.WriteLine($"ADdDataInner: _currentData.Time: {_currentData.Time}, EndTime: {ProcessController.EndTime}");

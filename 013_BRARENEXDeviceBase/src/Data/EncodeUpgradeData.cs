@@ -24,9 +24,9 @@ namespace BRARENEX.Device.Base.Data
             byte tran;
             // The register starts at 0x6363; an empty chunk therefore yields bytes 0x63, 0x63.
             uint CRCustIN = 0x6363;
-            foreach (var valus in pbtData)
+            foreach (var value in pbtData)
             {
-                tran = (byte)(valus ^ (CRCustIN & 0xFF));
+                tran = (byte)(value ^ (CRCustIN & 0xFF));
                 tran = (byte)(tran ^ (tran << 4));
                 // The shifts can push bits above 16 in the register, but only its low 16 bits are
                 // ever emitted.
