@@ -191,8 +191,7 @@ namespace SolsaTor.Core.Controllers
                 return checkStartResult;
             }
 
-            ControllerErrorCode connectResult = await ConnectDataProducerAsync();
-            return connectResult;
+            return await ConnectDataProducerAsync();
         }
 
         protected override void Reset()
@@ -380,10 +379,10 @@ namespace SolsaTor.Core.Controllers
         /// </summary>
         protected void AddDataInner()
         {
-            var lData = ConvertDecodeData(_currentData);
-            if (lData != null)
+            var data = ConvertDecodeData(_currentData);
+            if (data != null)
             {
-                AddDataToViewModel(lData);
+                AddDataToViewModel(data);
             }
 
             Trace.WriteLine($"ADdDataInner: _currentData.Time: {_currentData.Time}, EndTime: {ProcessController.EndTime}");

@@ -70,11 +70,11 @@ namespace SolsaTor.CYRALIN.Core
             base.Start();
 
             // One slot per second of the calculation step, e.g. a 30000 ms step gives 30 slots.
-            HandHRBuffer = new MonitorDataBuffer<double>((int)ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
+            HandHRBuffer = new MonitorDataBuffer<double>(ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
             SecBMNewBuffer = new MonitorDataBuffer<double>(Constants.BM_COUNT_SEC, 0);
             // Holds BM_COUNT_SEC breathing values per second, e.g. 30 seconds times 5 gives 150.
-            BMNewBuffer = new MonitorDataBuffer<double>((int)ProcessController.CalcInterval / 1000 * Constants.BM_COUNT_SEC, Constants.DISCONNECTED_VALUE);
-            SaO2Buffer = new MonitorDataBuffer<int>((int)ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
+            BMNewBuffer = new MonitorDataBuffer<double>(ProcessController.CalcInterval / 1000 * Constants.BM_COUNT_SEC, Constants.DISCONNECTED_VALUE);
+            SaO2Buffer = new MonitorDataBuffer<int>(ProcessController.CalcInterval / 1000, Constants.DISCONNECTED_VALUE);
 
             MindReadingViewModel.Start();
         }
@@ -143,7 +143,7 @@ namespace SolsaTor.CYRALIN.Core
         internal Hrv GetHrv()
         {
             var model = MindReadingViewModel.HRVViewModel.InnerModel;
-            var hrv = new Hrv()
+            return new Hrv()
             {
                 Lfnorm = model.LFNorm,
                 Sdnn = model.SDNN,
@@ -160,7 +160,6 @@ namespace SolsaTor.CYRALIN.Core
                 Sd1 = model.SD1,
                 Vlf = model.VLF,
             };
-            return hrv;
         }
 
         /// <summary>
