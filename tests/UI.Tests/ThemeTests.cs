@@ -27,7 +27,7 @@ namespace UI.Tests
 
             ThemeHelper.Instance.Init(new BaseTheme(), new DarkTheme());
 
-            // As App.xaml.cs and PopupPage_Xaml.cs read them: a key of the theme, and one of the
+            // As App.xaml.cs and PopupPage.xaml.cs read them: a key of the theme, and one of the
             // styles merged into it.
             Assert.Equal(Color.FromHex("#001E46"), (Color)app.Resources["PrimaryBackgroundColor"]);
             Assert.IsType<Style>(app.Resources["SfButtonStyle"]);
