@@ -28,7 +28,7 @@ namespace SolsaTor.EvveVo.Controller.Listeners {
                 EventBus.Instance.Subscribe<FeedbackAssessmentOutputEvent>(e => Update(string.Format("{0}\t输出\t{1}", e.TimeSpan, JsonConvert.SerializeObject(e.ScreenDisplays)))),
                 EventBus.Instance.Subscribe<FeedbackAssessmentStopInputEvent>(e => Update(string.Format("{0}\t停止输入\t{1}", e.TimeSpan, JsonConvert.SerializeObject(e.SleepSummaryData)))),
                 EventBus.Instance.Subscribe<FeedbackAssessmentStopOutputEvent>(e => Update(string.Format("{0}\t停止输出\tAudioPlans: {1}, StopTime: {2}", e.TimeSpan, JsonConvert.SerializeObject(e.AudioPlans), e.StopTime))),
-                EventBus.Instance.Subscribe<FeedbacKAssessmentAwakenInputEvnet>(e => Update(string.Format("{0}\t唤醒输入\tIsBell: {1}, AwakenTime: {2}", e.Time, e.IsBell, e.AwakenTime))),
+                EventBus.Instance.Subscribe<FeedbackAssessmentAwakenInputEvent>(e => Update(string.Format("{0}\t唤醒输入\tIsBell: {1}, AwakenTime: {2}", e.Time, e.IsBell, e.AwakenTime))),
                 EventBus.Instance.Subscribe<FeedbackAssessmentAwakenOutputEvent>(e => Update(string.Format("{0}\t唤醒输出\t{1}", e.Time, JsonConvert.SerializeObject(e.AudioPlans))))
             };
         }

@@ -7,7 +7,7 @@ namespace SolsaTor.EvveVo.Controller.Listeners
     /// <summary>
     /// Asks for the wake-up audio plan at the given clock time; IsBell selects the alarm behaviour.
     /// </summary>
-    public class FeedbacKAssessmentAwakenInputEvnet : EventBase
+    public class FeedbackAssessmentAwakenInputEvent : EventBase
     {
         public DateTime Time { get; set; }
 
