@@ -208,7 +208,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             {
                 Time = ProcessController.CurrentTime,
                 Report = stopData.Item1,
-                CompleteAll = stopData.Item2
+                ComplexAll = stopData.Item2
             });
             
 

@@ -218,7 +218,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
             {
                 Time = ProcessController.CurrentTime,
                 Report = stopData.Item1,
-                CompleteAll = stopData.Item2
+                ComplexAll = stopData.Item2
             });
 
             // The final report is computed from the saved fields, so the save above must come

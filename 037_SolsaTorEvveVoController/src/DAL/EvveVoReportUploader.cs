@@ -94,7 +94,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                     start_time = sleepReport.startTime
                 };
                 SelreLix.Core.Events.EventBus.Instance.Publish(
-                    new EvveVo.Controller.Listeners.SleepAssessmentStopInputEvent(){Time = System.DateTime.Now, Report = mattressReport, CompleteAll = complexAll }, "");
+                    new EvveVo.Controller.Listeners.SleepAssessmentStopInputEvent(){Time = System.DateTime.Now, Report = mattressReport, ComplexAll = complexAll }, "");
                 global::EvveVo.DAL.MattressReportBase t;
                 switch (sleepReport.equipmentType)
                 {

@@ -21,7 +21,7 @@ namespace SolsaTor.EvveVo.Controller.Listeners {
             return new List<SubscriptionToken>() {
                 EventBus.Instance.Subscribe<SleepAssessmentInputEvent>(e => Update(string.Format("{0}\t输入\t{1}", e.Time, JsonConvert.SerializeObject(e.SleepDataCollection)))),
                 EventBus.Instance.Subscribe<SleepAssessmentOutputEvent>(e => Update(string.Format("{0}\t输出\t{1}", e.Time, JsonConvert.SerializeObject(e.SleepParameter)))),
-                EventBus.Instance.Subscribe<SleepAssessmentStopInputEvent>(e => Update(string.Format("{0}\t停止输入\tMattressReportBase: {1}\tComplexAll: {2}", e.Time, JsonConvert.SerializeObject(e.Report), JsonConvert.SerializeObject(e.CompleteAll)))),
+                EventBus.Instance.Subscribe<SleepAssessmentStopInputEvent>(e => Update(string.Format("{0}\t停止输入\tMattressReportBase: {1}\tComplexAll: {2}", e.Time, JsonConvert.SerializeObject(e.Report), JsonConvert.SerializeObject(e.ComplexAll)))),
                 EventBus.Instance.Subscribe<SleepAssessmentStopOutputEvent>(e => Update(string.Format("回溯时间: {0}\t停止输出\t{1}", e.Time, JsonConvert.SerializeObject(e.Report))))
             };
         }

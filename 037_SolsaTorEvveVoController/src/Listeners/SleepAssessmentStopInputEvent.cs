@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace SolsaTor.EvveVo.Controller.Listeners
 {
     /// <summary>
-    /// Requests the final report build; CompleteAll carries the complex values gathered over the
+    /// Requests the final report build; ComplexAll carries the complex values gathered over the
     /// night.
     /// </summary>
     public class SleepAssessmentStopInputEvent : EventBase
@@ -15,6 +15,6 @@ namespace SolsaTor.EvveVo.Controller.Listeners
 
         public MattressReportBase Report { get; set; }
 
-        public List<double> CompleteAll { get; set; }
+        public List<double> ComplexAll { get; set; }
     }
 }
