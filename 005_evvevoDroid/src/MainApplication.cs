@@ -12,7 +12,7 @@ namespace evvevo.Droid
     [Application(Theme = "@style/MainTheme")]
     public class MainApplication : Application
     {
-        private bool thridInitilized;
+        private bool thirdPartyInitialized;
         public MainApplication(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -33,9 +33,9 @@ namespace evvevo.Droid
             {
                 // Bugly starts only after privacy consent, and this flag makes later
                 // AgreePrivacyEvent publishes do nothing.
-                if (!thridInitilized)
+                if (!thirdPartyInitialized)
                 {
-                    thridInitilized = true;
+                    thirdPartyInitialized = true;
                     var appId = "YOUR_BUGLY_APP_ID";
                     Com.Tencent.Bugly.Bugly.Init(this.ApplicationContext, appId, false);
                 }

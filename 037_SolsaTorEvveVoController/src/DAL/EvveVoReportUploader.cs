@@ -119,10 +119,10 @@ namespace SolsaTor.EvveVo.Controller.DAL
                     case SolsaTor.Core.Report.Enums.ReportDeviceType.Watch:
                         // Bracelet and watch listener data is saved under the matching
                         // BraceletReport's Id rather than the sleep report's Id.
-                        SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport bracdeletReport = await SolsaTor.HC.CYRALIN.Common.DAL.BraceletReportDbContext.Instance.GetEntityAsync<SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport>(b => b.startTime == sleepReport.startTime);
-                        if (bracdeletReport != null)
+                        SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport braceletReport = await SolsaTor.HC.CYRALIN.Common.DAL.BraceletReportDbContext.Instance.GetEntityAsync<SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport>(b => b.startTime == sleepReport.startTime);
+                        if (braceletReport != null)
                         {
-                            listener.Save(bracdeletReport.Id);
+                            listener.Save(braceletReport.Id);
                         }
                         else
                             SelreLix.Core.Events.EventBus.Instance.Publish(

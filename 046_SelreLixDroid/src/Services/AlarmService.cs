@@ -16,7 +16,7 @@ namespace SelreLix.Droid.Services
     {
         public static string TIMER_ACTION;
         public event EventHandler AlarmReceived;
-        const int NOTIFICATIONP_FLAG = 3;
+        const int NOTIFICATION_ID = 3;
 
         private string Title { get; set; }
         private string Content { get; set; }
@@ -77,7 +77,7 @@ namespace SelreLix.Droid.Services
             notification.Flags |= NotificationFlags.AutoCancel;
             // The fixed id 3 means a new alarm notification replaces the previous one instead of
             // stacking.
-            nm.Notify(NOTIFICATIONP_FLAG, notification);
+            nm.Notify(NOTIFICATION_ID, notification);
             AlarmReceived?.Invoke(this, new EventArgs());
             // The bitmap is recycled only after Notify has been issued with it.
             largeIcon?.Recycle();

@@ -28,7 +28,7 @@ namespace SelreLix.Droid.Services
                     var renderer = Platform.GetRenderer(viewToPrint);
                     // A renderer made only to reach the native WebView is disposed afterwards. One
                     // already on screen belongs to its page and is kept.
-                    var wasRenderePreviously = renderer != null;
+                    var wasRenderedPreviously = renderer != null;
                     var temporaryRenderer = renderer ?? Platform.CreateRendererWithContext(viewToPrint, global::Xamarin.Essentials.Platform.CurrentActivity);
                     if (temporaryRenderer != null)
                     {
@@ -42,7 +42,7 @@ namespace SelreLix.Droid.Services
                             printManager.Print(jobName, webView.CreatePrintDocumentAdapter(jobName), null);
                         }
 
-                        if (!wasRenderePreviously)
+                        if (!wasRenderedPreviously)
                             temporaryRenderer.Dispose();
                     }
                 }

@@ -40,22 +40,22 @@ namespace SolsaTor.Module.Guide
         {
             if (masks.Count>0&&_currentIndex<masks.Count)
             {
-                var offest = 5d;
+                var offset = 5d;
                 var maskPageParameter = masks[_currentIndex];
                 this.grid=new Grid {RowSpacing=0,ColumnSpacing=0 };
-                // The target rect is padded by offest on every side. For example, Rect (20, 100,
+                // The target rect is padded by offset on every side. For example, Rect (20, 100,
                 // 80, 40) gives rows 95, 50, star and columns 15, 90, star. GridLength rejects
                 // negative values, so Rect.X and Rect.Y need to be at least 5.
                 grid.RowDefinitions = new RowDefinitionCollection
                 {
-                    new RowDefinition{ Height=new GridLength(maskPageParameter.Rect.Y-offest)},
-                    new RowDefinition{ Height=new GridLength(maskPageParameter.Rect.Height+2*offest)},
+                    new RowDefinition{ Height=new GridLength(maskPageParameter.Rect.Y-offset)},
+                    new RowDefinition{ Height=new GridLength(maskPageParameter.Rect.Height+2*offset)},
                     new RowDefinition{ Height=new GridLength(1,GridUnitType.Star)}
                 };
                 grid.ColumnDefinitions = new ColumnDefinitionCollection
                 {
-                    new ColumnDefinition{ Width=new GridLength(maskPageParameter.Rect.X-offest)},
-                    new ColumnDefinition{ Width=new GridLength(maskPageParameter.Rect.Width+offest*2)},
+                    new ColumnDefinition{ Width=new GridLength(maskPageParameter.Rect.X-offset)},
+                    new ColumnDefinition{ Width=new GridLength(maskPageParameter.Rect.Width+offset*2)},
                     new ColumnDefinition{ Width=new GridLength(1,GridUnitType.Star)}
                 };
                 // Outlines the padded target in the middle cell.

@@ -40,14 +40,14 @@ namespace SolsaTor.Module.User.Controls
             }
         }
 
-        public static readonly BindableProperty ScrolIntervalProperty =
-            BindableProperty.Create("ScrolInterval", typeof(long), typeof(AutoCarouselView), 2000L, BindingMode.OneWay,
+        public static readonly BindableProperty ScrollIntervalProperty =
+            BindableProperty.Create("ScrollInterval", typeof(long), typeof(AutoCarouselView), 2000L, BindingMode.OneWay,
                 null, OnScrollIntervalPropertyChanged);
 
-        public long ScrolInterval
+        public long ScrollInterval
         {
-            get => (long)GetValue(ScrolIntervalProperty);
-            set => SetValue(ScrolIntervalProperty, value);
+            get => (long)GetValue(ScrollIntervalProperty);
+            set => SetValue(ScrollIntervalProperty, value);
         }
 
         private static void OnScrollIntervalPropertyChanged(BindableObject bindable, object oldValue, object newValue)
@@ -65,7 +65,7 @@ namespace SolsaTor.Module.User.Controls
         public AutoCarouselView()
         {
             _timer = new Timer();
-            _timer.Interval = ScrolInterval;
+            _timer.Interval = ScrollInterval;
             _timer.Elapsed += ATimer_Elapsed;
         }
 
