@@ -35,13 +35,13 @@ namespace SolsaTor.Module.User
         {
             get
             {
-                IConfigurationManager _configurationManager = PrismApplicationBase.Current.Container.Resolve<IConfigurationManager>();
-                return _configurationManager.Get(PRIVACY_AGREED_KEY, false);
+                IConfigurationManager configurationManager = PrismApplicationBase.Current.Container.Resolve<IConfigurationManager>();
+                return configurationManager.Get(PRIVACY_AGREED_KEY, false);
             }
             set
             {
-                IConfigurationManager _configurationManager = PrismApplicationBase.Current.Container.Resolve<IConfigurationManager>();
-                _configurationManager.Set(PRIVACY_AGREED_KEY, value);
+                IConfigurationManager configurationManager = PrismApplicationBase.Current.Container.Resolve<IConfigurationManager>();
+                configurationManager.Set(PRIVACY_AGREED_KEY, value);
             }
         }
 

@@ -8,10 +8,10 @@ namespace SolsaTor.UI.Controls
     {
         public BorderlessEditor()
         {
-            TextChanged += ExtendableEditor_TextChanged;
+            TextChanged += BorderlessEditor_TextChanged;
         }
 
-        private void ExtendableEditor_TextChanged(object sender, TextChangedEventArgs e)
+        private void BorderlessEditor_TextChanged(object sender, TextChangedEventArgs e)
         {
             // Re-measure on every change so the height follows the text.
             this.InvalidateMeasure();

@@ -2,11 +2,10 @@ using System;
 using Android.App;
 using Android.Content;
 using Xamarin.Essentials;
-using IPlatformRender = SelreLix.Core.Services.IScreenService;
 
 namespace SelreLix.Droid.Device
 {
-    public class ScreenService : IPlatformRender
+    public class ScreenService : SelreLix.Core.Services.IScreenService
     {
         protected double _scale;
         protected double _designWidth;

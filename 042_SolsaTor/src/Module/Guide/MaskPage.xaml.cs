@@ -10,13 +10,13 @@ namespace SolsaTor.Module.Guide
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MaskPage : SolsaTor.UI.Views.PopupPageBase
     {
+        private IAppNavigationService _navigationService;
+        private MaskPageParameters masks;
+        private Grid grid;
         /// <summary>
         /// Index of the step on screen. Only Button_Clicked advances it, and never past masks.Count
         /// - 1.
         /// </summary>
-        private IAppNavigationService _navigationService;
-        private MaskPageParameters masks;
-        private Grid grid;
         private int _currentIndex = 0;
         public MaskPage(IAppNavigationService navigationService)
         {

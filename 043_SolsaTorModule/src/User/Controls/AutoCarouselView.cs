@@ -66,13 +66,13 @@ namespace SolsaTor.Module.User.Controls
         {
             _timer = new Timer();
             _timer.Interval = ScrollInterval;
-            _timer.Elapsed += ATimer_Elapsed;
+            _timer.Elapsed += Timer_Elapsed;
         }
 
         /// <summary>
         /// Runs on a timer thread and sets Position on the main thread.
         /// </summary>
-        private void ATimer_Elapsed(object sender, ElapsedEventArgs e)
+        private void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             Device.BeginInvokeOnMainThread(() =>
             {

@@ -29,7 +29,7 @@ namespace SolsaTor.Module.User.ViewModels
         private string password;
         private bool enablePhone;
         private bool enableReg;
-        private bool isWXInstalled;
+        private bool enableWeChat;
         private bool loginWithThirdParty;
         private bool signInWithApple;
         private ICommand loginCommand;
@@ -44,8 +44,8 @@ namespace SolsaTor.Module.User.ViewModels
 
         public bool EnableWeChat
         {
-            get => isWXInstalled;
-            set => this.SetProperty(ref isWXInstalled, value);
+            get => enableWeChat;
+            set => this.SetProperty(ref enableWeChat, value);
         }
 
         public bool SignInWithApple
