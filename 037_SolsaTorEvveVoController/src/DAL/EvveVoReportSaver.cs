@@ -273,10 +273,10 @@ namespace SolsaTor.EvveVo.Controller.DAL
             }
 
             // PeriodsData holds one total per stage, growing by one interval per update.
-            StatusData2 statusData2 = this.PeriodsData.FirstOrDefault((p => p.status == sleepStage));
-            if (statusData2 != null)
+            StatusData2 stageTotal = this.PeriodsData.FirstOrDefault((p => p.status == sleepStage));
+            if (stageTotal != null)
             {
-                statusData2.time = statusData2.time.Add(this._interval);
+                stageTotal.time = stageTotal.time.Add(this._interval);
             }
             else
                 this.PeriodsData.Add(new StatusData2()
@@ -382,13 +382,13 @@ namespace SolsaTor.EvveVo.Controller.DAL
             Report.endTime = this._startTime.Add(position);
             Report.periodJson = JsonConvert.SerializeObject(_periodsJson);
             Report.periodData = JsonConvert.SerializeObject(PeriodsData);
-            List<StatusData2> list = this._heartPoints.Where((h => h.status > 0)).ToList();
-            if (list.Count > 0)
-                this.Report.heartAvg = (int)list.Average((h => h.status));
+            List<StatusData2> validHeartPoints = this._heartPoints.Where((h => h.status > 0)).ToList();
+            if (validHeartPoints.Count > 0)
+                this.Report.heartAvg = (int)validHeartPoints.Average((h => h.status));
             Report.heartPoints = ConvertPoints(_heartPoints);
-            IEnumerable<StatusData2> source = this._breathPoints.Where((b => b.status > 0));
-            if (source.Count() > 0)
-                this.Report.breathAvg = (int)source.Average((b => b.status));
+            IEnumerable<StatusData2> validBreathPoints = this._breathPoints.Where((b => b.status > 0));
+            if (validBreathPoints.Count() > 0)
+                this.Report.breathAvg = (int)validBreathPoints.Average((b => b.status));
             Report.breathPoints = ConvertPoints(_breathPoints);
             Report.sleepHour = (float)_sleepTime.TotalHours;
             Report.movePoints = JsonConvert.SerializeObject(_movePoints);
@@ -429,16 +429,14 @@ namespace SolsaTor.EvveVo.Controller.DAL
         {
             if (dataCollection == null || dataCollection.Count == 0)
                 return string.Empty;
-            string str1 = string.Empty;
-            string str2 = string.Empty;
+            string statuses = string.Empty;
+            string times = string.Empty;
             foreach (StatusData2 data in dataCollection)
             {
-                str2 = str2 + data.time.ToString() + ",";
-                str1 = str1 + data.status.ToString() + ",";
+                times = times + data.time.ToString() + ",";
+                statuses = statuses + data.status.ToString() + ",";
             }
-            string str3 = str2.Remove(str2.Length - 1);
-            string str4 = str1.Remove(str1.Length - 1);
-            return str3 + ";" + str4;
+            return times.Remove(times.Length - 1) + ";" + statuses.Remove(statuses.Length - 1);
         }
 
         /// <summary>
@@ -450,26 +448,26 @@ namespace SolsaTor.EvveVo.Controller.DAL
             List<StatusData2> statusData2List = new List<StatusData2>();
             if (string.IsNullOrEmpty(points))
                 return statusData2List;
-            string[] strArray1 = points.Split(';');
-            if (strArray1.Length != 2)
+            string[] parts = points.Split(';');
+            if (parts.Length != 2)
                 return statusData2List;
-            string[] strArray2 = strArray1[0].Split(',');
-            string[] strArray3 = strArray1[1].Split(',');
-            int num1 = Math.Min(strArray2.Length, strArray3.Length);
-            for (int index = 0; index < num1; ++index)
+            string[] times = parts[0].Split(',');
+            string[] statuses = parts[1].Split(',');
+            int count = Math.Min(times.Length, statuses.Length);
+            for (int index = 0; index < count; ++index)
             {
-                TimeSpan result1;
-                int result2;
-                if (TimeSpan.TryParse(strArray2[index], out result1) && int.TryParse(strArray3[index], out result2))
+                TimeSpan time;
+                int status;
+                if (TimeSpan.TryParse(times[index], out time) && int.TryParse(statuses[index], out status))
                 {
                     statusData2List.Add(new StatusData2()
                     {
-                        time = result1,
-                        status = result2
+                        time = time,
+                        status = status
                     });
                 }
                 else
-                    EventBus.Instance.Publish<ExceptionEvent>(new ExceptionEvent(new Exception("转换StatusData2出错. UserName=" + this.Report.userUuid + ", currentTime=" + strArray2[index] + ", currentStatus=" + strArray3[index] + ", points=" + points), "", "ConvertStatusData2"), "");
+                    EventBus.Instance.Publish<ExceptionEvent>(new ExceptionEvent(new Exception("转换StatusData2出错. UserName=" + this.Report.userUuid + ", currentTime=" + times[index] + ", currentStatus=" + statuses[index] + ", points=" + points), "", "ConvertStatusData2"), "");
             }
             return statusData2List;
         }
