@@ -91,7 +91,7 @@ namespace SolsaTor.EvveVo.Controller
                 cough_avg = mattressReport.coughAvg,
                 heart_avg = mattressReport.heartAvg,
                 move_avg = mattressReport.moveAvg,
-                out_of_bed_avg = JsonConvert.DeserializeObject<List<StatusData1>>(mattressReport.periodJson).Count(s => s.status == 5),
+                out_of_bed_avg = JsonConvert.DeserializeObject<List<StatusData1>>(mattressReport.periodJson).Count(s => s.status == (int)SleepStage.Leave),
                 period_data = mattressReport.periodData,
                 trans_avg = mattressReport.transAvg,
                 sleep_hour = mattressReport.sleepHour,

@@ -158,8 +158,8 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             base.DataProducer_Closed(sender, e);
             // -1 marks heart rate and oxygen as having no reading once the connection closes.
             MindBodyViewModel.InnerModel.HeartRate = MindBodyViewModel.InnerModel.HeartRateDisplay = MindBodyViewModel.InnerModel.Oxygen = -1;
-            // unchecked lets -1 be cast to the enum as a no-stage marker.
-            MindBodyViewModel.InnerModel.Sleep_Stage = unchecked((SleepStage)(-1));
+            // Disconnected (-1) marks that no stage is known once the connection closes.
+            MindBodyViewModel.InnerModel.Sleep_Stage = SleepStage.Disconnected;
         }
 
 
@@ -208,7 +208,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
                     cough_avg = report.coughAvg,
                     heart_avg = report.heartAvg,
                     move_avg = report.moveAvg,
-                    out_of_bed_avg = string.IsNullOrEmpty(report.periodJson) ? 0 : Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<global::EvveVo.DAL.StatusData1>>(report.periodJson).Count(s => s.status == 5),
+                    out_of_bed_avg = string.IsNullOrEmpty(report.periodJson) ? 0 : Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<global::EvveVo.DAL.StatusData1>>(report.periodJson).Count(s => s.status == (int)SleepStage.Leave),
                     period_data = report.periodData,
                     trans_avg = report.transAvg,
                     sleep_hour = report.sleepHour,

@@ -12,9 +12,9 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
         private int oxygen;
         private int bMCount;
         /// <summary>
-        /// 255 is the unset stage and is also restored by Clear.
+        /// DeviceErr (255) is the unset stage and is also restored by Clear.
         /// </summary>
-        private SleepStage sleep_Stage = (SleepStage)255;
+        private SleepStage sleep_Stage = SleepStage.DeviceErr;
         private string screenDisplays;
 
 
@@ -81,7 +81,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             base.Clear();
             // -1 shows that no heart rate is available yet.
             HeartRateDisplay = -1;
-            Sleep_Stage = (SleepStage)255;
+            Sleep_Stage = SleepStage.DeviceErr;
             PeriodCollection.Clear();
            
         }

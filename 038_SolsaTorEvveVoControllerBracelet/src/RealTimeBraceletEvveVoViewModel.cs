@@ -40,9 +40,9 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             var sleepStage = sleepParameter.Sleep_Stages;
             // Stage 2, or stage 1 in the first 8 minutes, is charted as 4; the model still stores
             // the raw stage.
-            if (sleepParameter.Sleep_Stages == 2 || (sleepParameter.Sleep_Stages == 1 && ProcessController.Position.TotalMinutes <= 8))
+            if (sleepParameter.Sleep_Stages == (int)SleepStage.N1 || (sleepParameter.Sleep_Stages == (int)SleepStage.N2 && ProcessController.Position.TotalMinutes <= 8))
             {
-                sleepStage = 4;
+                sleepStage = (int)SleepStage.Wake;
 
             }
             // The collection is bound to the UI, so the point is added on the main thread.

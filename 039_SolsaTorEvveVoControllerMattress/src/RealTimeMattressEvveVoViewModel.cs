@@ -54,9 +54,9 @@ namespace SolsaTor.EvveVo.Controller.Mattress
             var digitStage = sleepParameter.Sleep_Stages;
             // On the chart, stage 2, and stage 1 within the first eight minutes, are both drawn as
             // 4.
-            if (sleepParameter.Sleep_Stages == 2 || (sleepParameter.Sleep_Stages == 1 && ProcessController.Position.TotalMinutes <= 8))
+            if (sleepParameter.Sleep_Stages == (int)SleepStage.N1 || (sleepParameter.Sleep_Stages == (int)SleepStage.N2 && ProcessController.Position.TotalMinutes <= 8))
             {
-                digitStage = 4;
+                digitStage = (int)SleepStage.Wake;
             }
 
             // Posted to the main thread because a bound ObservableCollection must be changed

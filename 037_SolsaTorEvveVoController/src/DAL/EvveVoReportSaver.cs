@@ -137,7 +137,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                 }
             }
             // A null assessment is recorded as stage 4, which does not count as sleep.
-            this.UpdatePeriod(sleepParameter == null ? 4 : sleepParameter.Sleep_Stages, convertTime);
+            this.UpdatePeriod(sleepParameter == null ? (int)SleepStage.Wake : sleepParameter.Sleep_Stages, convertTime);
             // Bed and SuperBed use the bed complex value, other devices the hand value; a null
             // assessment adds 0 so the list keeps one entry per update.
             Real_Time_Complex_Collection.Add(sleepParameter == null ? 0 : (Report.equipmentType == ReportDeviceType.Bed || Report.equipmentType == ReportDeviceType.SuperBed ? sleepParameter.Bed_Real_Time_Complex : sleepParameter.Hand_Real_Time_Complex));
@@ -224,7 +224,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
         /// </summary>
         private void UpdatePeriod(int sleepStage, TimeSpan convertTime)
         {
-            if (sleepStage >= 0 && sleepStage <= 3)
+            if (sleepStage >= (int)SleepStage.N3 && sleepStage <= (int)SleepStage.REM)
                 this._sleepTime = this._sleepTime.Add(this._interval);
             if (this._lastPeriodJson == null)
             {
@@ -244,7 +244,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                 // When sleep turns to stage 4, a sleep period shorter than 10 minutes that is
                 // itself preceded by stage 4 is taken back out of the sleep time. Example: awake,
                 // 6 min sleep, awake leaves 0 sleep from that stretch.
-                if (sleepStage == 4 && this._periodsJson.Count >= 2 && this._lastPeriodJson.status >= 0 && this._lastPeriodJson.status <= 3)
+                if (sleepStage == (int)SleepStage.Wake && this._periodsJson.Count >= 2 && this._lastPeriodJson.status >= (int)SleepStage.N3 && this._lastPeriodJson.status <= (int)SleepStage.REM)
                 {
                     TimeSpan duration;
                     if (this._lastPeriodJson.time[1] > this._lastPeriodJson.time[0])
@@ -257,7 +257,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                         // to 00:05 gives 10 minutes.
                         duration = TimeSpan.FromDays(1.0).Subtract(this._lastPeriodJson.time[0]).Add(this._lastPeriodJson.time[1]);
                     }
-                    if (duration < TimeSpan.FromMinutes(10.0) && this._periodsJson[this._periodsJson.Count - 2].status == 4)
+                    if (duration < TimeSpan.FromMinutes(10.0) && this._periodsJson[this._periodsJson.Count - 2].status == (int)SleepStage.Wake)
                     {
                         this._sleepTime = this._sleepTime.Subtract(duration);
                     }
@@ -327,7 +327,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                                 });
                             // A sleep period counts unless it is under 10 minutes with stage 4 on
                             // both sides; first and last periods always count.
-                            if (periodsJson[i].status >= 0 && periodsJson[i].status <= 3 && (i <= 0 || i >= periodsJson.Count - 1 || periodsJson[i - 1].status != 4 || periodsJson[i + 1].status != 4 || !(duration < TimeSpan.FromMinutes(10.0))))
+                            if (periodsJson[i].status >= (int)SleepStage.N3 && periodsJson[i].status <= (int)SleepStage.REM && (i <= 0 || i >= periodsJson.Count - 1 || periodsJson[i - 1].status != (int)SleepStage.Wake || periodsJson[i + 1].status != (int)SleepStage.Wake || !(duration < TimeSpan.FromMinutes(10.0))))
                                 sleepTime = sleepTime.Add(duration);
                         }
                         report.periodJson = finalReport.period_json;
