@@ -45,7 +45,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             {
                 // Only lets the level drop, or be set from Unknown, so a brief higher reading
                 // never lifts the shown battery level.
-                if (((int)powerLevel) == 0 || ((int)powerLevel) > (int)value )
+                if (powerLevel == PowerLevel.Unknown || powerLevel > value)
                 {
                     SetProperty(ref powerLevel, value);
                 }

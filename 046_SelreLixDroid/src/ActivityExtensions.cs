@@ -68,7 +68,7 @@ namespace SelreLix.Droid
         /// <param name="activity">Activity.</param>
         public static int GetSoftButtonsBarHeight(this Activity activity)
         {
-            if ((int)Build.VERSION.SdkInt >= 17)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 var metrics = new Android.Util.DisplayMetrics();
                 activity.WindowManager.DefaultDisplay.GetMetrics(metrics);
@@ -118,7 +118,7 @@ namespace SelreLix.Droid
         public static Resources DisabledDisplayDpiChange(Resources res)
         {
             Configuration config = res.Configuration;
-            if ((int)Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
                 // Android7.0
                 if (res.Configuration.FontScale != 1)

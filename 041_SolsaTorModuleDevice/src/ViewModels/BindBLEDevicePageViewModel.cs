@@ -314,7 +314,7 @@ namespace SolsaTor.Module.Device.ViewModels
                 // MyDevicePage receives the stored device under the "NewDevice" key.
                 await NavigationService.GoBackAsync("MyDevicePage", new AppNavigationParameters
                 {
-                    { "NewDevice", _deviceInfo }
+                    { Constants.NEW_DEVICE, _deviceInfo }
                 });
             }
         }
@@ -325,7 +325,7 @@ namespace SolsaTor.Module.Device.ViewModels
 
             // With no DeviceType parameter, Filters are left as they were and the scan still
             // starts.
-            if(parameters.TryGetValue("DeviceType", out DeviceType type))
+            if(parameters.TryGetValue(Constants.DEVICE_TYPE, out DeviceType type))
             {
                 this.DeviceType = type;
                 switch(DeviceType)

@@ -144,7 +144,7 @@ namespace SolsaTor.Module.Device.ViewModels
                     {
                         var removedDevice = DeviceInfo;
                         DeviceInfo = null;
-                        await NavigationService.GoBackAsync(new AppNavigationParameters { { "RemoveDevice", removedDevice } });
+                        await NavigationService.GoBackAsync(new AppNavigationParameters { { Constants.REMOVE_DEVICE, removedDevice } });
                     }
                     else
                         await _dialogService.SnackbarAsync("删除设备失败");
@@ -173,7 +173,7 @@ namespace SolsaTor.Module.Device.ViewModels
         {
             base.OnInitialized(parameters);
 
-            if (parameters.TryGetValue("DeviceInfo", out DeviceInfo info))
+            if (parameters.TryGetValue(Constants.DEVICE_INFO, out DeviceInfo info))
             {
                 DeviceInfo = info;
                 CanCheckUpdate = DeviceInfo.DeviceType == DeviceType.Mattress;

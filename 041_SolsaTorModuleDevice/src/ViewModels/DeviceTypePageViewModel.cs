@@ -51,7 +51,7 @@ namespace SolsaTor.Module.Device.ViewModels
                     case DeviceType.Bracelet:
                         await NavigationService.NavigateAsync("BindBLEDevicePage", new AppNavigationParameters 
                         {
-                            { "DeviceType", deviceType }
+                            { Constants.DEVICE_TYPE, deviceType }
                         });
                         break;
                     case DeviceType.Wifi:

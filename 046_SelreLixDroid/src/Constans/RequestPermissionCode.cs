@@ -10,7 +10,7 @@ namespace SelreLix.Droid.Constans
         REQUEST_CODE_PERMISSION_LOCATION = 2,
         REQUEST_CODE_PERMISSION_BACKGROUND_LOCATION = 3,
         /// <summary>
-        /// WifiService asks with the literal 7.
+        /// WifiService's request for fine location before a scan.
         /// </summary>
         AccessFineLocation = 7,
     }

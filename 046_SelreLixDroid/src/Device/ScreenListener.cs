@@ -75,7 +75,7 @@ namespace SelreLix.Droid.Device
                         mScreenListener.OnScreenLocked();
                         break;
                     case Intent.ActionScreenOn:
-                        if ((int)Build.VERSION.SdkInt > 19)
+                        if (Build.VERSION.SdkInt > BuildVersionCodes.Kitkat)
                         {
                             break;
                         }

@@ -163,7 +163,7 @@ namespace SelreLix.Droid.Services
             // that same request also includes background location.
             if(!string.IsNullOrEmpty(DeviceInfo.Manufacturer) && DeviceInfo.Manufacturer.ToLower().Contains("huawei"))
             {
-                if ((int)Build.VERSION.SdkInt <= 28)
+                if (Build.VERSION.SdkInt <= BuildVersionCodes.P)
                 {
                     Log.Info("BluetoothService", "sdk < 28 Q");
                     if (ContextCompat.CheckSelfPermission(activity, Manifest.Permission.AccessFineLocation) != Permission.Granted
@@ -209,20 +209,20 @@ namespace SelreLix.Droid.Services
                 // Other devices ask for fine location from API 23, when runtime permissions begin.
                 // From API 30 background location must be asked for on its own, after foreground
                 // location is granted.
-                if ((int)Build.VERSION.SdkInt >= 23 && activity.CheckSelfPermission(Manifest.Permission.AccessFineLocation) != Permission.Granted)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.M && activity.CheckSelfPermission(Manifest.Permission.AccessFineLocation) != Permission.Granted)
                 {
                     // On API 29 background location is asked for in the same request as fine
                     // location, so the 'always allow' hint is shown before that dialog.
-                    if ((int)Build.VERSION.SdkInt == 29) Toast.MakeText(global::Xamarin.Essentials.Platform.AppContext, "App在后台连接蓝牙设备时需要位置权限，请选择'始终允许'", ToastLength.Long).Show();
+                    if (Build.VERSION.SdkInt == BuildVersionCodes.Q) Toast.MakeText(global::Xamarin.Essentials.Platform.AppContext, "App在后台连接蓝牙设备时需要位置权限，请选择'始终允许'", ToastLength.Long).Show();
                     _token.Reset();
-                    activity.RequestPermissions((int)Build.VERSION.SdkInt == 29
+                    activity.RequestPermissions(Build.VERSION.SdkInt == BuildVersionCodes.Q
                         ? new string[] { Manifest.Permission.AccessFineLocation, Manifest.Permission.AccessBackgroundLocation }
                         : new string[] { Manifest.Permission.AccessFineLocation }, (int)RequestPermissionCode.REQUEST_CODE_PERMISSION_LOCATION);
                     await _token.Wait();
                     if (!_token.IsSucceed) return false;
                 }
 
-                if ((int)Build.VERSION.SdkInt >= 30 && activity.CheckSelfPermission(Manifest.Permission.AccessBackgroundLocation) != Permission.Granted)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.R && activity.CheckSelfPermission(Manifest.Permission.AccessBackgroundLocation) != Permission.Granted)
                 {
                     Toast.MakeText(global::Xamarin.Essentials.Platform.AppContext, "App在后台连接蓝牙设备时需要位置权限，请选择'始终允许'", ToastLength.Long).Show();
                     _token.Reset();
@@ -342,7 +342,7 @@ namespace SelreLix.Droid.Services
 
         private Notification CreateForegroundNotification()
         {
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 // Creating the channel on every call is harmless, since an existing channel keeps
                 // its importance.

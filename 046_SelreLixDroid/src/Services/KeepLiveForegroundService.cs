@@ -44,7 +44,7 @@ namespace SelreLix.Droid.Services
         /// </summary>
         private Notification CreateForegroundNotification(string title, string content)
         {
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 // Max importance with public lockscreen visibility keeps the running notice
                 // visible on the lock screen. An existing channel keeps its importance.

@@ -39,7 +39,7 @@ namespace SelreLix.Droid.Services
                 Intent intent = new Intent(activity, _foregroundServiceType);
                 // From API 26 a service started this way must call StartForeground soon after.
                 // Here that happens in OnServiceConnected through StartNotification.
-                if ((int) Android.OS.Build.VERSION.SdkInt >= 26)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O)
                     activity.StartForegroundService(intent);
                 else
                 {

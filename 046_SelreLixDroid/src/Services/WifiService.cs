@@ -60,7 +60,7 @@ namespace SelreLix.Droid.Services
                 _waitToken.Reset(); //重置等待類別狀態
 
                 ActivityCompat.RequestPermissions(Platform.CurrentActivity,
-                    new[] { Android.Manifest.Permission.AccessFineLocation }, 7);
+                    new[] { Android.Manifest.Permission.AccessFineLocation }, (int)RequestPermissionCode.AccessFineLocation);
 
                 await _waitToken.Wait(); //等待使用者授權
 

@@ -71,7 +71,7 @@ namespace SelreLix.Droid.Utils
                 var activity = global::Xamarin.Essentials.Platform.CurrentActivity;
                 // API 26 and above open this app's notification settings page, identified by the
                 // package extra.
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     Intent intent = new Intent();
                     intent.SetAction("android.settings.APP_NOTIFICATION_SETTINGS");
