@@ -46,13 +46,13 @@ namespace evvevo.Droid
                 EventBus.Instance.Unsubscribe(_exceptionSubscriptionToken);
                 _exceptionSubscriptionToken = null;
             }
-            _exceptionSubscriptionToken = EventBus.Instance.Subscribe<ExceptionEvent>(new Action<ExceptionEvent>((e) =>{
+            _exceptionSubscriptionToken = EventBus.Instance.Subscribe<ExceptionEvent>((e) =>{
                 var exception = GetRootException(e.Exception);
                 if(exception!=null)
                 {
                     CrashReport.PostCatchedException(Java.Lang.Throwable.FromException(exception));
                 }
-            }));
+            });
             Popup.Init(this);
             Xamarin.Forms.Forms.Init(this, savedInstanceState);
             CachedImageRenderer.Init(true);

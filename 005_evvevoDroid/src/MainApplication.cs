@@ -22,14 +22,14 @@ namespace evvevo.Droid
             // Xamarin.Essentials must be initialised before the handlers below run, since the
             // CloseApp handler finishes Platform.CurrentActivity.
             Platform.Init(this);
-            EventBus.Instance.Subscribe<PayloadEvent<string>>((Action<PayloadEvent<string>>)(e =>
+            EventBus.Instance.Subscribe<PayloadEvent<string>>(e =>
             {
                 if (e.Payload == "CloseApp")
                 {
                     Platform.CurrentActivity?.Finish();
                 }
-            }));
-            EventBus.Instance.Subscribe<AgreePrivacyEvent>((Action<AgreePrivacyEvent>)(e =>
+            });
+            EventBus.Instance.Subscribe<AgreePrivacyEvent>(e =>
             {
                 // Bugly starts only after privacy consent, and this flag makes later
                 // AgreePrivacyEvent publishes do nothing.
@@ -39,7 +39,7 @@ namespace evvevo.Droid
                     var appId = "YOUR_BUGLY_APP_ID";
                     Com.Tencent.Bugly.Bugly.Init(this.ApplicationContext, appId, false);
                 }
-            }));
+            });
         }
     }
 }

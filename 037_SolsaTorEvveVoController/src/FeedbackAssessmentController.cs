@@ -155,7 +155,7 @@ namespace SolsaTor.EvveVo.Controller
         {
             if (AudioController != null)
             {
-                ((IDisposable)AudioController).Dispose();
+                AudioController.Dispose();
                 AudioController = null;
             }
         }

@@ -36,7 +36,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
             // movement was reported.
             if (ProcessController.CalcPosition.Seconds == 0 && sleepParameter.Hand_Bm_Num > 1)
                 InnerModel.BMCount++;
-            InnerModel.Sleep_Stage = (SleepStage)Enum.ToObject(typeof(SleepStage), sleepParameter.Sleep_Stages);
+            InnerModel.Sleep_Stage = (SleepStage)sleepParameter.Sleep_Stages;
             var sleepStage = sleepParameter.Sleep_Stages;
             // Stage 2, or stage 1 in the first 8 minutes, is charted as 4; the model still stores
             // the raw stage.

@@ -28,7 +28,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
                 {
                     // Progress as a fraction 0–1; with 3000 total and 1500 done, 0.5. A zero total
                     // yields infinity or NaN.
-                    Percent = (double)value / (double)TotalCount;
+                    Percent = (double)value / TotalCount;
                 }
             }
         }

@@ -49,7 +49,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
             if (sleepParameter.Bed_Cough?.Count > 0)
                 InnerModel.CoughTimes += sleepParameter.Bed_Cough.Count(b => b.Cough_Level >= 3);
 
-            InnerModel.Sleep_Stage = (SleepStage)Enum.ToObject(typeof(SleepStage), sleepParameter.Sleep_Stages);
+            InnerModel.Sleep_Stage = (SleepStage)sleepParameter.Sleep_Stages;
 
             var digitStage = sleepParameter.Sleep_Stages;
             // On the chart, stage 2, and stage 1 within the first eight minutes, are both drawn as

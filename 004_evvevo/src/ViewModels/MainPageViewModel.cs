@@ -34,7 +34,7 @@ namespace evvevo.ViewModels
                     DynamicNavigationParameters para = null;
                     // The url field is JSON for DynamicNavigationParameters; malformed JSON lands
                     // in the catch below.
-                    para = JsonConvert.DeserializeObject<DynamicNavigationParameters>(response.Response.url.ToString());
+                    para = JsonConvert.DeserializeObject<DynamicNavigationParameters>(response.Response.url);
                     await this.NavigationService.NavigateDynamicAsync(para);
                 }
             }

@@ -39,7 +39,7 @@ namespace evvevo.ViewModels
                 {
                     // info.type is an integer mapped onto DynamicPageType; other values navigate
                     // nowhere but still report and close.
-                    switch ((DynamicPageType)Enum.ToObject(typeof(DynamicPageType), info.type))
+                    switch ((DynamicPageType)info.type)
                     {
                         case DynamicPageType.Web:
                             {

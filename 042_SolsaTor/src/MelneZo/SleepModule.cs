@@ -50,11 +50,11 @@ namespace SolsaTor.Module.Sleep
             // initialises again.
             if (_subscriptionToken == null) _subscriptionToken =
                     EventBus.Instance.Subscribe(
-                    new System.Action<UploadOriginalReportEvent>((UploadOriginalReportEvent e) =>
+                    (UploadOriginalReportEvent e) =>
                     {
                         var msg = "上传原始数据" + ((e.Response.Code == SolsaTor.Core.Web.ErrorCode.Success) ? "成功" : "失败, 稍后可下拉历史页面重试.");
                         Trace.WriteLine(msg);
-                    }));
+                    });
             // Runs off the calling thread; failures inside this task are not observed here.
             Task.Run(async () =>
             {

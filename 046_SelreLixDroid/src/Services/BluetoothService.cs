@@ -109,13 +109,13 @@ namespace SelreLix.Droid.Services
         public void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
             // Request codes outside the switch are ignored and leave the token untouched.
-            RequestActivityCode activityResult = (RequestActivityCode)System.Enum.ToObject(typeof(RequestActivityCode), requestCode);
+            RequestActivityCode activityResult = (RequestActivityCode)requestCode;
 
             switch (activityResult)
             {
                 case RequestActivityCode.REQUEST_ENABLE_BT:
                 case RequestActivityCode.REQUEST_ENABLE_GPS:
-                    _token.IsSucceed = (int)resultCode == (int)Android.App.Result.Ok;
+                    _token.IsSucceed = resultCode == Android.App.Result.Ok;
                     _token.IsCompleted = true;
                     break;
             }
@@ -123,7 +123,7 @@ namespace SelreLix.Droid.Services
 
         public void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            var requestPermissionResult = (RequestPermissionCode)System.Enum.ToObject(typeof(RequestPermissionCode), requestCode);
+            var requestPermissionResult = (RequestPermissionCode)requestCode;
 
             switch (requestPermissionResult)
             {
@@ -308,10 +308,10 @@ namespace SelreLix.Droid.Services
                 // The -1 default marks a missing state extra; such intents are ignored.
                 if (state > -1)
                 {
-                    var tempState = (Android.Bluetooth.State)System.Enum.ToObject(typeof(Android.Bluetooth.State), state);
+                    var tempState = (Android.Bluetooth.State)state;
                     // The raw int is cast straight into Core BluetoothState, so that enum must use
                     // Android's values (10 off, 11 turning on, 12 on, 13 turning off).
-                    EventBus.Instance.Publish(new BluetoothStateEvent((Core.Events.BluetoothState)System.Enum.ToObject(typeof(Core.Events.BluetoothState), state)), "");
+                    EventBus.Instance.Publish(new BluetoothStateEvent((Core.Events.BluetoothState)state), "");
                     // Transitional states are only published and do not touch the notification.
                     switch (tempState)
                     {

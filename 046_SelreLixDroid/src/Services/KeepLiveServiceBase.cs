@@ -105,7 +105,7 @@ namespace SelreLix.Droid.Services
         /// </summary>
         public void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
-            var reqCode = (RequestActivityCode)Enum.ToObject(typeof(RequestActivityCode), requestCode);
+            var reqCode = (RequestActivityCode)requestCode;
             switch (reqCode)
             {
                 case RequestActivityCode.REQUEST_IGNORE_BATTERY:

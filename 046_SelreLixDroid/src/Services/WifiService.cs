@@ -153,7 +153,7 @@ namespace SelreLix.Droid.Services
 
         public void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            RequestPermissionCode code = (RequestPermissionCode)Enum.ToObject(typeof(RequestPermissionCode), requestCode);
+            RequestPermissionCode code = (RequestPermissionCode)requestCode;
 
             // Other request codes leave the token untouched.
             switch (code)

@@ -61,7 +61,7 @@ namespace SolsaTor.Module.Sleep.Views
 				EventBus.Instance.Unsubscribe(_loginSubscriptionToken);
 				_loginSubscriptionToken = null;
 			}
-			_loginSubscriptionToken = EventBus.Instance.Subscribe(new System.Action<LoginEvent>(
+			_loginSubscriptionToken = EventBus.Instance.Subscribe<LoginEvent>(
 				async loginEvent =>
 				{
 					// Setting IsRefreshing raises Refreshing, so a login runs the same
@@ -70,7 +70,7 @@ namespace SolsaTor.Module.Sleep.Views
 					{
 						refreshView.IsRefreshing = true;
 					}
-				}));
+				});
 		}
 
         protected override void OnInitialized(AppNavigationParameters navigationParameters)

@@ -73,7 +73,7 @@ namespace SolsaTor.Module.Users.ViewModels
             _timer.Elapsed += _timer_Elapsed;
             _configurationManager = configurationManager;
             // Falls back to the QR code board when no board has been stored yet.
-            LoginBoardType = (LoginBoardType)System.Enum.ToObject(typeof(LoginBoardType), _configurationManager.Get(LOGIN_BOARD_TYPE_KEY, (int)LoginBoardType.QRCode));
+            LoginBoardType = (LoginBoardType)_configurationManager.Get(LOGIN_BOARD_TYPE_KEY, (int)LoginBoardType.QRCode);
             // Must run before commands are bound so LoginCommand exists, and matches the current
             // EnablePhone setting.
             ResetLoginSettings();

@@ -46,7 +46,7 @@ namespace SolsaTor.Module.Users.ViewModels
             {
                 return ValidationHelper.CheckMobilePhone(MobilePhone) && !string.IsNullOrEmpty(VCode);
             }).ObservesProperty(() => MobilePhone)
-                .ObservesProperty(() => VCode) as ICommand;
+                .ObservesProperty(() => VCode);
         }
 
 
