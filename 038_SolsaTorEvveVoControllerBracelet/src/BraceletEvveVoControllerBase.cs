@@ -245,8 +245,7 @@ namespace SolsaTor.EvveVo.Controller.Bracelet
                 period_json = report.periodJson,
                 position_json = report.positionJson,
             };
-            var mt = new Tuple<MattressReportBase, List<double>>(mr, _reportSaver.Real_Time_Complex_Collection);
-            return mt;
+            return new Tuple<MattressReportBase, List<double>>(mr, _reportSaver.Real_Time_Complex_Collection);
         }
         protected async override Task SaveDataAsync()
         {

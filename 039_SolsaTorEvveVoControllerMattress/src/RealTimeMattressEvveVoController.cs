@@ -87,8 +87,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
                 }
             }
 
-            var code = await base.CheckStartAsync();
-            return code;
+            return await base.CheckStartAsync();
         }
 
         protected override IDataProducer CreateDataProducer()

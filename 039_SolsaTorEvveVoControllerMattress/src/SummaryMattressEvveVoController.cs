@@ -52,7 +52,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
 
             long data_time = 0;
             Exception replayError = null;
-            var task = System.Threading.Tasks.Task.Run(() =>
+            System.Threading.Tasks.Task.Run(() =>
             {
                 try
                 {

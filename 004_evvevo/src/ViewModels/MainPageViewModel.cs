@@ -31,10 +31,9 @@ namespace evvevo.ViewModels
                 var response = await ActivityAPI.Instance.GetActivity("evvevo" + AppInfo.BuildString, UserController.Instance.UserUUID);
                 if (response.Response != null && !string.IsNullOrEmpty(response.Response.url))
                 {
-                    DynamicNavigationParameters para = null;
                     // The url field is JSON for DynamicNavigationParameters; malformed JSON lands
                     // in the catch below.
-                    para = JsonConvert.DeserializeObject<DynamicNavigationParameters>(response.Response.url);
+                    var para = JsonConvert.DeserializeObject<DynamicNavigationParameters>(response.Response.url);
                     await this.NavigationService.NavigateDynamicAsync(para);
                 }
             }

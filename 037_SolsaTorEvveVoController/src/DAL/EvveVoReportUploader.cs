@@ -49,7 +49,6 @@ namespace SolsaTor.EvveVo.Controller.DAL
         {
             try
             {
-                SelreLix.Core.WaitActionCompletedToken _token = new SelreLix.Core.WaitActionCompletedToken();
                 System.Collections.Generic.List<double> complexAll = null;
                 // A null or empty collection leaves complexAll null, and null is passed on to the
                 // events and the assessment.

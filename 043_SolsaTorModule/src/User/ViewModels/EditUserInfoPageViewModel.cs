@@ -193,8 +193,7 @@ namespace SolsaTor.Module.User.ViewModels
 
             this.LogoutCommand = new LockDelegateCommand(async () =>
             {
-                string messageStr = string.Empty;
-                messageStr = "是否要退出当前账号?";
+                string messageStr = "是否要退出当前账号?";
                 bool isOKed = await pageDialogService.DisplayAlertAsync("提示", messageStr, "退出", "取消");
                 if (isOKed)
                 {

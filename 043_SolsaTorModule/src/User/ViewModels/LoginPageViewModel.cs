@@ -131,7 +131,6 @@ namespace SolsaTor.Module.User.ViewModels
                 // OnResume with nothing to dismiss.
                 _loginWithWeChat = false;
                 _returnFromWeChat = false;
-                var errMessage = string.Empty;
                 try
                 {
                     _weChatHelper.RequestUserInfo();

@@ -190,9 +190,7 @@ namespace SolsaTor.Module.Sleep.ViewModels
 
                     await Dialog.LoadingAsync($"正在为您开启{Title}");
 
-                    // The Unknow value is overwritten at once by the start result.
-                    ControllerErrorCode err = ControllerErrorCode.Unknow;
-                    err = await Controller.StartAsync();
+                    ControllerErrorCode err = await Controller.StartAsync();
                     if (err != ControllerErrorCode.OK)
                     {
                         switch (err)
