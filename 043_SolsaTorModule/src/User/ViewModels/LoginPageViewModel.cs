@@ -118,7 +118,7 @@ namespace SolsaTor.Module.User.ViewModels
             _weChatHelper = weChatHelper;
             // This handler is removed again in LoginSucceed, so after a successful login later
             // WeChat responses no longer reach this page.
-            _weChatHelper.AuthorizationResponsed += WxChatHelper_AuthorizationResponsed;
+            _weChatHelper.AuthorizationResponsed += WeChatHelper_AuthorizationResponsed;
 
             // Default command until OnInitialized calls UpdateLoginType, which may replace it with
             // the password command.
@@ -206,7 +206,7 @@ namespace SolsaTor.Module.User.ViewModels
 
             if (_weChatHelper != null)
             {
-                _weChatHelper.AuthorizationResponsed -= WxChatHelper_AuthorizationResponsed;
+                _weChatHelper.AuthorizationResponsed -= WeChatHelper_AuthorizationResponsed;
             }
         }
 
@@ -324,7 +324,7 @@ namespace SolsaTor.Module.User.ViewModels
         /// Raised after the user returns from WeChat; marking _returnFromWeChat keeps OnResume from
         /// dismissing the dialog while this handler is still working.
         /// </summary>
-        private async void WxChatHelper_AuthorizationResponsed(object sender, WeChatResponseEventArgs<AuthorizationResp> e)
+        private async void WeChatHelper_AuthorizationResponsed(object sender, WeChatResponseEventArgs<AuthorizationResp> e)
         {
             _loginWithWeChat = false;
             _returnFromWeChat = true;
