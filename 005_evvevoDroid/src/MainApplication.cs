@@ -12,7 +12,7 @@ namespace evvevo.Droid
     [Application(Theme = "@style/MainTheme")]
     public class MainApplication : Application
     {
-        private bool thridInitilized;
+        private bool thirdPartyInitialized;
         public MainApplication(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -22,24 +22,24 @@ namespace evvevo.Droid
             // Xamarin.Essentials must be initialised before the handlers below run, since the
             // CloseApp handler finishes Platform.CurrentActivity.
             Platform.Init(this);
-            EventBus.Instance.Subscribe<PayloadEvent<string>>((Action<PayloadEvent<string>>)(e =>
+            EventBus.Instance.Subscribe<PayloadEvent<string>>(e =>
             {
                 if (e.Payload == "CloseApp")
                 {
                     Platform.CurrentActivity?.Finish();
                 }
-            }));
-            EventBus.Instance.Subscribe<AgreePrivacyEvent>((Action<AgreePrivacyEvent>)(e =>
+            });
+            EventBus.Instance.Subscribe<AgreePrivacyEvent>(e =>
             {
                 // Bugly starts only after privacy consent, and this flag makes later
                 // AgreePrivacyEvent publishes do nothing.
-                if (!thridInitilized)
+                if (!thirdPartyInitialized)
                 {
-                    thridInitilized = true;
+                    thirdPartyInitialized = true;
                     var appId = "YOUR_BUGLY_APP_ID";
                     Com.Tencent.Bugly.Bugly.Init(this.ApplicationContext, appId, false);
                 }
-            }));
+            });
         }
     }
 }

@@ -49,14 +49,14 @@ namespace SolsaTor.EvveVo.Controller.Mattress
             if (sleepParameter.Bed_Cough?.Count > 0)
                 InnerModel.CoughTimes += sleepParameter.Bed_Cough.Count(b => b.Cough_Level >= 3);
 
-            InnerModel.Sleep_Stage = (SleepStage)Enum.ToObject(typeof(SleepStage), sleepParameter.Sleep_Stages);
+            InnerModel.Sleep_Stage = (SleepStage)sleepParameter.Sleep_Stages;
 
             var digitStage = sleepParameter.Sleep_Stages;
             // On the chart, stage 2, and stage 1 within the first eight minutes, are both drawn as
             // 4.
-            if (sleepParameter.Sleep_Stages == 2 || (sleepParameter.Sleep_Stages == 1 && ProcessController.Position.TotalMinutes <= 8))
+            if (sleepParameter.Sleep_Stages == (int)SleepStage.N1 || (sleepParameter.Sleep_Stages == (int)SleepStage.N2 && ProcessController.Position.TotalMinutes <= 8))
             {
-                digitStage = 4;
+                digitStage = (int)SleepStage.Wake;
             }
 
             // Posted to the main thread because a bound ObservableCollection must be changed

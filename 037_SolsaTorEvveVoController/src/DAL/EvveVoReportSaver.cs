@@ -137,7 +137,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                 }
             }
             // A null assessment is recorded as stage 4, which does not count as sleep.
-            this.UpdatePeriod(sleepParameter == null ? 4 : sleepParameter.Sleep_Stages, convertTime);
+            this.UpdatePeriod(sleepParameter == null ? (int)SleepStage.Wake : sleepParameter.Sleep_Stages, convertTime);
             // Bed and SuperBed use the bed complex value, other devices the hand value; a null
             // assessment adds 0 so the list keeps one entry per update.
             Real_Time_Complex_Collection.Add(sleepParameter == null ? 0 : (Report.equipmentType == ReportDeviceType.Bed || Report.equipmentType == ReportDeviceType.SuperBed ? sleepParameter.Bed_Real_Time_Complex : sleepParameter.Hand_Real_Time_Complex));
@@ -224,7 +224,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
         /// </summary>
         private void UpdatePeriod(int sleepStage, TimeSpan convertTime)
         {
-            if (sleepStage >= 0 && sleepStage <= 3)
+            if (sleepStage >= (int)SleepStage.N3 && sleepStage <= (int)SleepStage.REM)
                 this._sleepTime = this._sleepTime.Add(this._interval);
             if (this._lastPeriodJson == null)
             {
@@ -244,7 +244,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                 // When sleep turns to stage 4, a sleep period shorter than 10 minutes that is
                 // itself preceded by stage 4 is taken back out of the sleep time. Example: awake,
                 // 6 min sleep, awake leaves 0 sleep from that stretch.
-                if (sleepStage == 4 && this._periodsJson.Count >= 2 && this._lastPeriodJson.status >= 0 && this._lastPeriodJson.status <= 3)
+                if (sleepStage == (int)SleepStage.Wake && this._periodsJson.Count >= 2 && this._lastPeriodJson.status >= (int)SleepStage.N3 && this._lastPeriodJson.status <= (int)SleepStage.REM)
                 {
                     TimeSpan duration;
                     if (this._lastPeriodJson.time[1] > this._lastPeriodJson.time[0])
@@ -257,7 +257,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                         // to 00:05 gives 10 minutes.
                         duration = TimeSpan.FromDays(1.0).Subtract(this._lastPeriodJson.time[0]).Add(this._lastPeriodJson.time[1]);
                     }
-                    if (duration < TimeSpan.FromMinutes(10.0) && this._periodsJson[this._periodsJson.Count - 2].status == 4)
+                    if (duration < TimeSpan.FromMinutes(10.0) && this._periodsJson[this._periodsJson.Count - 2].status == (int)SleepStage.Wake)
                     {
                         this._sleepTime = this._sleepTime.Subtract(duration);
                     }
@@ -273,10 +273,10 @@ namespace SolsaTor.EvveVo.Controller.DAL
             }
 
             // PeriodsData holds one total per stage, growing by one interval per update.
-            StatusData2 statusData2 = this.PeriodsData.FirstOrDefault((p => p.status == sleepStage));
-            if (statusData2 != null)
+            StatusData2 stageTotal = this.PeriodsData.FirstOrDefault((p => p.status == sleepStage));
+            if (stageTotal != null)
             {
-                statusData2.time = statusData2.time.Add(this._interval);
+                stageTotal.time = stageTotal.time.Add(this._interval);
             }
             else
                 this.PeriodsData.Add(new StatusData2()
@@ -327,7 +327,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                                 });
                             // A sleep period counts unless it is under 10 minutes with stage 4 on
                             // both sides; first and last periods always count.
-                            if (periodsJson[i].status >= 0 && periodsJson[i].status <= 3 && (i <= 0 || i >= periodsJson.Count - 1 || periodsJson[i - 1].status != 4 || periodsJson[i + 1].status != 4 || !(duration < TimeSpan.FromMinutes(10.0))))
+                            if (periodsJson[i].status >= (int)SleepStage.N3 && periodsJson[i].status <= (int)SleepStage.REM && (i <= 0 || i >= periodsJson.Count - 1 || periodsJson[i - 1].status != (int)SleepStage.Wake || periodsJson[i + 1].status != (int)SleepStage.Wake || !(duration < TimeSpan.FromMinutes(10.0))))
                                 sleepTime = sleepTime.Add(duration);
                         }
                         report.periodJson = finalReport.period_json;
@@ -382,13 +382,13 @@ namespace SolsaTor.EvveVo.Controller.DAL
             Report.endTime = this._startTime.Add(position);
             Report.periodJson = JsonConvert.SerializeObject(_periodsJson);
             Report.periodData = JsonConvert.SerializeObject(PeriodsData);
-            List<StatusData2> list = this._heartPoints.Where((h => h.status > 0)).ToList();
-            if (list.Count > 0)
-                this.Report.heartAvg = (int)list.Average((h => h.status));
+            List<StatusData2> validHeartPoints = this._heartPoints.Where((h => h.status > 0)).ToList();
+            if (validHeartPoints.Count > 0)
+                this.Report.heartAvg = (int)validHeartPoints.Average((h => h.status));
             Report.heartPoints = ConvertPoints(_heartPoints);
-            IEnumerable<StatusData2> source = this._breathPoints.Where((b => b.status > 0));
-            if (source.Count() > 0)
-                this.Report.breathAvg = (int)source.Average((b => b.status));
+            IEnumerable<StatusData2> validBreathPoints = this._breathPoints.Where((b => b.status > 0));
+            if (validBreathPoints.Count() > 0)
+                this.Report.breathAvg = (int)validBreathPoints.Average((b => b.status));
             Report.breathPoints = ConvertPoints(_breathPoints);
             Report.sleepHour = (float)_sleepTime.TotalHours;
             Report.movePoints = JsonConvert.SerializeObject(_movePoints);
@@ -429,16 +429,14 @@ namespace SolsaTor.EvveVo.Controller.DAL
         {
             if (dataCollection == null || dataCollection.Count == 0)
                 return string.Empty;
-            string str1 = string.Empty;
-            string str2 = string.Empty;
+            string statuses = string.Empty;
+            string times = string.Empty;
             foreach (StatusData2 data in dataCollection)
             {
-                str2 = str2 + data.time.ToString() + ",";
-                str1 = str1 + data.status.ToString() + ",";
+                times = times + data.time.ToString() + ",";
+                statuses = statuses + data.status.ToString() + ",";
             }
-            string str3 = str2.Remove(str2.Length - 1);
-            string str4 = str1.Remove(str1.Length - 1);
-            return str3 + ";" + str4;
+            return times.Remove(times.Length - 1) + ";" + statuses.Remove(statuses.Length - 1);
         }
 
         /// <summary>
@@ -450,26 +448,26 @@ namespace SolsaTor.EvveVo.Controller.DAL
             List<StatusData2> statusData2List = new List<StatusData2>();
             if (string.IsNullOrEmpty(points))
                 return statusData2List;
-            string[] strArray1 = points.Split(';');
-            if (strArray1.Length != 2)
+            string[] parts = points.Split(';');
+            if (parts.Length != 2)
                 return statusData2List;
-            string[] strArray2 = strArray1[0].Split(',');
-            string[] strArray3 = strArray1[1].Split(',');
-            int num1 = Math.Min(strArray2.Length, strArray3.Length);
-            for (int index = 0; index < num1; ++index)
+            string[] times = parts[0].Split(',');
+            string[] statuses = parts[1].Split(',');
+            int count = Math.Min(times.Length, statuses.Length);
+            for (int index = 0; index < count; ++index)
             {
-                TimeSpan result1;
-                int result2;
-                if (TimeSpan.TryParse(strArray2[index], out result1) && int.TryParse(strArray3[index], out result2))
+                TimeSpan time;
+                int status;
+                if (TimeSpan.TryParse(times[index], out time) && int.TryParse(statuses[index], out status))
                 {
                     statusData2List.Add(new StatusData2()
                     {
-                        time = result1,
-                        status = result2
+                        time = time,
+                        status = status
                     });
                 }
                 else
-                    EventBus.Instance.Publish<ExceptionEvent>(new ExceptionEvent(new Exception("转换StatusData2出错. UserName=" + this.Report.userUuid + ", currentTime=" + strArray2[index] + ", currentStatus=" + strArray3[index] + ", points=" + points), "", "ConvertStatusData2"), "");
+                    EventBus.Instance.Publish<ExceptionEvent>(new ExceptionEvent(new Exception("转换StatusData2出错. UserName=" + this.Report.userUuid + ", currentTime=" + times[index] + ", currentStatus=" + statuses[index] + ", points=" + points), "", "ConvertStatusData2"), "");
             }
             return statusData2List;
         }

@@ -49,7 +49,6 @@ namespace SolsaTor.EvveVo.Controller.DAL
         {
             try
             {
-                SelreLix.Core.WaitActionCompletedToken _token = new SelreLix.Core.WaitActionCompletedToken();
                 System.Collections.Generic.List<double> complexAll = null;
                 // A null or empty collection leaves complexAll null, and null is passed on to the
                 // events and the assessment.
@@ -94,7 +93,7 @@ namespace SolsaTor.EvveVo.Controller.DAL
                     start_time = sleepReport.startTime
                 };
                 SelreLix.Core.Events.EventBus.Instance.Publish(
-                    new EvveVo.Controller.Listeners.SleepAssessmentStopInputEvent(){Time = System.DateTime.Now, Report = mattressReport, CompleteAll = complexAll }, "");
+                    new EvveVo.Controller.Listeners.SleepAssessmentStopInputEvent(){Time = System.DateTime.Now, Report = mattressReport, ComplexAll = complexAll }, "");
                 global::EvveVo.DAL.MattressReportBase t;
                 switch (sleepReport.equipmentType)
                 {
@@ -119,10 +118,10 @@ namespace SolsaTor.EvveVo.Controller.DAL
                     case SolsaTor.Core.Report.Enums.ReportDeviceType.Watch:
                         // Bracelet and watch listener data is saved under the matching
                         // BraceletReport's Id rather than the sleep report's Id.
-                        SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport bracdeletReport = await SolsaTor.HC.CYRALIN.Common.DAL.BraceletReportDbContext.Instance.GetEntityAsync<SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport>(b => b.startTime == sleepReport.startTime);
-                        if (bracdeletReport != null)
+                        SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport braceletReport = await SolsaTor.HC.CYRALIN.Common.DAL.BraceletReportDbContext.Instance.GetEntityAsync<SolsaTor.HC.CYRALIN.Common.DAL.BraceletReport>(b => b.startTime == sleepReport.startTime);
+                        if (braceletReport != null)
                         {
-                            listener.Save(bracdeletReport.Id);
+                            listener.Save(braceletReport.Id);
                         }
                         else
                             SelreLix.Core.Events.EventBus.Instance.Publish(

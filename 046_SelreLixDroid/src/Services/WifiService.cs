@@ -60,7 +60,7 @@ namespace SelreLix.Droid.Services
                 _waitToken.Reset(); //重置等待類別狀態
 
                 ActivityCompat.RequestPermissions(Platform.CurrentActivity,
-                    new[] { Android.Manifest.Permission.AccessFineLocation }, 7);
+                    new[] { Android.Manifest.Permission.AccessFineLocation }, (int)RequestPermissionCode.AccessFineLocation);
 
                 await _waitToken.Wait(); //等待使用者授權
 
@@ -153,7 +153,7 @@ namespace SelreLix.Droid.Services
 
         public void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            RequestPermissionCode code = (RequestPermissionCode)Enum.ToObject(typeof(RequestPermissionCode), requestCode);
+            RequestPermissionCode code = (RequestPermissionCode)requestCode;
 
             // Other request codes leave the token untouched.
             switch (code)

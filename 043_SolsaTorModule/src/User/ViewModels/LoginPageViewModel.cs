@@ -29,7 +29,7 @@ namespace SolsaTor.Module.User.ViewModels
         private string password;
         private bool enablePhone;
         private bool enableReg;
-        private bool isWXInstalled;
+        private bool enableWeChat;
         private bool loginWithThirdParty;
         private bool signInWithApple;
         private ICommand loginCommand;
@@ -44,8 +44,8 @@ namespace SolsaTor.Module.User.ViewModels
 
         public bool EnableWeChat
         {
-            get => isWXInstalled;
-            set => this.SetProperty(ref isWXInstalled, value);
+            get => enableWeChat;
+            set => this.SetProperty(ref enableWeChat, value);
         }
 
         public bool SignInWithApple
@@ -118,7 +118,7 @@ namespace SolsaTor.Module.User.ViewModels
             _weChatHelper = weChatHelper;
             // This handler is removed again in LoginSucceed, so after a successful login later
             // WeChat responses no longer reach this page.
-            _weChatHelper.AuthorizationResponsed += WxChatHelper_AuthorizationResponsed;
+            _weChatHelper.AuthorizationResponsed += WeChatHelper_AuthorizationResponsed;
 
             // Default command until OnInitialized calls UpdateLoginType, which may replace it with
             // the password command.
@@ -131,7 +131,6 @@ namespace SolsaTor.Module.User.ViewModels
                 // OnResume with nothing to dismiss.
                 _loginWithWeChat = false;
                 _returnFromWeChat = false;
-                var errMessage = string.Empty;
                 try
                 {
                     _weChatHelper.RequestUserInfo();
@@ -207,7 +206,7 @@ namespace SolsaTor.Module.User.ViewModels
 
             if (_weChatHelper != null)
             {
-                _weChatHelper.AuthorizationResponsed -= WxChatHelper_AuthorizationResponsed;
+                _weChatHelper.AuthorizationResponsed -= WeChatHelper_AuthorizationResponsed;
             }
         }
 
@@ -325,7 +324,7 @@ namespace SolsaTor.Module.User.ViewModels
         /// Raised after the user returns from WeChat; marking _returnFromWeChat keeps OnResume from
         /// dismissing the dialog while this handler is still working.
         /// </summary>
-        private async void WxChatHelper_AuthorizationResponsed(object sender, WeChatResponseEventArgs<AuthorizationResp> e)
+        private async void WeChatHelper_AuthorizationResponsed(object sender, WeChatResponseEventArgs<AuthorizationResp> e)
         {
             _loginWithWeChat = false;
             _returnFromWeChat = true;
