@@ -1,5 +1,5 @@
 // Test-only: does the part of Forms.Init that lets Xamarin.Forms run on this machine (platform services
-// and system resources). To be replaced by the Android stand-in's Forms.Init once it exists.
+// and system resources).
 using System;
 using System.IO;
 using System.Reflection;
