@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the program on this machine: builds the Android head (005), the launcher and the backend
+# Starts the program on this machine: builds the Android head (evvevo.Droid), the launcher and the backend
 # replacement; starts the backend on 127.0.0.1:PORT (it prints the SMS codes it sends); points the
 # app's server setting (OriginalURIHttps in its Settings.json) at it; and starts the app on the
 # launcher with the mattress stand-in streaming its sample file. The launcher prints each page the
@@ -22,7 +22,7 @@ while [ $# -gt 0 ]; do
     esac
 done
 
-for project in 005_evvevoDroid/evvevo.Droid.csproj stubs/AndroidLauncher/AndroidLauncher.csproj stubs/Backend/Backend.csproj; do
+for project in evvevo.Droid/evvevo.Droid.csproj stubs/AndroidLauncher/AndroidLauncher.csproj stubs/Backend/Backend.csproj; do
     dotnet build "$project" --nologo -v quiet
 done
 
@@ -49,4 +49,4 @@ PY
 
 # The user database lives in the local application data folder.
 XDG_DATA_HOME="$DATA" dotnet stubs/AndroidLauncher/bin/Debug/net10.0/AndroidLauncher.dll \
-    005_evvevoDroid/bin/Debug/net10.0/evvevo.Droid.dll --data "$DATA/android" --device "$DEVICE"
+    evvevo.Droid/bin/Debug/net10.0/evvevo.Droid.dll --data "$DATA/android" --device "$DEVICE"

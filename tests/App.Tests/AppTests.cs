@@ -27,7 +27,7 @@ namespace App.Tests
         {
             var data = Directory.CreateTempSubdirectory("app-start").FullName;
             var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            foreach (var arg in new[] { Built("stubs/AndroidLauncher", "AndroidLauncher"), Built("005_evvevoDroid", "evvevo.Droid"), "--data", Path.Combine(data, "android") })
+            foreach (var arg in new[] { Built("stubs/AndroidLauncher", "AndroidLauncher"), Built("evvevo.Droid", "evvevo.Droid"), "--data", Path.Combine(data, "android") })
                 info.ArgumentList.Add(arg);
             info.Environment["XDG_DATA_HOME"] = data;
             using var launcher = Process.Start(info);

@@ -21,7 +21,7 @@ namespace Bindings.Tests
             var app = new Android.App.Application();
             var before = JavaVM.Calls.Count;
 
-            // 005_evvevoDroid/src/MainApplication.cs, on AgreePrivacyEvent:
+            // evvevo.Droid/src/MainApplication.cs, on AgreePrivacyEvent:
             //     Com.Tencent.Bugly.Bugly.Init(this.ApplicationContext, appId, false);
             Com.Tencent.Bugly.Bugly.Init(app.ApplicationContext, "YOUR_BUGLY_APP_ID", false);
 
@@ -34,7 +34,7 @@ namespace Bindings.Tests
             var exception = new InvalidOperationException("device lost");
             var before = JavaVM.Calls.Count;
 
-            // 005_evvevoDroid/src/MainActivity.cs, on ExceptionEvent (and unhandled exceptions):
+            // evvevo.Droid/src/MainActivity.cs, on ExceptionEvent (and unhandled exceptions):
             //     CrashReport.PostCatchedException(Java.Lang.Throwable.FromException(exception));
             CrashReport.PostCatchedException(Java.Lang.Throwable.FromException(exception));
 
@@ -47,7 +47,7 @@ namespace Bindings.Tests
             var activity = new Android.App.Activity();
             var before = JavaVM.Calls.Count;
 
-            // 046_SelreLixDroid/src/Services/UpgradeService.cs, Upgrade(...):
+            // SelreLix.Droid/src/Services/UpgradeService.cs, Upgrade(...):
             var uc = new UpdateConfiguration()
                 .SetJumpInstallPage(true)
                 .SetForcedUpgrade(false)
