@@ -9,7 +9,7 @@ namespace SolsaTor.Core.Controllers
     public class DataBuffer
     {
         /// <summary>
-        /// Enqueue, Dequeue, the busy handoff and Clear are all guarded by the same lock.
+        /// Enqueue, Dequeue, the busy handoff and Clear are all guarded by _lockObj.
         /// </summary>
         protected object _dataLocker = new object();
         protected Queue<BufferData> _buffer = new Queue<BufferData>();
