@@ -809,7 +809,7 @@ namespace BRARENEX.Sleep
                     }
                     else
                     {
-                        i_index_start = i_index_start - 3;
+                        i_index_start = Math.Min(i_index_start - 3, _Bed_Sleep_Stages.Count);
                     }
 
                     if ((i_index_end + 3) > _Bed_Sleep_Stages.Count)

@@ -193,6 +193,14 @@ namespace Sleep.Tests
             MattressReportBase report = assessment.Get_Bed_SleepReport(Report(stages, complex, Enumerable.Repeat(14.0, 80).ToList()), complex);
             StatusData1 period = JsonConvert.DeserializeObject<List<StatusData1>>(report.period_json).Single();
             Assert.Equal((4, Clock(0), Clock(80)), (period.status, period.time[0], period.time[1]));
+
+            // A composite series that ends before the night does, with a breath warn after its end:
+            // the report is still written and keeps the warn.
+            var withWarn = Report(stages, complex, Enumerable.Repeat(14.0, 80).ToList());
+            withWarn.breath_warn = JsonConvert.SerializeObject(new[] { new StatusData1 { status = 1, time = new List<TimeSpan> { Clock(60), Clock(62) } } });
+            report = new SleepAssessment(2).Get_Bed_SleepReport(withWarn, complex.Take(40).ToList());
+            Assert.NotNull(report.period_json);
+            Assert.Single(JsonConvert.DeserializeObject<List<StatusData1>>(report.breath_warn));
         }
     }
 }
