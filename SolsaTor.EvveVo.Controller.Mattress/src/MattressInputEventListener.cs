@@ -21,7 +21,7 @@ namespace SolsaTor.EvveVo.Controller.Mattress
             {
                 EventBus.Instance.Subscribe<MattressInputEvent>(e=> {
                     // Keep these fields in the header's column order, one tab between each.
-                    Update($"{e.Time}\t{e.Time}\t{e.Data.HeartRate}\t{e.Data.Breathing}\t{e.Data.HXZT}\t{e.Data.BodyMovement}\t{e.Data.Shake}\t{e.Data.Id}\t{e.Data.Para1}\t{e.Data.Para2}\t{e.Data.OutOfBed}");
+                    Update($"{e.Time}\t{e.TimeSpan}\t{e.Data.HeartRate}\t{e.Data.Breathing}\t{e.Data.HXZT}\t{e.Data.BodyMovement}\t{e.Data.Shake}\t{e.Data.Id}\t{e.Data.Para1}\t{e.Data.Para2}\t{e.Data.OutOfBed}");
                 }, ""),
             };
         }

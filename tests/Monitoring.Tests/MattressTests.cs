@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using DeviceStandIn;
 using EvveVo.DAL;
 using Newtonsoft.Json;
+using SelreLix.Core.Services;
 using SelreLix.Droid.Services;
 using SolsaTor.Core.Controllers;
 using SolsaTor.Core.Device;
@@ -44,6 +46,9 @@ namespace Monitoring.Tests
                 await Phone.Until(() => model.Sleep_Stage != SleepStage.DeviceErr);
 
                 Assert.Equal(ControllerErrorCode.Succeed, await controller.StopAsync());
+                // The recorded readings keep their session position beside the receive time.
+                var record = Directory.GetFiles(Path.Combine(FileSystemConstants.AppDataDirectory, "Cache"), "MattressInputData_*.txt", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTimeUtc).Last();
+                Assert.All(File.ReadAllLines(record).Skip(1), row => Assert.InRange(TimeSpan.Parse(row.Split('\t')[1]), TimeSpan.Zero, TimeSpan.FromMinutes(10)));
 
                 // A second session on the same controller shows its readings afresh.
                 Assert.Equal(ControllerErrorCode.Succeed, await controller.StartAsync());
