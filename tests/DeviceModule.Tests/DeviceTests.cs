@@ -128,7 +128,11 @@ namespace DeviceModule.Tests
             box.Register();
             try
             {
-                var reset = await StartAsync<ConfirmResetDevicePage>("NavigationPage/MyDevicePage/ConfirmResetDevicePage");
+                // An app that offers only the Wi-Fi box goes from "add device" straight into its setup.
+                var myDevicePage = await StartAsync<MyDevicePage>("NavigationPage/MyDevicePage");
+                SolsaTor.Module.Device.Logic.DeviceModuleBase.Init(DeviceType.Wifi);
+                ViewModel<MyDevicePageViewModel>(myDevicePage).AddDeviceCommand.Execute(null);
+                var reset = await WaitForPageAsync<ConfirmResetDevicePage>();
                 ViewModel<ConfirmResetDevicePageViewModel>(reset).NavigateCommand.Execute("SetWifiInfoPage");
                 var network = ViewModel<SetWifiInfoPageViewModel>(await WaitForPageAsync<SetWifiInfoPage>());
                 await WaitUntilAsync(() => network.SSID == "home", "the network found");

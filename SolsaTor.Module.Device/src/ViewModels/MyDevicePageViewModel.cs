@@ -32,12 +32,13 @@ namespace SolsaTor.Module.Device.ViewModels
                 // details page.
                 _currentDeviceInfo = null;
                 // With exactly one configured device type the type picker is skipped; TV binds
-                // over the Wi-Fi flow, every other type over BLE.
+                // over the Wi-Fi flow, which starts as the type page starts it, every other type
+                // over BLE.
                 if (DeviceModuleBase.DeviceTypeCollection.Count == 1)
                 {
                     if (DeviceModuleBase.DeviceTypeCollection.First() == DeviceType.TV)
                     {
-                        await NavigationService.NavigateAsync("BindWifiDevicePage");
+                        await NavigationService.NavigateAsync("ConfirmResetDevicePage");
                     }
                     else
                     {
