@@ -6,11 +6,13 @@ using SolsaTor.Core.Business;
 using SolsaTor.Core.User;
 using SolsaTor.Core.Users.Enums;
 using SolsaTor.Core.Web;
+using SolsaTor.Module.User.Controls;
 using SolsaTor.Module.User.ViewModels;
 using SolsaTor.Module.User.Views;
 using SolsaTor.Module.Users.Events;
 using SolsaTor.Module.Users.ViewModels;
 using SolsaTor.Module.Users.Views;
+using Xamarin.Forms;
 using XF.Material.Forms.UI.Dialogs;
 using Xunit;
 
@@ -106,8 +108,13 @@ namespace UserModule.Tests
         {
             await UseChannelAsync("office", "DEV002");
             Assert.Equal(ErrorCode.Success, (await UserController.Instance.PwdRegisterAsync("pwd_user", "secret1", "office")).Code);
-            var login = ViewModel<PwdLoginPageViewModel>(await StartAsync<PwdLoginPage>("NavigationPage/PwdLoginPage"));
+            var page = await StartAsync<PwdLoginPage>("NavigationPage/PwdLoginPage");
+            var login = ViewModel<PwdLoginPageViewModel>(page);
             login.SwitchLoginTypeCommand.Execute("UserName");
+            // The background pictures turn while the page is shown.
+            var pictures = page.FindByName<AutoCarouselView>("autoCarouselView");
+            pictures.ScrollInterval = 20;
+            await WaitUntilAsync(() => pictures.Position > 0, "the pictures turned");
 
             login.UserName = "pwd_user";
             login.Password = "secret2";
@@ -117,6 +124,10 @@ namespace UserModule.Tests
             login.LoginCommand.Execute(null);
 
             await WaitForPageAsync<UpdateUserInfoPage>();
+            // and stop once it is left.
+            int position = pictures.Position;
+            await Task.Delay(200);
+            Assert.Equal(position, pictures.Position);
             Assert.Equal("pwd_user", UserController.Instance.CurrentUserInfo.UserName);
             Assert.Equal(LoginType.UserName, UserController.Instance.LatestLoginType);
         }

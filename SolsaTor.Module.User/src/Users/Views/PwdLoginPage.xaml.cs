@@ -1,3 +1,4 @@
+using SelreLix.Core.Navigation;
 using SolsaTor.UI.Views;
 using System.Collections.Generic;
 using Xamarin.Essentials;
@@ -19,6 +20,20 @@ namespace SolsaTor.Module.Users.Views
             // length.
             autoCarouselView.ItemsSource = new List<string>() { "pwdLoginPage_background_one", "pwdLoginPage_background_two", "pwdLoginPage_background_three", "pwdLoginPage_background_four", "pwdLoginPage_background_five", "pwdLoginPage_background_six", "pwdLoginPage_background_seven" };
             SetCarouselItemTemplate();
+        }
+
+        // The pictures turn only while the page is shown; a page left or closed stops the
+        // carousel's timer, and one shown again starts it.
+        protected override void InternalOnNavigatedTo(AppNavigationParameters parameters)
+        {
+            base.InternalOnNavigatedTo(parameters);
+            autoCarouselView.AutoScroll = true;
+        }
+
+        protected override void InternalOnNavigatedFrom(AppNavigationParameters parameters)
+        {
+            base.InternalOnNavigatedFrom(parameters);
+            autoCarouselView.AutoScroll = false;
         }
     }
 }
