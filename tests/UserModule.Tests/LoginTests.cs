@@ -124,7 +124,8 @@ namespace UserModule.Tests
             login.LoginCommand.Execute(null);
 
             await WaitForPageAsync<UpdateUserInfoPage>();
-            // and stop once it is left.
+            // and stop once it is left (a turn already posted to the main thread may still land).
+            await Task.Delay(100);
             int position = pictures.Position;
             await Task.Delay(200);
             Assert.Equal(position, pictures.Position);
